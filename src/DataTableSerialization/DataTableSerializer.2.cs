@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace DataTableSerialization
 {
-    internal class DataTableSerializer
+    internal partial class DataTableSerializer
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable LoadTable(string path)

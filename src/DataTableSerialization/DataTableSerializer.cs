@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace DataTableSerialization
 {
-    class DataTableSerializer
+    partial class DataTableSerializer
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Data.DataTable LoadDataTable(String path) //读入DataTable   
@@ -41,7 +41,7 @@ namespace DataTableSerialization
                 "System.String", "System.Boolean", "System.Byte", "System.SByte", "System.Char",
                 "System.Int16", "System.UInt16", "System.Int32", "System.UInt32", "System.Int64", "System.UInt64",
                 "System.Single", "System.Double", "System.Decimal", "System.DateTime", "System.DateTimeOffset",
-                "System.TimeSpan", "System.Guid", "System.DBNull", "System.Object", "System.UnitySerializationHolder",
+                "System.TimeSpan", "System.Guid", "System.DBNull", "System.Object", "System.UnitySerializationHolder", "System.Version",
                 "System.Collections.ArrayList", "System.Collections.Hashtable", "System.Collections.BitArray"
             };
 
