@@ -203,7 +203,7 @@ namespace PLCEx.Data
 
         private const int CycleMs = 10;
         private static readonly object runLock = new object();
-        private static Thread scanThread;
+        private static volatile Thread scanThread;
 
         /// <summary>Starts the scan on its own background thread.</summary>
         public static void Run()
@@ -233,10 +233,11 @@ namespace PLCEx.Data
         private static void Scan()
         {
             Stopwatch watch = Stopwatch.StartNew();
-            while (runing)
+            // A thread left over from a Stop that Run followed at once ends here too.
+            while (runing && scanThread == Thread.CurrentThread)
             {
                 Work?.Invoke();
-                Sys->RunTime = watch.ElapsedTicks * 1000000L / Stopwatch.Frequency;
+                Sys->RunTime = watch.Elapsed.Ticks / 10L;
                 Thread.Sleep(CycleMs);
             }
         }
