@@ -43,7 +43,7 @@ namespace Garretor.App.DataBus
     // What AddDataBus configures.
     public class DataBusOptions
     {
-        public const int DefaultPort = 47800;
+        internal const int DefaultPort = 47800;
 
         internal static DataBusOptions Current;
         internal readonly List<int> NodeIds = new List<int>();

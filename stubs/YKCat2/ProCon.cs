@@ -7,7 +7,7 @@ namespace YKCat2
 {
     public static class ProCon
     {
-        public const uint DefaultSysVersion = 100;
+        private const uint DefaultSysVersion = 100;
 
         // Writes the card's system version into version; returns 0 (no error).
         public static int SYTARIX_GetSysVersion(int card, ref uint version)
