@@ -7,7 +7,7 @@ using PLCEx.Data.Main.BaseStructure;
 namespace PLCEx.SYTARIX
 {
     /// <summary>
-    /// The motion card controller: the card with its axes, the jog flags of the dispenser units and
+    /// The motion card controller: the card with its axes, the per-unit jog flags of DisBase and
     /// the stores that keep the axis parameters and the life values in the application data folder.
     /// </summary>
     public static class YK_Controler
@@ -86,7 +86,7 @@ namespace PLCEx.SYTARIX
         }
     }
 
-    /// <summary>Jog flags of the dispenser units, one element per unit.</summary>
+    /// <summary>Jog flags set by the PLC buttons, one element per unit (Bit_Base index = unit).</summary>
     public class DisBase
     {
         public const int Count = 16;
@@ -94,7 +94,7 @@ namespace PLCEx.SYTARIX
         public DisBit[] Bit_Base = Enumerable.Range(0, Count).Select(i => new DisBit()).ToArray();
     }
 
-    /// <summary>Jog + / - of the six axes X, Y, Z, A, B, C of one dispenser unit.</summary>
+    /// <summary>Jog + / - of the six axes X, Y, Z, A, B, C of one unit.</summary>
     public class DisBit
     {
         public bool JogX_P, JogX_N, JogY_P, JogY_N, JogZ_P, JogZ_N, JogA_P, JogA_N, JogB_P, JogB_N, JogC_P, JogC_N;
