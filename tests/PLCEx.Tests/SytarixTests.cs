@@ -6,7 +6,13 @@ using Xunit;
 
 namespace PLCEx.Tests
 {
-    [Collection("AppData")]
+    // The stores write where the AppDomain data key points, which other tests move too: run alone.
+    [CollectionDefinition("SytarixStores", DisableParallelization = true)]
+    public class SytarixStoresCollection
+    {
+    }
+
+    [Collection("SytarixStores")]
     public class SytarixTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "plcex-yk-" + Guid.NewGuid().ToString("N"));
@@ -17,7 +23,11 @@ namespace PLCEx.Tests
             AppDomain.CurrentDomain.SetData(PLCEx.Data.PLC.APP_DATA_KEY, dir);
         }
 
-        public void Dispose() => Directory.Delete(dir, true);
+        public void Dispose()
+        {
+            AppDomain.CurrentDomain.SetData(PLCEx.Data.PLC.APP_DATA_KEY, null);
+            Directory.Delete(dir, true);
+        }
 
         [Fact]
         public void AxisParametersAndLifeWrittenByTheStoresComeBackOnAFreshLoad()
