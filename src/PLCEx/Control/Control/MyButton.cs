@@ -782,7 +782,7 @@ public class MyButton : Button, Base.IMyControl, ILanguage, BaseTheme.ITheme
         byte b;
         byte b2;
         byte b3;
-        if (BaseTheme.CurrTheme == Main.Base.THEME.明亮)
+        if (BaseTheme.CurrTheme == BaseTheme.ThemeType.Light)
         {
             if (color.R < byte.MaxValue - 20)
             {

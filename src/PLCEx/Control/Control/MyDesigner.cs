@@ -63,6 +63,12 @@ namespace PLCEx.Control.Control
 
 		private System.Windows.Forms.Design.Behavior.BehaviorService behaviorService;
 
+		public MyGlyph(System.Windows.Forms.Design.Behavior.BehaviorService behaviorService, MyButton button) : base(new CheckBoxClickBehavior(button))
+		{
+			this.behaviorService = behaviorService;
+			this.button = button;
+		}
+
 		public override Rectangle Bounds
 		{
 			get

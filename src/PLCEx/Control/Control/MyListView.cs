@@ -12,7 +12,7 @@ public class MyListView : System.Windows.Forms.ListView, BaseTheme.ITheme
     public MyListView()
     {
         SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer | ControlStyles.OptimizedDoubleBuffer, true);
-        if (BaseTheme.CurrTheme == BaseTheme.Theme.Abyss)
+        if (BaseTheme.CurrTheme == BaseTheme.ThemeType.Dark)
         {
             BackColor = BaseTheme.FormBackColor;
         }
@@ -33,7 +33,7 @@ public class MyListView : System.Windows.Forms.ListView, BaseTheme.ITheme
     /// </summary>
     public virtual void ThemeChage()
     {
-        if (BaseTheme.CurrTheme == BaseTheme.Theme.Abyss)
+        if (BaseTheme.CurrTheme == BaseTheme.ThemeType.Dark)
         {
             BackColor = BaseTheme.FormBackColor;
         }

@@ -2,9 +2,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using PLCEx.Control.Main;
-using PLCEx.Control.Main.Base;
-using PLCEx.Control.Main.BaseTheme;
-using PLCEx.Data.PLC;
+using static PLCEx.Control.Main.Base;
+using static PLCEx.Control.Main.BaseTheme;
+using PLCEx.Data;
+using static PLCEx.Data.PLC;
 
 namespace PLCEx.Control.Control
 {
@@ -72,7 +73,7 @@ namespace PLCEx.Control.Control
                 if (enabled != value)
                 {
                     enabled = value;
-                    PLCEx.Control.Main.Base.Base.SetControlEnabled(this, Enabled);
+                    PLCEx.Control.Main.Base.SetControlEnabled(this, Enabled);
                     if (Enabled)
                     {
                         ForeColor = BaseTheme.FormForeColor;

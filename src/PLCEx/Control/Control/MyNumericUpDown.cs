@@ -295,7 +295,7 @@ namespace PLCEx.Control.Control
             if (NumPrValue != Decimal.MinValue && PLC.Runing)
             {
                 this.Value = NumPrValue;
-                MessageBox.Show(Application_SmallChinses.MainWindow.WarnningContant.运行中无法修改, Application_SmallChinses.MainWindow.WarnningContant.警告);
+                MessageBox.Show("运行中无法修改", "警告");
                 return;
             }
             // A larger change while stopped, or the first change, becomes the new reference.

@@ -1,8 +1,9 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PLCEx.Control.Main.Base;
-using PLCEx.Data.PLC;
+using static PLCEx.Control.Main.Base;
+using PLCEx.Data;
+using static PLCEx.Data.PLC;
 
 namespace PLCEx.Control.Control
 {

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using PLCEx.Control.Main.BaseTheme;
+using static PLCEx.Control.Main.BaseTheme;
 
 namespace PLCEx.Control.Control
 {

@@ -1,6 +1,6 @@
 using BrightIdeasSoftware;
 using PLCEx.Control.Main;
-using PLCEx.Control.Main.Language;
+using Message = PLCEx.Control.Main.Language.Message;
 using PLCEx.Data.SerializerTool;
 using System;
 using System.Collections.Generic;
@@ -317,7 +317,7 @@ namespace PLCEx.Control.Control
                 // ImageList.Images returns a copy of each image, so the adjusted bitmap is written
                 // back to take effect.
                 Bitmap bmp = (Bitmap)imageList.Images[i];
-                InvertColor(bmp, low, high);
+                InvertColor(bmp, (byte)low, (byte)high);
                 imageList.Images[i] = bmp;
             }
         }

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using App.Localization;
-using PLCEx.Control.Main.BaseTheme;
+using static PLCEx.Control.Main.BaseTheme;
 
 namespace PLCEx.Control.Control
 {

@@ -4,9 +4,7 @@ using PLCEx.SYTARIX;
 using System;
 using System.Windows.Forms;
 
-using RZColor = PLCEx.Control.Main.BaseTheme.RZColor;
-
-using PLCEx.Control.Main.BaseTheme;
+using static PLCEx.Control.Main.BaseTheme;
 
 namespace PLCEx.Control.Control
 {

@@ -1,7 +1,8 @@
 using App.Localization;
 using PLCEx.Control.Main;
-using PLCEx.Control.Main.Base;
-using PLCEx.Data.PLC;
+using static PLCEx.Control.Main.Base;
+using PLCEx.Data;
+using static PLCEx.Data.PLC;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

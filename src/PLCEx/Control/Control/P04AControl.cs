@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PLCEx.Control.Communal;
 using PLCEx.Control.Main;
 using static PLCEx.SYTARIX.P04A;
 using System.Threading;

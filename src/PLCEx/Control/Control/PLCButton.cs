@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using App.Localization;
 using PLCEx.Control.Main;
 using static PLCEx.Control.Main.Base;
-using PLCEx.Control.Main.Language;
 
 namespace PLCEx.Control.Control
 {

@@ -5,7 +5,8 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using PLCEx.Control.Main;
-using PLCEx.Data.PLC;
+using PLCEx.Data;
+using static PLCEx.Data.PLC;
 
 namespace PLCEx.Control.Control;
 

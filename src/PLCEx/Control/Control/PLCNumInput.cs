@@ -942,7 +942,7 @@ namespace PLCEx.Control.Control
                     {
                         // The "F" format uses DecimalPlaces for both the old and the new value;
                         // with 2 places, 3.14159 is logged as "3.14".
-                        Base.AddLog(String.Format(Resource.Demo.AddLog0, Base.LoginName, LogName, Base.NumPad.CauseString, Type, Addr, (Value).ToString("F" + DecimalPlaces.ToString()), (value).ToString("F" + DecimalPlaces.ToString())));
+                        Base.AddLog(String.Format("{0} 数据输入框 {1} {2} {3}{4} {5}→{6}", Base.LoginName, LogName, Base.NumPad.CauseString, Type, Addr, (Value).ToString("F" + DecimalPlaces.ToString()), (value).ToString("F" + DecimalPlaces.ToString())));
                         switch (Type)
                         {
                             case Data_Type.X:
@@ -1018,7 +1018,7 @@ namespace PLCEx.Control.Control
                         // even though nothing was written to memory.
                         if (OnDataUpdate(value))
                         {
-                            Base.AddLog(String.Format(Resource.Demo.AddLog0, Base.LoginName, LogName, Base.NumPad.CauseString, Type, Addr, (Value).ToString("F" + DecimalPlaces.ToString()), (value).ToString("F" + DecimalPlaces.ToString())));
+                            Base.AddLog(String.Format("{0} 数据输入框 {1} {2} {3}{4} {5}→{6}", Base.LoginName, LogName, Base.NumPad.CauseString, Type, Addr, (Value).ToString("F" + DecimalPlaces.ToString()), (value).ToString("F" + DecimalPlaces.ToString())));
                         }
                     }
                 }

@@ -1,4 +1,4 @@
-using PLCEx.Control.Main.Base;
+using static PLCEx.Control.Main.Base;
 using System;
 using System.Windows.Forms;
 
@@ -22,7 +22,7 @@ namespace PLCEx.Control.Control
 
         private void ShowKeyPad(object c, EventArgs e)
         {
-            StrKeyPad.InputBox.Text = base.Text;
+            StrKeyPad.InputDisplay.Text = base.Text;
             // Text is replaced only on OK; cancelling leaves the box unchanged.
             if (StrKeyPad.ShowDialog(base.FindForm()) == DialogResult.OK)
             {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using PLCEx.SYTARIX;
 using PLCEx.Data;
-using PLCEx.Control.Main.Language;
 using PLCEx.Control.Main;
 using System.Drawing;
 using Message = PLCEx.Control.Main.Language.Message;

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using PLCEx.Control.Main;
 using PLCEx.Control.Control;
-using PLCEx.Control.Main.Language;
-using PLCEx.Control.Main.BaseUserControl;
 using PLCEx.SYTARIX;
 using PLCEx.Data;
 using PLCEx.Data.Main.BaseStructure;

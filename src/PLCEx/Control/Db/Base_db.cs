@@ -64,8 +64,8 @@ namespace PLCEx.Control.Db {
             // T is registered before initialization so that the database setup includes its table.
             _repository = new Kintai.Repositories.FreeSqlRepository(DB,
                 snowflakeId, logger);
-            ((ICodeFirst)_repository).CodeFirst.AddEntity<T>();
-            ((ICodeFirst)_repository).InitDatabaseAsync().Wait();
+            ((Kintai.Repositories.ICodeFirst)_repository).CodeFirst.AddEntity<T>();
+            ((Kintai.Repositories.ICodeFirst)_repository).InitDatabaseAsync().Wait();
         }
 
 

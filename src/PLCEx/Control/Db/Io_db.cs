@@ -1,6 +1,7 @@
 using Kintai.Repositories;
 using PLCEx.Control.Main;
-using PLCEx.Data.PLC;
+using PLCEx.Data;
+using static PLCEx.Data.PLC;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -32,7 +33,7 @@ public class Io_db : Base_db<Io_row>
         };
         _repository.InsertAsync(c).Wait();
     }
-    public void Update(Bit_Type Type, double Addr, string Remarks, string Explain)
+    public void Update(Enum Type, double Addr, string Remarks, string Explain)
     {
         var t = Type.ToString();
         // The filter matches both address and type text, so one address can hold separate rows for
@@ -61,7 +62,7 @@ public class Io_db : Base_db<Io_row>
             else Add(Addr, t, "", Remarks, "", Explain);
         }
     }
-    public string Remarks(Bit_Type Type, double Addr)
+    public string Remarks(Enum Type, double Addr)
     {
         try
         {
@@ -82,7 +83,7 @@ public class Io_db : Base_db<Io_row>
             return "";
         }
     }
-    public string Explain(Bit_Type Type, double Addr)
+    public string Explain(Enum Type, double Addr)
     {
         try
         {

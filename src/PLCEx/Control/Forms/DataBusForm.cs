@@ -212,7 +212,7 @@ public partial class DataBusForm : PLCForm
     /// <summary>
     /// 展秀
     /// </summary>
-    private void ShowEx()
+    private unsafe void ShowEx()
     {
         try
         {
@@ -224,7 +224,7 @@ public partial class DataBusForm : PLCForm
                     ResponseTime.Text = CryptoHelper.DecryptString(3316);
                 // RunTime is scaled by 10 into 100 ns ticks, so one unit is one microsecond:
                 // 3,600,000,000 shows as 01:00:00. The "hh" format drops whole days.
-                RunTime.Text = new TimeSpan(PLCEx.Data.PLC.Sys.RunTime * 10L).ToString(@"hh\:mm\:ss");
+                RunTime.Text = new TimeSpan(PLCEx.Data.PLC.Sys->RunTime * 10L).ToString(@"hh\:mm\:ss");
             }
         }
         catch (Exception ex)

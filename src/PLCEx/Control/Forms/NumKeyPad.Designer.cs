@@ -656,10 +656,10 @@ namespace PLCEx.Control.Forms
                     {
                         if (CauseEN && !Password)
                         {
-                            CauseForm.InputControl = this;
-                            if (CauseForm.ShowDialog(this) == DialogResult.OK)
+                            Base.CauseForm.InputControl = this;
+                            if (Base.CauseForm.ShowDialog(this) == DialogResult.OK)
                             {
-                                CauseString = CauseForm.StringOut;
+                                CauseString = Base.CauseForm.StringOut;
                             }
                             else
                             {
@@ -698,10 +698,10 @@ namespace PLCEx.Control.Forms
                 {
                     if (CauseEN && !Password)
                     {
-                        CauseForm.InputControl = this;
-                        if (CauseForm.ShowDialog(this) == DialogResult.OK)
+                        Base.CauseForm.InputControl = this;
+                        if (Base.CauseForm.ShowDialog(this) == DialogResult.OK)
                         {
-                            CauseString = CauseForm.StringOut;
+                            CauseString = Base.CauseForm.StringOut;
                         }
                         else
                         {

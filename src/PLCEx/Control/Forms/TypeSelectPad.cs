@@ -1,5 +1,6 @@
 using PLCEx.Control.Control;
-using PLCEx.Data.PLC;
+using PLCEx.Data;
+using static PLCEx.Data.PLC;
 using System;
 using System.ComponentModel;
 using System.Drawing;

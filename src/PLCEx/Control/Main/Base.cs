@@ -7,7 +7,7 @@ using PLCEx.Control.Dog;
 using PLCEx.Control.Forms;
 using PLCEx.Data;
 using PLCEx.Data.Main;
-using PLCEx.Data.Panle;
+using static PLCEx.Data.Panle;
 using PLCEx.SYTARIX;
 using System;
 using System.ComponentModel;
@@ -21,10 +21,10 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using ZedGraph;
 using Garretor.App.DataBuses.LanBus;
 using Microsoft.Extensions.Logging;
 using static PLCEx.Data.PLC;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace PLCEx.Control.Main
 {
@@ -535,7 +535,7 @@ namespace PLCEx.Control.Main
 		{
 			// If a type, mode or DtType is not handled below, the result is an empty string.
 			string b = "";
-			BaseStructure.Bit32_Base bit32_Base = default(BaseStructure.Bit32_Base);
+			PLCEx.Data.Main.BaseStructure.Bit32_Base bit32_Base = default(PLCEx.Data.Main.BaseStructure.Bit32_Base);
 			switch (Type)
 			{
 			case Data_Type.WX:
