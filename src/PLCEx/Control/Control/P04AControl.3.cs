@@ -22,7 +22,7 @@ namespace PLCEx.Control.Control
 			}
 		}
 
-		private unsafe void OnBtnHomeMouseDown(object c, MouseEventArgs e)
+		private unsafe void StartHoming(object c, MouseEventArgs e)
 		{
 			// Skipped while homing is already set, so a repeated press neither restarts homing nor
 			// logs again.
@@ -47,7 +47,7 @@ namespace PLCEx.Control.Control
 			P04A.Axis[axisIndex].Busy = false;
 		}
 
-		private void OnBtnPJOGMouseDown(object c, MouseEventArgs e)
+		private void JogPositiveStart(object c, MouseEventArgs e)
 		{
 			P04A.Axis[axisIndex].Jog_P = true;
 		}

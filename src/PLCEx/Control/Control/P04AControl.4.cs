@@ -200,6 +200,7 @@ namespace PLCEx.Control.Control {
             // refreshTimer
             //
             refreshTimer.Interval = 50;
+            refreshTimer.Tick += new System.EventHandler(RefreshTimer_Tick);
             //
             // mainLayout
             //

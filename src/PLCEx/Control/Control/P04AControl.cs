@@ -50,7 +50,7 @@ namespace PLCEx.Control.Control
         internal Label indexTitleLabel;
         internal MyGroupBox axisGroup;
         internal TableLayoutPanel axisLayout;
-        private MyButton saveButton;
+        private MyButton jogPositiveButton;
         private MyButton resetButton;
         private IndexTextBox jogSlowBox;
         private IndexTextBox jogFastBox;
