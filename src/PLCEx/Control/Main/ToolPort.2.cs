@@ -41,15 +41,15 @@ namespace PLCEx.Control.Main
         static ToolPort()
         {
             DebugPrintEN = false;
-            NFKqtPQWUF = default(Bit16_CH);
-            h1qqITQ066 = default(Bit16_Base);
-            CV2qg5UbD6 = default(Bit32_Base);
-            Ovaqr3vdnu = default(PortState);
-            NLYqcpDIGQ = "";
-            dxRq2txycG = 0;
-            XqVqMgO4t6 = "";
-            yqYq9W59Kt = "";
-            kxiqAF6RwE = "";
+            bit16Ch = default(Bit16_CH);
+            bit16Value = default(Bit16_Base);
+            bit32Value = default(Bit32_Base);
+            currentState = default(PortState);
+            commandText = "";
+            deviceNumber = 0;
+            replyText = "";
+            deviceName = "";
+            valueText = "";
         }
 
         /// <summary>

@@ -5,9 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using Kintai.Repository;
 using PLCEx.Data.Main.BaseStructure;
-using System.Linq.Expressions;
 using App.Localization;
 
 namespace PLCEx.Control.Main
@@ -84,11 +82,11 @@ namespace PLCEx.Control.Main
                     if (IPAdd.ToString() == CryptoHelper.DecryptString(1632))
                     {
                         listener.Start();
-                        LogDebug(CryptoHelper.DecryptString(1654));
+                        DebugPrint(CryptoHelper.DecryptString(1654));
                         while (true)
                         {
                             clients[slot] = listener.AcceptSocket();
-                            LogDebug(slot + CryptoHelper.DecryptString(1684));
+                            DebugPrint(slot + CryptoHelper.DecryptString(1684));
                             clients[slot].ReceiveTimeout = 3000;
                             clients[slot].SendTimeout = 3000;
                             ThreadPool.QueueUserWorkItem(HandleClient, slot);
@@ -109,14 +107,14 @@ namespace PLCEx.Control.Main
                         else if (IPAdd.ToString() == addresses[i].ToString())
                         {
                             listener.Start();
-                            LogDebug(CryptoHelper.DecryptString(1654));
+                            DebugPrint(CryptoHelper.DecryptString(1654));
                             slot = 0;
                             while (true)
                             {
                                 if (clients[slot] == null)
                                 {
                                     Socket socket = listener.AcceptSocket();
-                                    LogDebug(slot + CryptoHelper.DecryptString(1684));
+                                    DebugPrint(slot + CryptoHelper.DecryptString(1684));
                                     socket.ReceiveTimeout = 3000;
                                     socket.SendTimeout = 3000;
                                     clients[slot]?.Close();
@@ -143,7 +141,7 @@ namespace PLCEx.Control.Main
             {
                 if (!closing)
                 {
-                    LogDebug(CryptoHelper.DecryptString(1712) + ex.Message);
+                    DebugPrint(CryptoHelper.DecryptString(1712) + ex.Message);
                     RestartListen();
                 }
                 else
@@ -182,11 +180,11 @@ namespace PLCEx.Control.Main
                             string message = ex.Message;
                             if (message == CryptoHelper.DecryptString(1744) || message == CryptoHelper.DecryptString(1752) || message == CryptoHelper.DecryptString(1760) || message == CryptoHelper.DecryptString(1768) || message == CryptoHelper.DecryptString(1776) || message == CryptoHelper.DecryptString(1784))
                             {
-                                SendMessage(ex.Message, clients[index]);
+                                SendLine(ex.Message, clients[index]);
                             }
                             else
                             {
-                                LogDebug(ex.ToString());
+                                DebugPrint(ex.ToString());
                             }
                         }
                     }
@@ -196,11 +194,11 @@ namespace PLCEx.Control.Main
                         Thread.Sleep(1);
                     }
                 }
-                LogDebug(state + CryptoHelper.DecryptString(1792));
+                DebugPrint(state + CryptoHelper.DecryptString(1792));
             }
             catch (Exception ex)
             {
-                LogDebug(ex.Message);
+                DebugPrint(ex.Message);
             }
             clients[index]?.Close();
             clients[index]?.Dispose();
@@ -209,13 +207,13 @@ namespace PLCEx.Control.Main
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void RestartListen()
         {
-            LogDebug(CryptoHelper.DecryptString(1818));
+            DebugPrint(CryptoHelper.DecryptString(1818));
             if (listener != null)
             {
                 listener.Stop();
                 listener = null;
             }
-            LogDebug(CryptoHelper.DecryptString(1842));
+            DebugPrint(CryptoHelper.DecryptString(1842));
             listener = new TcpListener(IPAdd, Port);
             listenThread = new Thread(ListenLoop) { Name = CryptoHelper.DecryptString(1620) };
             listenThread.Start();
