@@ -10,7 +10,7 @@ namespace PLCEx.Control.Main
         /// </summary>
         /// <param name="Ack_Str">命令列</param>
         /// <param name="Socket"></param>
-        static void ProcessMessage(string Ack_Str, Socket Socket)
+        static unsafe void ProcessMessage(string Ack_Str, Socket Socket)
         {
             try
             {
@@ -20,7 +20,7 @@ namespace PLCEx.Control.Main
                 {
                     case "ER": SendLine("OK", Socket); break;
                     case "?K": SendLine("52", Socket); break;
-                    case "?E": SendLine((PLCEx.Data.PLC.PLCRun ? "000" : "122"), Socket); break; //PLC Run狀態
+                    case "?E": SendLine((PLCEx.Data.PLC.Runing ? "000" : "122"), Socket); break; //PLC Run狀態
                     case "?M": SendLine(Math.Abs(Convert.ToInt32(PLCEx.Data.PLC.Runing)).ToString(), Socket); break; //PLC模式
                     default:
                         commandText = commandText.Replace("  ", " ");
@@ -348,7 +348,7 @@ namespace PLCEx.Control.Main
                                                 bit16Value[deviceNumber] = PLCEx.Data.PLC.R[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                             }
 
-                                            SendLine(string.Format("{0:D5}", bit16Value.U.FixedElementField), Socket);
+                                            SendLine(string.Format("{0:D5}", bit16Value.U[0]), Socket);
                                         }
                                         else if (commandParts[1].StartsWith("LR"))
                                         {
@@ -359,7 +359,7 @@ namespace PLCEx.Control.Main
                                                 bit16Value[deviceNumber] = PLCEx.Data.PLC.HR[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                             }
 
-                                            SendLine(string.Format("{0:D5}", bit16Value.U.FixedElementField), Socket);
+                                            SendLine(string.Format("{0:D5}", bit16Value.U[0]), Socket);
                                         }
                                         else if (commandParts[1].StartsWith("R") || int.TryParse(commandParts[1].Substring(0, 1), out _))
                                         {
@@ -381,7 +381,7 @@ namespace PLCEx.Control.Main
                                                     bit16Value[deviceNumber] = PLCEx.Data.PLC.X[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                                 }
 
-                                                SendLine(string.Format("{0:D5}", bit16Value.U.FixedElementField), Socket);
+                                                SendLine(string.Format("{0:D5}", bit16Value.U[0]), Socket);
                                             }
                                             else if ((bit16Ch.CH >= PLCEx.Data.PLC.WX.Length & bit16Ch.CH < (PLCEx.Data.PLC.WX.Length + PLCEx.Data.PLC.WY.Length)))
                                             {
@@ -390,7 +390,7 @@ namespace PLCEx.Control.Main
                                                     bit16Value[deviceNumber] = PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (deviceNumber / 100.0d)];
                                                 }
 
-                                                SendLine(string.Format("{0:D5}", bit16Value.U.FixedElementField), Socket);
+                                                SendLine(string.Format("{0:D5}", bit16Value.U[0]), Socket);
                                             }
                                             else throw new ArgumentException("E0");
                                         }
@@ -413,7 +413,7 @@ namespace PLCEx.Control.Main
                                                 bit16Value[deviceNumber] = PLCEx.Data.PLC.R[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                             }
 
-                                            SendLine(string.Format("{0:D6}", bit16Value.S.FixedElementField), Socket);
+                                            SendLine(string.Format("{0:D6}", bit16Value.S[0]), Socket);
                                         }
                                         else if (commandParts[1].StartsWith("LR"))
                                         {
@@ -424,7 +424,7 @@ namespace PLCEx.Control.Main
                                                 bit16Value[deviceNumber] = PLCEx.Data.PLC.HR[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                             }
 
-                                            SendLine(string.Format("{0:D6}", bit16Value.S.FixedElementField), Socket);
+                                            SendLine(string.Format("{0:D6}", bit16Value.S[0]), Socket);
                                         }
                                         else if (commandParts[1].StartsWith("R") || int.TryParse(commandParts[1].Substring(0, 1), out _))
                                         {
@@ -446,7 +446,7 @@ namespace PLCEx.Control.Main
                                                     bit16Value[deviceNumber] = PLCEx.Data.PLC.X[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                                 }
 
-                                                SendLine(string.Format("{0:D6}", bit16Value.S.FixedElementField), Socket);
+                                                SendLine(string.Format("{0:D6}", bit16Value.S[0]), Socket);
                                             }
                                             else if ((bit16Ch.CH >= PLCEx.Data.PLC.WX.Length & bit16Ch.CH < (PLCEx.Data.PLC.WX.Length + PLCEx.Data.PLC.WY.Length)))
                                             {
@@ -455,7 +455,7 @@ namespace PLCEx.Control.Main
                                                     bit16Value[deviceNumber] = PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (deviceNumber / 100.0d)];
                                                 }
 
-                                                SendLine(string.Format("{0:D6}", bit16Value.S.FixedElementField), Socket);
+                                                SendLine(string.Format("{0:D6}", bit16Value.S[0]), Socket);
                                             }
                                             else throw new ArgumentException("E0");
                                         }
@@ -478,7 +478,7 @@ namespace PLCEx.Control.Main
                                                 bit32Value[deviceNumber] = PLCEx.Data.PLC.R[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                             }
 
-                                            SendLine(string.Format("{0:D10}", bit32Value.D.FixedElementField), Socket);
+                                            SendLine(string.Format("{0:D10}", bit32Value.D[0]), Socket);
                                         }
                                         else if (commandParts[1].StartsWith("LR"))
                                         {
@@ -489,7 +489,7 @@ namespace PLCEx.Control.Main
                                                 bit32Value[deviceNumber] = PLCEx.Data.PLC.HR[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                             }
 
-                                            SendLine(string.Format("{0:D10}", bit32Value.D.FixedElementField), Socket);
+                                            SendLine(string.Format("{0:D10}", bit32Value.D[0]), Socket);
                                         }
                                         else if (commandParts[1].StartsWith("R") || int.TryParse(commandParts[1].Substring(0, 1), out _))
                                         {
@@ -511,7 +511,7 @@ namespace PLCEx.Control.Main
                                                     bit32Value[deviceNumber] = PLCEx.Data.PLC.X[bit16Ch.Addr + deviceNumber / 100.0d];
                                                 }
 
-                                                SendLine(string.Format("{0:D10}", bit32Value.D.FixedElementField), Socket);
+                                                SendLine(string.Format("{0:D10}", bit32Value.D[0]), Socket);
                                             }
                                             else if ((bit16Ch.CH >= PLCEx.Data.PLC.WX.Length & bit16Ch.CH < (PLCEx.Data.PLC.WX.Length + PLCEx.Data.PLC.WY.Length)))
                                             {
@@ -520,7 +520,7 @@ namespace PLCEx.Control.Main
                                                     bit32Value[deviceNumber] = PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (deviceNumber / 100.0d)];
                                                 }
 
-                                                SendLine(string.Format("{0:D10}", bit32Value.D.FixedElementField), Socket);
+                                                SendLine(string.Format("{0:D10}", bit32Value.D[0]), Socket);
                                             }
                                             else throw new ArgumentException("E0");
                                         }
@@ -543,7 +543,7 @@ namespace PLCEx.Control.Main
                                                 bit32Value[deviceNumber] = PLCEx.Data.PLC.R[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                             }
 
-                                            SendLine(string.Format("{0:D11}", bit32Value.L.FixedElementField), Socket);
+                                            SendLine(string.Format("{0:D11}", bit32Value.L[0]), Socket);
                                         }
                                         else if (commandParts[1].StartsWith("LR"))
                                         {
@@ -554,7 +554,7 @@ namespace PLCEx.Control.Main
                                                 bit32Value[deviceNumber] = PLCEx.Data.PLC.HR[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                             }
 
-                                            SendLine(string.Format("{0:D11}", bit32Value.L.FixedElementField), Socket);
+                                            SendLine(string.Format("{0:D11}", bit32Value.L[0]), Socket);
                                         }
                                         else if (commandParts[1].StartsWith("R") || int.TryParse(commandParts[1].Substring(0, 1), out _))
                                         {
@@ -576,7 +576,7 @@ namespace PLCEx.Control.Main
                                                     bit32Value[deviceNumber] = PLCEx.Data.PLC.X[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                                 }
 
-                                                SendLine(string.Format("{0:D11}", bit32Value.L.FixedElementField), Socket);
+                                                SendLine(string.Format("{0:D11}", bit32Value.L[0]), Socket);
                                             }
                                             else if ((bit16Ch.CH >= PLCEx.Data.PLC.WX.Length & bit16Ch.CH < (PLCEx.Data.PLC.WX.Length + PLCEx.Data.PLC.WY.Length)))
                                             {
@@ -585,7 +585,7 @@ namespace PLCEx.Control.Main
                                                     bit32Value[deviceNumber] = PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (deviceNumber / 100.0d)];
                                                 }
 
-                                                SendLine(string.Format("{0:D11}", bit32Value.L.FixedElementField), Socket);
+                                                SendLine(string.Format("{0:D11}", bit32Value.L[0]), Socket);
                                             }
                                             else throw new ArgumentException("E0");
                                         }
@@ -608,7 +608,7 @@ namespace PLCEx.Control.Main
                                                 bit16Value[deviceNumber] = PLCEx.Data.PLC.R[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                             }
 
-                                            SendLine(bit16Value.U.FixedElementField.ToString("X6"), Socket);
+                                            SendLine(bit16Value.U[0].ToString("X6"), Socket);
                                         }
                                         else if (commandParts[1].StartsWith("LR"))
                                         {
@@ -619,7 +619,7 @@ namespace PLCEx.Control.Main
                                                 bit16Value[deviceNumber] = PLCEx.Data.PLC.HR[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                             }
 
-                                            SendLine(bit16Value.U.FixedElementField.ToString("X6"), Socket);
+                                            SendLine(bit16Value.U[0].ToString("X6"), Socket);
                                         }
                                         else if (commandParts[1].StartsWith("R") || commandParts[1].StartsWith("x"))
                                         {
@@ -640,7 +640,7 @@ namespace PLCEx.Control.Main
                                                     bit16Value[deviceNumber] = PLCEx.Data.PLC.X[bit16Ch.Addr + (deviceNumber / 100.0d)];
                                                 }
 
-                                                SendLine(bit16Value.U.FixedElementField.ToString("X6"), Socket);
+                                                SendLine(bit16Value.U[0].ToString("X6"), Socket);
                                             }
                                             else if ((bit16Ch.CH >= PLCEx.Data.PLC.WX.Length & bit16Ch.CH < (PLCEx.Data.PLC.WX.Length + PLCEx.Data.PLC.WY.Length)))
                                             {
@@ -649,7 +649,7 @@ namespace PLCEx.Control.Main
                                                     bit16Value[deviceNumber] = PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (deviceNumber / 100.0d)];
                                                 }
 
-                                                SendLine(bit16Value.U.FixedElementField.ToString("X6"), Socket);
+                                                SendLine(bit16Value.U[0].ToString("X6"), Socket);
                                             }
                                             else throw new ArgumentException("E0");
                                         }
@@ -734,8 +734,8 @@ namespace PLCEx.Control.Main
                                                     bit16Value[WRi] = PLCEx.Data.PLC.R[bit16Ch.Addr + MRi + (WRi / 100.0d)];
                                                 }
 
-                                                if (MRi == 0) replyText = string.Format("{0:D5}", bit16Value.U.FixedElementField);
-                                                else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U.FixedElementField);
+                                                if (MRi == 0) replyText = string.Format("{0:D5}", bit16Value.U[0]);
+                                                else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U[0]);
                                             }
 
                                             SendLine(replyText, Socket);
@@ -753,8 +753,8 @@ namespace PLCEx.Control.Main
                                                     bit16Value[WHRi] = PLCEx.Data.PLC.HR[bit16Ch.Addr + LRi + (WHRi / 100.0d)];
                                                 }
 
-                                                if (LRi == 0) replyText = string.Format("{0:D5}", bit16Value.U.FixedElementField);
-                                                else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U.FixedElementField);
+                                                if (LRi == 0) replyText = string.Format("{0:D5}", bit16Value.U[0]);
+                                                else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U[0]);
                                             }
 
                                             SendLine(replyText, Socket);
@@ -783,8 +783,8 @@ namespace PLCEx.Control.Main
                                                         bit16Value[Wordi] = PLCEx.Data.PLC.X[bit16Ch.Addr + RXi + (Wordi / 100.0d)];
                                                     }
 
-                                                    if (RXi == 0) replyText = string.Format("{0:D5}", bit16Value.U.FixedElementField);
-                                                    else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U.FixedElementField);
+                                                    if (RXi == 0) replyText = string.Format("{0:D5}", bit16Value.U[0]);
+                                                    else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U[0]);
                                                 }
 
                                                 SendLine(replyText, Socket);
@@ -799,8 +799,8 @@ namespace PLCEx.Control.Main
                                                         bit16Value[Wordi] = PLCEx.Data.PLC.Y[bit16Ch.Addr + RYi + (Wordi / 100.0d)];
                                                     }
 
-                                                    if (RYi == 0) replyText = string.Format("{0:D5}", bit16Value.U.FixedElementField);
-                                                    else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U.FixedElementField);
+                                                    if (RYi == 0) replyText = string.Format("{0:D5}", bit16Value.U[0]);
+                                                    else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U[0]);
                                                 }
 
                                                 SendLine(replyText, Socket);
@@ -844,8 +844,8 @@ namespace PLCEx.Control.Main
                                                     bit16Value[WRi] = PLCEx.Data.PLC.R[bit16Ch.Addr + MRi + (WRi / 100.0d)];
                                                 }
 
-                                                if (MRi == 0) replyText = string.Format("{0:D6}", bit16Value.S.FixedElementField);
-                                                else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S.FixedElementField);
+                                                if (MRi == 0) replyText = string.Format("{0:D6}", bit16Value.S[0]);
+                                                else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S[0]);
                                             }
 
                                             SendLine(replyText, Socket);
@@ -863,8 +863,8 @@ namespace PLCEx.Control.Main
                                                     bit16Value[WHRi] = PLCEx.Data.PLC.HR[bit16Ch.Addr + LRi + (WHRi / 100.0d)];
                                                 }
 
-                                                if (LRi == 0) replyText = string.Format("{0:D6}", bit16Value.S.FixedElementField);
-                                                else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S.FixedElementField);
+                                                if (LRi == 0) replyText = string.Format("{0:D6}", bit16Value.S[0]);
+                                                else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S[0]);
                                             }
 
                                             SendLine(replyText, Socket);
@@ -893,8 +893,8 @@ namespace PLCEx.Control.Main
                                                         bit16Value[Wordi] = PLCEx.Data.PLC.X[bit16Ch.Addr + RXi + (Wordi / 100.0d)];
                                                     }
 
-                                                    if (RXi == 0) replyText = string.Format("{0:D6}", bit16Value.S.FixedElementField);
-                                                    else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S.FixedElementField);
+                                                    if (RXi == 0) replyText = string.Format("{0:D6}", bit16Value.S[0]);
+                                                    else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S[0]);
                                                 }
 
                                                 SendLine(replyText, Socket);
@@ -909,8 +909,8 @@ namespace PLCEx.Control.Main
                                                         bit16Value[Wordi] = PLCEx.Data.PLC.Y[bit16Ch.Addr + RYi + (Wordi / 100.0d)];
                                                     }
 
-                                                    if (RYi == 0) replyText = string.Format("{0:D6}", bit16Value.S.FixedElementField);
-                                                    else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S.FixedElementField);
+                                                    if (RYi == 0) replyText = string.Format("{0:D6}", bit16Value.S[0]);
+                                                    else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S[0]);
                                                 }
 
                                                 SendLine(replyText, Socket);
@@ -954,8 +954,8 @@ namespace PLCEx.Control.Main
                                                     bit32Value[WRi] = PLCEx.Data.PLC.R[bit16Ch.Addr + MRi + (WRi / 100.0d)];
                                                 }
 
-                                                if (MRi == 0) replyText = string.Format("{0:D10}", bit32Value.D.FixedElementField);
-                                                else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D.FixedElementField);
+                                                if (MRi == 0) replyText = string.Format("{0:D10}", bit32Value.D[0]);
+                                                else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D[0]);
                                             }
 
                                             SendLine(replyText, Socket);
@@ -973,8 +973,8 @@ namespace PLCEx.Control.Main
                                                     bit32Value[WHRi] = PLCEx.Data.PLC.HR[bit16Ch.Addr + LRi + (WHRi / 100.0d)];
                                                 }
 
-                                                if (LRi == 0) replyText = string.Format("{0:D10}", bit32Value.D.FixedElementField);
-                                                else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D.FixedElementField);
+                                                if (LRi == 0) replyText = string.Format("{0:D10}", bit32Value.D[0]);
+                                                else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D[0]);
                                             }
 
                                             SendLine(replyText, Socket);
@@ -1003,8 +1003,8 @@ namespace PLCEx.Control.Main
                                                         bit32Value[Wordi] = PLCEx.Data.PLC.X[bit16Ch.Addr + RXi + (Wordi / 100.0d)];
                                                     }
 
-                                                    if (RXi == 0) replyText = string.Format("{0:D10}", bit32Value.D.FixedElementField);
-                                                    else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D.FixedElementField);
+                                                    if (RXi == 0) replyText = string.Format("{0:D10}", bit32Value.D[0]);
+                                                    else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D[0]);
                                                 }
 
                                                 SendLine(replyText, Socket);
@@ -1019,8 +1019,8 @@ namespace PLCEx.Control.Main
                                                         bit32Value[Wordi] = PLCEx.Data.PLC.Y[bit16Ch.Addr + RYi + (Wordi / 100.0d)];
                                                     }
 
-                                                    if (RYi == 0) replyText = string.Format("{0:D10}", bit32Value.D.FixedElementField);
-                                                    else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D.FixedElementField);
+                                                    if (RYi == 0) replyText = string.Format("{0:D10}", bit32Value.D[0]);
+                                                    else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D[0]);
                                                 }
 
                                                 SendLine(replyText, Socket);
@@ -1063,8 +1063,8 @@ namespace PLCEx.Control.Main
                                                     bit32Value[WRi] = PLCEx.Data.PLC.R[bit16Ch.Addr + MRi + (WRi / 100.0d)];
                                                 }
 
-                                                if (MRi == 0) replyText = string.Format("{0:D11}", bit32Value.L.FixedElementField);
-                                                else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L.FixedElementField);
+                                                if (MRi == 0) replyText = string.Format("{0:D11}", bit32Value.L[0]);
+                                                else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L[0]);
                                             }
 
                                             SendLine(replyText, Socket);
@@ -1082,8 +1082,8 @@ namespace PLCEx.Control.Main
                                                     bit32Value[WHRi] = PLCEx.Data.PLC.HR[bit16Ch.Addr + LRi + (WHRi / 100.0d)];
                                                 }
 
-                                                if (LRi == 0) replyText = string.Format("{0:D11}", bit32Value.L.FixedElementField);
-                                                else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L.FixedElementField);
+                                                if (LRi == 0) replyText = string.Format("{0:D11}", bit32Value.L[0]);
+                                                else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L[0]);
                                             }
 
                                             SendLine(replyText, Socket);
@@ -1112,8 +1112,8 @@ namespace PLCEx.Control.Main
                                                         bit32Value[Wordi] = PLCEx.Data.PLC.X[bit16Ch.Addr + RXi + (Wordi / 100.0d)];
                                                     }
 
-                                                    if (RXi == 0) replyText = string.Format("{0:D11}", bit32Value.L.FixedElementField);
-                                                    else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L.FixedElementField);
+                                                    if (RXi == 0) replyText = string.Format("{0:D11}", bit32Value.L[0]);
+                                                    else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L[0]);
                                                 }
 
                                                 SendLine(replyText, Socket);
@@ -1128,8 +1128,8 @@ namespace PLCEx.Control.Main
                                                         bit32Value[Wordi] = PLCEx.Data.PLC.Y[bit16Ch.Addr + RYi + (Wordi / 100.0d)];
                                                     }
 
-                                                    if (RYi == 0) replyText = string.Format("{0:D11}", bit32Value.L.FixedElementField);
-                                                    else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L.FixedElementField);
+                                                    if (RYi == 0) replyText = string.Format("{0:D11}", bit32Value.L[0]);
+                                                    else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L[0]);
                                                 }
 
                                                 SendLine(replyText, Socket);
@@ -1172,8 +1172,8 @@ namespace PLCEx.Control.Main
                                                     bit16Value[WRi] = PLCEx.Data.PLC.R[bit16Ch.Addr + MRi + (WRi / 100.0d)];
                                                 }
 
-                                                if (MRi == 0) replyText = bit16Value.U.FixedElementField.ToString("X6");
-                                                else replyText = replyText + " " + bit16Value.U.FixedElementField.ToString("X6");
+                                                if (MRi == 0) replyText = bit16Value.U[0].ToString("X6");
+                                                else replyText = replyText + " " + bit16Value.U[0].ToString("X6");
                                             }
 
                                             SendLine(replyText, Socket);
@@ -1191,8 +1191,8 @@ namespace PLCEx.Control.Main
                                                     bit16Value[WRi] = PLCEx.Data.PLC.HR[bit16Ch.Addr + LRi + (WRi / 100.0d)];
                                                 }
 
-                                                if (LRi == 0) replyText = bit16Value.U.FixedElementField.ToString("X6");
-                                                else replyText = replyText + " " + bit16Value.U.FixedElementField.ToString("X6");
+                                                if (LRi == 0) replyText = bit16Value.U[0].ToString("X6");
+                                                else replyText = replyText + " " + bit16Value.U[0].ToString("X6");
                                             }
 
                                             SendLine(replyText, Socket);
@@ -1221,8 +1221,8 @@ namespace PLCEx.Control.Main
                                                         bit16Value[Wordi] = PLCEx.Data.PLC.X[bit16Ch.Addr + RXi + (Wordi / 100.0d)];
                                                     }
 
-                                                    if (RXi == 0) replyText = bit16Value.U.FixedElementField.ToString("X6");
-                                                    else replyText = replyText + " " + bit16Value.U.FixedElementField.ToString("X6");
+                                                    if (RXi == 0) replyText = bit16Value.U[0].ToString("X6");
+                                                    else replyText = replyText + " " + bit16Value.U[0].ToString("X6");
                                                 }
 
                                                 SendLine(replyText, Socket);
@@ -1237,8 +1237,8 @@ namespace PLCEx.Control.Main
                                                         bit16Value[Wordi] = PLCEx.Data.PLC.Y[bit16Ch.Addr + RYi + (Wordi / 100.0d)];
                                                     }
 
-                                                    if (RYi == 0) replyText = bit16Value.U.FixedElementField.ToString("X6");
-                                                    else replyText = replyText + " " + bit16Value.U.FixedElementField.ToString("X6");
+                                                    if (RYi == 0) replyText = bit16Value.U[0].ToString("X6");
+                                                    else replyText = replyText + " " + bit16Value.U[0].ToString("X6");
                                                 }
 
                                                 SendLine(replyText, Socket);
@@ -1410,7 +1410,7 @@ namespace PLCEx.Control.Main
                                     {
                                         bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
-                                        bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[2]);
+                                        bit16Value.U[0] = Convert.ToUInt16(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
                                         {
                                             PLCEx.Data.PLC.R[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1422,7 +1422,7 @@ namespace PLCEx.Control.Main
                                     {
                                         bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
-                                        bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[2]);
+                                        bit16Value.U[0] = Convert.ToUInt16(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
                                         {
                                             PLCEx.Data.PLC.HR[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1443,7 +1443,7 @@ namespace PLCEx.Control.Main
 
                                         if (bit16Ch.CH < PLCEx.Data.PLC.WX.Length)
                                         {
-                                            bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[2]);
+                                            bit16Value.U[0] = Convert.ToUInt16(commandParts[2]);
                                             for (int Wordi = 0; Wordi <= 15; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.X[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1453,7 +1453,7 @@ namespace PLCEx.Control.Main
                                         }
                                         else if ((bit16Ch.CH >= PLCEx.Data.PLC.WX.Length & bit16Ch.CH < (PLCEx.Data.PLC.WX.Length + PLCEx.Data.PLC.WY.Length)))
                                         {
-                                            bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[2]);
+                                            bit16Value.U[0] = Convert.ToUInt16(commandParts[2]);
                                             for (int Wordi = 0; Wordi <= 15; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1477,7 +1477,7 @@ namespace PLCEx.Control.Main
                                     {
                                         bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
-                                        bit16Value.S.FixedElementField = Convert.ToInt16(commandParts[2]);
+                                        bit16Value.S[0] = Convert.ToInt16(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
                                         {
                                             PLCEx.Data.PLC.R[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1489,7 +1489,7 @@ namespace PLCEx.Control.Main
                                     {
                                         bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
-                                        bit16Value.S.FixedElementField = Convert.ToInt16(commandParts[2]);
+                                        bit16Value.S[0] = Convert.ToInt16(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
                                         {
                                             PLCEx.Data.PLC.HR[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1510,7 +1510,7 @@ namespace PLCEx.Control.Main
 
                                         if (bit16Ch.CH < PLCEx.Data.PLC.WX.Length)
                                         {
-                                            bit16Value.S.FixedElementField = Convert.ToInt16(commandParts[2]);
+                                            bit16Value.S[0] = Convert.ToInt16(commandParts[2]);
                                             for (int Wordi = 0; Wordi <= 15; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.X[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1520,7 +1520,7 @@ namespace PLCEx.Control.Main
                                         }
                                         else if ((bit16Ch.CH >= PLCEx.Data.PLC.WX.Length & bit16Ch.CH < (PLCEx.Data.PLC.WX.Length + PLCEx.Data.PLC.WY.Length)))
                                         {
-                                            bit16Value.S.FixedElementField = Convert.ToInt16(commandParts[2]);
+                                            bit16Value.S[0] = Convert.ToInt16(commandParts[2]);
                                             for (int Wordi = 0; Wordi <= 15; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1544,7 +1544,7 @@ namespace PLCEx.Control.Main
                                     {
                                         bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
-                                        bit32Value.D.FixedElementField = Convert.ToUInt32(commandParts[2]);
+                                        bit32Value.D[0] = Convert.ToUInt32(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
                                         {
                                             PLCEx.Data.PLC.R[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1556,7 +1556,7 @@ namespace PLCEx.Control.Main
                                     {
                                         bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
-                                        bit32Value.D.FixedElementField = Convert.ToUInt32(commandParts[2]);
+                                        bit32Value.D[0] = Convert.ToUInt32(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
                                         {
                                             PLCEx.Data.PLC.HR[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1577,7 +1577,7 @@ namespace PLCEx.Control.Main
 
                                         if (bit16Ch.CH < PLCEx.Data.PLC.WX.Length)
                                         {
-                                            bit32Value.D.FixedElementField = Convert.ToUInt32(commandParts[2]);
+                                            bit32Value.D[0] = Convert.ToUInt32(commandParts[2]);
                                             for (int Wordi = 0; Wordi <= 31; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.X[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1587,7 +1587,7 @@ namespace PLCEx.Control.Main
                                         }
                                         else if ((bit16Ch.CH >= PLCEx.Data.PLC.WX.Length & bit16Ch.CH < (PLCEx.Data.PLC.WX.Length + PLCEx.Data.PLC.WY.Length)))
                                         {
-                                            bit32Value.D.FixedElementField = Convert.ToUInt32(commandParts[2]);
+                                            bit32Value.D[0] = Convert.ToUInt32(commandParts[2]);
                                             for (int Wordi = 0; Wordi <= 31; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1611,7 +1611,7 @@ namespace PLCEx.Control.Main
                                     {
                                         bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
-                                        bit32Value.L.FixedElementField = Convert.ToInt32(commandParts[2]);
+                                        bit32Value.L[0] = Convert.ToInt32(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
                                         {
                                             PLCEx.Data.PLC.R[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1623,7 +1623,7 @@ namespace PLCEx.Control.Main
                                     {
                                         bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
-                                        bit32Value.L.FixedElementField = Convert.ToInt32(commandParts[2]);
+                                        bit32Value.L[0] = Convert.ToInt32(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
                                         {
                                             PLCEx.Data.PLC.HR[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1644,7 +1644,7 @@ namespace PLCEx.Control.Main
 
                                         if (bit16Ch.CH < PLCEx.Data.PLC.WX.Length)
                                         {
-                                            bit32Value.L.FixedElementField = Convert.ToInt32(commandParts[2]);
+                                            bit32Value.L[0] = Convert.ToInt32(commandParts[2]);
                                             for (int Wordi = 0; Wordi <= 31; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.X[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1654,7 +1654,7 @@ namespace PLCEx.Control.Main
                                         }
                                         else if ((bit16Ch.CH >= PLCEx.Data.PLC.WX.Length & bit16Ch.CH < (PLCEx.Data.PLC.WX.Length + PLCEx.Data.PLC.WY.Length)))
                                         {
-                                            bit32Value.L.FixedElementField = Convert.ToInt32(commandParts[2]);
+                                            bit32Value.L[0] = Convert.ToInt32(commandParts[2]);
                                             for (int Wordi = 0; Wordi <= 31; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1678,7 +1678,7 @@ namespace PLCEx.Control.Main
                                     {
                                         bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
-                                        bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[2], 16);
+                                        bit16Value.U[0] = Convert.ToUInt16(commandParts[2], 16);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
                                         {
                                             PLCEx.Data.PLC.R[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1690,7 +1690,7 @@ namespace PLCEx.Control.Main
                                     {
                                         bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
-                                        bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[2], 16);
+                                        bit16Value.U[0] = Convert.ToUInt16(commandParts[2], 16);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
                                         {
                                             PLCEx.Data.PLC.HR[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1711,7 +1711,7 @@ namespace PLCEx.Control.Main
 
                                         if (bit16Ch.CH < PLCEx.Data.PLC.WX.Length)
                                         {
-                                            bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[2], 16);
+                                            bit16Value.U[0] = Convert.ToUInt16(commandParts[2], 16);
                                             for (int Wordi = 0; Wordi <= 15; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.X[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1721,7 +1721,7 @@ namespace PLCEx.Control.Main
                                         }
                                         else if ((bit16Ch.CH >= PLCEx.Data.PLC.WX.Length & bit16Ch.CH < (PLCEx.Data.PLC.WX.Length + PLCEx.Data.PLC.WY.Length)))
                                         {
-                                            bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[2], 16);
+                                            bit16Value.U[0] = Convert.ToUInt16(commandParts[2], 16);
                                             for (int Wordi = 0; Wordi <= 15; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1766,7 +1766,7 @@ namespace PLCEx.Control.Main
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         for (uint MRi = 0; MRi < deviceNumber; MRi++)
                                         {
-                                            bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[3 + MRi]);
+                                            bit16Value.U[0] = Convert.ToUInt16(commandParts[3 + MRi]);
                                             for (int Wordi = 0; Wordi <= 15; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.R[bit16Ch.Addr + MRi + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1782,7 +1782,7 @@ namespace PLCEx.Control.Main
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         for (uint MRi = 0; MRi < deviceNumber; MRi++)
                                         {
-                                            bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[3 + MRi]);
+                                            bit16Value.U[0] = Convert.ToUInt16(commandParts[3 + MRi]);
                                             for (int Wordi = 0; Wordi <= 15; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.HR[bit16Ch.Addr + MRi + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1809,7 +1809,7 @@ namespace PLCEx.Control.Main
                                         {
                                             for (uint RXi = 0; RXi < deviceNumber; RXi++)
                                             {
-                                                bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[3 + RXi]);
+                                                bit16Value.U[0] = Convert.ToUInt16(commandParts[3 + RXi]);
                                                 for (var Wordi = 0; Wordi <= 15; Wordi++)
                                                 {
                                                     PLCEx.Data.PLC.X[bit16Ch.Addr + RXi + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1821,7 +1821,7 @@ namespace PLCEx.Control.Main
                                         {
                                             for (uint RYi = 0; RYi < deviceNumber; RYi++)
                                             {
-                                                bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[3 + RYi]);
+                                                bit16Value.U[0] = Convert.ToUInt16(commandParts[3 + RYi]);
                                                 for (var Wordi = 0; Wordi <= 15; Wordi++)
                                                 {
                                                     PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + RYi + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1856,7 +1856,7 @@ namespace PLCEx.Control.Main
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         for (uint MRi = 0; MRi < deviceNumber; MRi++)
                                         {
-                                            bit16Value.S.FixedElementField = Convert.ToInt16(commandParts[3 + MRi]);
+                                            bit16Value.S[0] = Convert.ToInt16(commandParts[3 + MRi]);
                                             for (var Wordi = 0; Wordi <= 15; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.R[bit16Ch.Addr + MRi + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1871,7 +1871,7 @@ namespace PLCEx.Control.Main
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         for (uint MRi = 0; MRi < deviceNumber; MRi++)
                                         {
-                                            bit16Value.S.FixedElementField = Convert.ToInt16(commandParts[3 + MRi]);
+                                            bit16Value.S[0] = Convert.ToInt16(commandParts[3 + MRi]);
                                             for (var Wordi = 0; Wordi <= 15; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.HR[bit16Ch.Addr + MRi + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1897,7 +1897,7 @@ namespace PLCEx.Control.Main
                                         {
                                             for (uint RXi = 0; RXi < deviceNumber; RXi++)
                                             {
-                                                bit16Value.S.FixedElementField = Convert.ToInt16(commandParts[3 + RXi]);
+                                                bit16Value.S[0] = Convert.ToInt16(commandParts[3 + RXi]);
                                                 for (var Wordi = 0; Wordi <= 15; Wordi++)
                                                 {
                                                     PLCEx.Data.PLC.X[bit16Ch.Addr + RXi + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1909,7 +1909,7 @@ namespace PLCEx.Control.Main
                                         {
                                             for (uint RYi = 0; RYi < deviceNumber; RYi++)
                                             {
-                                                bit16Value.S.FixedElementField = Convert.ToInt16(commandParts[3 + RYi]);
+                                                bit16Value.S[0] = Convert.ToInt16(commandParts[3 + RYi]);
                                                 for (var Wordi = 0; Wordi <= 15; Wordi++)
                                                 {
                                                     PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + RYi + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -1943,7 +1943,7 @@ namespace PLCEx.Control.Main
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         for (uint MRi = 0; MRi < deviceNumber; MRi++)
                                         {
-                                            bit32Value.D.FixedElementField = Convert.ToUInt32(commandParts[3 + MRi]);
+                                            bit32Value.D[0] = Convert.ToUInt32(commandParts[3 + MRi]);
                                             for (var Wordi = 0; Wordi <= 31; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.R[bit16Ch.Addr + (MRi * 2) + (Wordi / 100.0d)] = bit32Value[Wordi];
@@ -1958,7 +1958,7 @@ namespace PLCEx.Control.Main
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         for (uint LRi = 0; LRi < deviceNumber; LRi++)
                                         {
-                                            bit32Value.D.FixedElementField = Convert.ToUInt32(commandParts[3 + LRi]);
+                                            bit32Value.D[0] = Convert.ToUInt32(commandParts[3 + LRi]);
                                             for (var Wordi = 0; Wordi <= 31; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.HR[bit16Ch.Addr + (LRi * 2) + (Wordi / 100.0d)] = bit32Value[Wordi];
@@ -1984,7 +1984,7 @@ namespace PLCEx.Control.Main
                                         {
                                             for (uint RXi = 0; RXi < deviceNumber; RXi++)
                                             {
-                                                bit32Value.D.FixedElementField = Convert.ToUInt32(commandParts[3 + RXi]);
+                                                bit32Value.D[0] = Convert.ToUInt32(commandParts[3 + RXi]);
                                                 for (var Wordi = 0; Wordi <= 31; Wordi++)
                                                 {
                                                     PLCEx.Data.PLC.X[bit16Ch.Addr + (RXi * 2) + (Wordi / 100.0d)] = bit32Value[Wordi];
@@ -1996,7 +1996,7 @@ namespace PLCEx.Control.Main
                                         {
                                             for (uint RYi = 0; RYi < deviceNumber; RYi++)
                                             {
-                                                bit32Value.D.FixedElementField = Convert.ToUInt32(commandParts[3 + RYi]);
+                                                bit32Value.D[0] = Convert.ToUInt32(commandParts[3 + RYi]);
                                                 for (var Wordi = 0; Wordi <= 31; Wordi++)
                                                 {
                                                     PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (RYi * 2) + (Wordi / 100.0d)] = bit32Value[Wordi];
@@ -2030,7 +2030,7 @@ namespace PLCEx.Control.Main
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         for (uint MRi = 0; MRi < deviceNumber; MRi++)
                                         {
-                                            bit32Value.L.FixedElementField = Convert.ToInt32(commandParts[3 + MRi]);
+                                            bit32Value.L[0] = Convert.ToInt32(commandParts[3 + MRi]);
                                             for (var Wordi = 0; Wordi <= 31; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.R[bit16Ch.Addr + (MRi * 2) + (Wordi / 100.0d)] = bit32Value[Wordi];
@@ -2045,7 +2045,7 @@ namespace PLCEx.Control.Main
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         for (uint LRi = 0; LRi < deviceNumber; LRi++)
                                         {
-                                            bit32Value.L.FixedElementField = Convert.ToInt32(commandParts[3 + LRi]);
+                                            bit32Value.L[0] = Convert.ToInt32(commandParts[3 + LRi]);
                                             for (var Wordi = 0; Wordi <= 31; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.HR[bit16Ch.Addr + (LRi * 2) + (Wordi / 100.0d)] = bit32Value[Wordi];
@@ -2071,7 +2071,7 @@ namespace PLCEx.Control.Main
                                         {
                                             for (uint RXi = 0; RXi < deviceNumber; RXi++)
                                             {
-                                                bit32Value.L.FixedElementField = Convert.ToInt32(commandParts[3 + RXi]);
+                                                bit32Value.L[0] = Convert.ToInt32(commandParts[3 + RXi]);
                                                 for (var Wordi = 0; Wordi <= 31; Wordi++)
                                                 {
                                                     PLCEx.Data.PLC.X[bit16Ch.Addr + (RXi * 2) + (Wordi / 100.0d)] = bit32Value[Wordi];
@@ -2084,7 +2084,7 @@ namespace PLCEx.Control.Main
                                         {
                                             for (uint RYi = 0; RYi < deviceNumber; RYi++)
                                             {
-                                                bit32Value.L.FixedElementField = Convert.ToInt32(commandParts[3 + RYi]);
+                                                bit32Value.L[0] = Convert.ToInt32(commandParts[3 + RYi]);
                                                 for (var Wordi = 0; Wordi <= 31; Wordi++)
                                                 {
                                                     PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (RYi * 2) + (Wordi / 100.0d)] = bit32Value[Wordi];
@@ -2118,7 +2118,7 @@ namespace PLCEx.Control.Main
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         for (uint MRi = 0; MRi < deviceNumber; MRi++)
                                         {
-                                            bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[3 + MRi], 16);
+                                            bit16Value.U[0] = Convert.ToUInt16(commandParts[3 + MRi], 16);
                                             for (var Wordi = 0; Wordi <= 15; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.R[bit16Ch.Addr + MRi + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -2133,7 +2133,7 @@ namespace PLCEx.Control.Main
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         for (uint LRi = 0; LRi < deviceNumber; LRi++)
                                         {
-                                            bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[3 + LRi], 16);
+                                            bit16Value.U[0] = Convert.ToUInt16(commandParts[3 + LRi], 16);
                                             for (var Wordi = 0; Wordi <= 15; Wordi++)
                                             {
                                                 PLCEx.Data.PLC.HR[bit16Ch.Addr + LRi + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -2157,7 +2157,7 @@ namespace PLCEx.Control.Main
                                         {
                                             for (uint RXi = 0; RXi < deviceNumber; RXi++)
                                             {
-                                                bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[3 + RXi], 16);
+                                                bit16Value.U[0] = Convert.ToUInt16(commandParts[3 + RXi], 16);
                                                 for (var Wordi = 0; Wordi <= 15; Wordi++)
                                                 {
                                                     PLCEx.Data.PLC.X[bit16Ch.Addr + RXi + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -2169,7 +2169,7 @@ namespace PLCEx.Control.Main
                                         {
                                             for (uint RYi = 0; RYi < deviceNumber; RYi++)
                                             {
-                                                bit16Value.U.FixedElementField = Convert.ToUInt16(commandParts[3 + RYi], 16);
+                                                bit16Value.U[0] = Convert.ToUInt16(commandParts[3 + RYi], 16);
                                                 for (var Wordi = 0; Wordi <= 15; Wordi++)
                                                 {
                                                     PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + RYi + (Wordi / 100.0d)] = bit16Value[Wordi];
@@ -2476,8 +2476,8 @@ namespace PLCEx.Control.Main
                                                                 bit16Value[Wordi] = PLCEx.Data.PLC.X[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                             }
 
-                                                            if (Counti == 0) replyText = string.Format("{0:D5}", bit16Value.U.FixedElementField);
-                                                            else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U.FixedElementField);
+                                                            if (Counti == 0) replyText = string.Format("{0:D5}", bit16Value.U[0]);
+                                                            else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U[0]);
                                                             break;
                                                         case ".S":
                                                             for (var Wordi = 0; Wordi <= 15; Wordi++)
@@ -2485,8 +2485,8 @@ namespace PLCEx.Control.Main
                                                                 bit16Value[Wordi] = PLCEx.Data.PLC.X[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                             }
 
-                                                            if (Counti == 0) replyText = string.Format("{0:D6}", bit16Value.S.FixedElementField);
-                                                            else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S.FixedElementField);
+                                                            if (Counti == 0) replyText = string.Format("{0:D6}", bit16Value.S[0]);
+                                                            else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S[0]);
                                                             break;
                                                         case ".D":
                                                             for (var Wordi = 0; Wordi <= 31; Wordi++)
@@ -2494,8 +2494,8 @@ namespace PLCEx.Control.Main
                                                                 bit32Value[Wordi] = PLCEx.Data.PLC.X[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                             }
 
-                                                            if (Counti == 0) replyText = string.Format("{0:D10}", bit32Value.D.FixedElementField);
-                                                            else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D.FixedElementField);
+                                                            if (Counti == 0) replyText = string.Format("{0:D10}", bit32Value.D[0]);
+                                                            else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D[0]);
                                                             break;
                                                         case ".L":
                                                             for (var Wordi = 0; Wordi <= 31; Wordi++)
@@ -2503,8 +2503,8 @@ namespace PLCEx.Control.Main
                                                                 bit32Value[Wordi] = PLCEx.Data.PLC.X[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                             }
 
-                                                            if (Counti == 0) replyText = string.Format("{0:D11}", bit32Value.L.FixedElementField);
-                                                            else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L.FixedElementField);
+                                                            if (Counti == 0) replyText = string.Format("{0:D11}", bit32Value.L[0]);
+                                                            else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L[0]);
                                                             break;
                                                         case ".H":
                                                             for (var Wordi = 0; Wordi <= 15; Wordi++)
@@ -2512,8 +2512,8 @@ namespace PLCEx.Control.Main
                                                                 bit16Value[Wordi] = PLCEx.Data.PLC.X[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                             }
 
-                                                            if (Counti == 0) replyText = bit16Value.U.FixedElementField.ToString("X6");
-                                                            else replyText = replyText + " " + bit16Value.U.FixedElementField.ToString("X6");
+                                                            if (Counti == 0) replyText = bit16Value.U[0].ToString("X6");
+                                                            else replyText = replyText + " " + bit16Value.U[0].ToString("X6");
                                                             break;
                                                     }
                                                 }
@@ -2529,8 +2529,8 @@ namespace PLCEx.Control.Main
                                                                 bit16Value[Wordi] = PLCEx.Data.PLC.Y[(portStateBuffer[Counti].Sequence - 25000) / 100.0d + Wordi / 100.0d];
                                                             }
 
-                                                            if (Counti == 0) replyText = string.Format("{0:D5}", bit16Value.U.FixedElementField);
-                                                            else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U.FixedElementField);
+                                                            if (Counti == 0) replyText = string.Format("{0:D5}", bit16Value.U[0]);
+                                                            else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U[0]);
                                                             break;
                                                         case ".S":
                                                             for (var Wordi = 0; Wordi <= 15; Wordi++)
@@ -2538,8 +2538,8 @@ namespace PLCEx.Control.Main
                                                                 bit16Value[Wordi] = PLCEx.Data.PLC.Y[(portStateBuffer[Counti].Sequence - 25000) / 100.0d + Wordi / 100.0d];
                                                             }
 
-                                                            if (Counti == 0) replyText = string.Format("{0:D6}", bit16Value.S.FixedElementField);
-                                                            else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S.FixedElementField);
+                                                            if (Counti == 0) replyText = string.Format("{0:D6}", bit16Value.S[0]);
+                                                            else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S[0]);
                                                             break;
                                                         case ".D":
                                                             for (var Wordi = 0; Wordi <= 31; Wordi++)
@@ -2547,8 +2547,8 @@ namespace PLCEx.Control.Main
                                                                 bit32Value[Wordi] = PLCEx.Data.PLC.Y[(portStateBuffer[Counti].Sequence - 25000) / 100.0d + Wordi / 100.0d];
                                                             }
 
-                                                            if (Counti == 0) replyText = string.Format("{0:D10}", bit32Value.D.FixedElementField);
-                                                            else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D.FixedElementField);
+                                                            if (Counti == 0) replyText = string.Format("{0:D10}", bit32Value.D[0]);
+                                                            else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D[0]);
                                                             break;
                                                         case ".L":
                                                             for (var Wordi = 0; Wordi <= 31; Wordi++)
@@ -2556,8 +2556,8 @@ namespace PLCEx.Control.Main
                                                                 bit32Value[Wordi] = PLCEx.Data.PLC.Y[(portStateBuffer[Counti].Sequence - 25000) / 100.0d + Wordi / 100.0d];
                                                             }
 
-                                                            if (Counti == 0) replyText = string.Format("{0:D11}", bit32Value.L.FixedElementField);
-                                                            else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L.FixedElementField);
+                                                            if (Counti == 0) replyText = string.Format("{0:D11}", bit32Value.L[0]);
+                                                            else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L[0]);
                                                             break;
                                                         case ".H":
                                                             for (var Wordi = 0; Wordi <= 15; Wordi++)
@@ -2565,8 +2565,8 @@ namespace PLCEx.Control.Main
                                                                 bit16Value[Wordi] = PLCEx.Data.PLC.Y[(portStateBuffer[Counti].Sequence - 25000) / 100.0d + Wordi / 100.0d];
                                                             }
 
-                                                            if (Counti == 0) replyText = bit16Value.U.FixedElementField.ToString("X6");
-                                                            else replyText = replyText + " " + bit16Value.U.FixedElementField.ToString("X6");
+                                                            if (Counti == 0) replyText = bit16Value.U[0].ToString("X6");
+                                                            else replyText = replyText + " " + bit16Value.U[0].ToString("X6");
                                                             break;
                                                     }
                                                 }
@@ -2581,8 +2581,8 @@ namespace PLCEx.Control.Main
                                                             bit16Value[Wordi] = PLCEx.Data.PLC.R[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                         }
 
-                                                        if (Counti == 0) replyText = string.Format("{0:D5}", bit16Value.U.FixedElementField);
-                                                        else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U.FixedElementField);
+                                                        if (Counti == 0) replyText = string.Format("{0:D5}", bit16Value.U[0]);
+                                                        else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U[0]);
                                                         break;
                                                     case ".S":
                                                         for (var Wordi = 0; Wordi <= 15; Wordi++)
@@ -2590,8 +2590,8 @@ namespace PLCEx.Control.Main
                                                             bit16Value[Wordi] = PLCEx.Data.PLC.R[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                         }
 
-                                                        if (Counti == 0) replyText = string.Format("{0:D6}", bit16Value.S.FixedElementField);
-                                                        else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S.FixedElementField);
+                                                        if (Counti == 0) replyText = string.Format("{0:D6}", bit16Value.S[0]);
+                                                        else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S[0]);
                                                         break;
                                                     case ".D":
                                                         for (var Wordi = 0; Wordi <= 31; Wordi++)
@@ -2599,8 +2599,8 @@ namespace PLCEx.Control.Main
                                                             bit32Value[Wordi] = PLCEx.Data.PLC.R[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                         }
 
-                                                        if (Counti == 0) replyText = string.Format("{0:D10}", bit32Value.D.FixedElementField);
-                                                        else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D.FixedElementField);
+                                                        if (Counti == 0) replyText = string.Format("{0:D10}", bit32Value.D[0]);
+                                                        else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D[0]);
                                                         break;
                                                     case ".L":
                                                         for (var Wordi = 0; Wordi <= 31; Wordi++)
@@ -2608,8 +2608,8 @@ namespace PLCEx.Control.Main
                                                             bit32Value[Wordi] = PLCEx.Data.PLC.R[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                         }
 
-                                                        if (Counti == 0) replyText = string.Format("{0:D11}", bit32Value.L.FixedElementField);
-                                                        else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L.FixedElementField);
+                                                        if (Counti == 0) replyText = string.Format("{0:D11}", bit32Value.L[0]);
+                                                        else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L[0]);
                                                         break;
                                                     case ".H":
                                                         for (var Wordi = 0; Wordi <= 15; Wordi++)
@@ -2617,8 +2617,8 @@ namespace PLCEx.Control.Main
                                                             bit16Value[Wordi] = PLCEx.Data.PLC.R[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                         }
 
-                                                        if (Counti == 0) replyText = bit16Value.U.FixedElementField.ToString("X6");
-                                                        else replyText = replyText + " " + bit16Value.U.FixedElementField.ToString("X6");
+                                                        if (Counti == 0) replyText = bit16Value.U[0].ToString("X6");
+                                                        else replyText = replyText + " " + bit16Value.U[0].ToString("X6");
                                                         break;
                                                 }
 
@@ -2632,8 +2632,8 @@ namespace PLCEx.Control.Main
                                                             bit16Value[Wordi] = PLCEx.Data.PLC.HR[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                         }
 
-                                                        if (Counti == 0) replyText = string.Format("{0:D5}", bit16Value.U.FixedElementField);
-                                                        else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U.FixedElementField);
+                                                        if (Counti == 0) replyText = string.Format("{0:D5}", bit16Value.U[0]);
+                                                        else replyText = replyText + " " + string.Format("{0:D5}", bit16Value.U[0]);
                                                         break;
                                                     case ".S":
                                                         for (var Wordi = 0; Wordi <= 15; Wordi++)
@@ -2641,8 +2641,8 @@ namespace PLCEx.Control.Main
                                                             bit16Value[Wordi] = PLCEx.Data.PLC.HR[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                         }
 
-                                                        if (Counti == 0) replyText = string.Format("{0:D6}", bit16Value.S.FixedElementField);
-                                                        else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S.FixedElementField);
+                                                        if (Counti == 0) replyText = string.Format("{0:D6}", bit16Value.S[0]);
+                                                        else replyText = replyText + " " + string.Format("{0:D6}", bit16Value.S[0]);
                                                         break;
                                                     case ".D":
                                                         for (var Wordi = 0; Wordi <= 31; Wordi++)
@@ -2650,8 +2650,8 @@ namespace PLCEx.Control.Main
                                                             bit32Value[Wordi] = PLCEx.Data.PLC.HR[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                         }
 
-                                                        if (Counti == 0) replyText = string.Format("{0:D10}", bit32Value.D.FixedElementField);
-                                                        else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D.FixedElementField);
+                                                        if (Counti == 0) replyText = string.Format("{0:D10}", bit32Value.D[0]);
+                                                        else replyText = replyText + " " + string.Format("{0:D10}", bit32Value.D[0]);
                                                         break;
                                                     case ".L":
                                                         for (var Wordi = 0; Wordi <= 31; Wordi++)
@@ -2659,8 +2659,8 @@ namespace PLCEx.Control.Main
                                                             bit32Value[Wordi] = PLCEx.Data.PLC.HR[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                         }
 
-                                                        if (Counti == 0) replyText = string.Format("{0:D11}", bit32Value.L.FixedElementField);
-                                                        else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L.FixedElementField);
+                                                        if (Counti == 0) replyText = string.Format("{0:D11}", bit32Value.L[0]);
+                                                        else replyText = replyText + " " + string.Format("{0:D11}", bit32Value.L[0]);
                                                         break;
                                                     case ".H":
                                                         for (var Wordi = 0; Wordi <= 15; Wordi++)
@@ -2668,8 +2668,8 @@ namespace PLCEx.Control.Main
                                                             bit16Value[Wordi] = PLCEx.Data.PLC.HR[portStateBuffer[Counti].Sequence / 100.0d + Wordi / 100.0d];
                                                         }
 
-                                                        if (Counti == 0) replyText = bit16Value.U.FixedElementField.ToString("X6");
-                                                        else replyText = replyText + " " + bit16Value.U.FixedElementField.ToString("X6");
+                                                        if (Counti == 0) replyText = bit16Value.U[0].ToString("X6");
+                                                        else replyText = replyText + " " + bit16Value.U[0].ToString("X6");
                                                         break;
                                                 }
 
