@@ -1406,9 +1406,9 @@ namespace PLCEx.Control.Main
                                 if (commandParts.Length != 3) throw new ArgumentException("E1");
                                 if (commandParts[1].Contains(".U"))
                                 {
-                                    if (commandParts[2].StartsWith("MR"))
+                                    if (commandParts[1].StartsWith("MR"))
                                     {
-                                        bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
+                                        bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(2, 3)) + (Convert.ToInt32(commandParts[1].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         bit16Value.U[0] = Convert.ToUInt16(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
@@ -1418,9 +1418,9 @@ namespace PLCEx.Control.Main
 
                                         SendLine("OK", Socket);
                                     }
-                                    else if (commandParts[2].StartsWith("LR"))
+                                    else if (commandParts[1].StartsWith("LR"))
                                     {
-                                        bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
+                                        bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(2, 3)) + (Convert.ToInt32(commandParts[1].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         bit16Value.U[0] = Convert.ToUInt16(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
@@ -1430,15 +1430,15 @@ namespace PLCEx.Control.Main
 
                                         SendLine("OK", Socket);
                                     }
-                                    else if (commandParts[2].StartsWith("R") && int.TryParse(commandParts[2].Substring(0, 1), out _))
+                                    else if (commandParts[1].StartsWith("R") || int.TryParse(commandParts[1].Substring(0, 1), out _))
                                     {
-                                        if (int.TryParse(commandParts[2].Substring(0, 1), out _))
+                                        if (int.TryParse(commandParts[1].Substring(0, 1), out _))
                                         {
-                                            bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(0, 3)) + (Convert.ToInt32(commandParts[2].Substring(3, 2)) / 100.0d);
+                                            bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(0, 3)) + (Convert.ToInt32(commandParts[1].Substring(3, 2)) / 100.0d);
                                         }
                                         else
                                         {
-                                            bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(1, 3)) + (Convert.ToInt32(commandParts[2].Substring(4, 2)) / 100.0d);
+                                            bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(1, 3)) + (Convert.ToInt32(commandParts[1].Substring(4, 2)) / 100.0d);
                                         }
 
                                         if (bit16Ch.CH < PLCEx.Data.PLC.WX.Length)
@@ -1463,9 +1463,9 @@ namespace PLCEx.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (commandParts[2].StartsWith("DM"))
+                                    else if (commandParts[1].StartsWith("DM"))
                                     {
-                                        bit16Ch.Addr = Convert.ToUInt32(commandParts[2].Substring(2, commandParts[2].Length - 4));
+                                        bit16Ch.Addr = Convert.ToUInt32(commandParts[1].Substring(2, commandParts[1].Length - 4));
                                         if (bit16Ch.Addr >= PLCEx.Data.PLC.DT.Length) throw new ArgumentException("E0");
                                         PLCEx.Data.PLC.DT[(int)bit16Ch.Addr].U = Convert.ToUInt16(commandParts[2]);
                                         SendLine("OK", Socket);
@@ -1473,9 +1473,9 @@ namespace PLCEx.Control.Main
                                 }
                                 else if (commandParts[1].Contains(".S"))
                                 {
-                                    if (commandParts[2].StartsWith("MR"))
+                                    if (commandParts[1].StartsWith("MR"))
                                     {
-                                        bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
+                                        bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(2, 3)) + (Convert.ToInt32(commandParts[1].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         bit16Value.S[0] = Convert.ToInt16(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
@@ -1485,9 +1485,9 @@ namespace PLCEx.Control.Main
 
                                         SendLine("OK", Socket);
                                     }
-                                    else if (commandParts[2].StartsWith("LR"))
+                                    else if (commandParts[1].StartsWith("LR"))
                                     {
-                                        bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
+                                        bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(2, 3)) + (Convert.ToInt32(commandParts[1].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         bit16Value.S[0] = Convert.ToInt16(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
@@ -1497,15 +1497,15 @@ namespace PLCEx.Control.Main
 
                                         SendLine("OK", Socket);
                                     }
-                                    else if (commandParts[2].StartsWith("R") && int.TryParse(commandParts[2].Substring(0, 1), out _))
+                                    else if (commandParts[1].StartsWith("R") || int.TryParse(commandParts[1].Substring(0, 1), out _))
                                     {
-                                        if (int.TryParse(commandParts[2].Substring(0, 1), out _))
+                                        if (int.TryParse(commandParts[1].Substring(0, 1), out _))
                                         {
-                                            bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(0, 3)) + (Convert.ToInt32(commandParts[2].Substring(3, 2)) / 100.0d);
+                                            bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(0, 3)) + (Convert.ToInt32(commandParts[1].Substring(3, 2)) / 100.0d);
                                         }
                                         else
                                         {
-                                            bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(1, 3)) + (Convert.ToInt32(commandParts[2].Substring(4, 2)) / 100.0d);
+                                            bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(1, 3)) + (Convert.ToInt32(commandParts[1].Substring(4, 2)) / 100.0d);
                                         }
 
                                         if (bit16Ch.CH < PLCEx.Data.PLC.WX.Length)
@@ -1530,9 +1530,9 @@ namespace PLCEx.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (commandParts[2].StartsWith("DM"))
+                                    else if (commandParts[1].StartsWith("DM"))
                                     {
-                                        bit16Ch.Addr = Convert.ToUInt32(commandParts[2].Substring(2, commandParts[2].Length - 4));
+                                        bit16Ch.Addr = Convert.ToUInt32(commandParts[1].Substring(2, commandParts[1].Length - 4));
                                         if (bit16Ch.Addr >= PLCEx.Data.PLC.DT.Length) throw new ArgumentException("E0");
                                         PLCEx.Data.PLC.DT[(int)bit16Ch.Addr].S = Convert.ToInt16(commandParts[2]);
                                         SendLine("OK", Socket);
@@ -1540,9 +1540,9 @@ namespace PLCEx.Control.Main
                                 }
                                 else if (commandParts[1].Contains(".D"))
                                 {
-                                    if (commandParts[2].StartsWith("MR"))
+                                    if (commandParts[1].StartsWith("MR"))
                                     {
-                                        bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
+                                        bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(2, 3)) + (Convert.ToInt32(commandParts[1].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         bit32Value.D[0] = Convert.ToUInt32(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
@@ -1552,9 +1552,9 @@ namespace PLCEx.Control.Main
 
                                         SendLine("OK", Socket);
                                     }
-                                    else if (commandParts[2].StartsWith("LR"))
+                                    else if (commandParts[1].StartsWith("LR"))
                                     {
-                                        bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
+                                        bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(2, 3)) + (Convert.ToInt32(commandParts[1].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         bit32Value.D[0] = Convert.ToUInt32(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
@@ -1564,15 +1564,15 @@ namespace PLCEx.Control.Main
 
                                         SendLine("OK", Socket);
                                     }
-                                    else if (commandParts[2].StartsWith("R") && int.TryParse(commandParts[2].Substring(0, 1), out _))
+                                    else if (commandParts[1].StartsWith("R") || int.TryParse(commandParts[1].Substring(0, 1), out _))
                                     {
-                                        if (int.TryParse(commandParts[2].Substring(0, 1), out _))
+                                        if (int.TryParse(commandParts[1].Substring(0, 1), out _))
                                         {
-                                            bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(0, 3)) + (Convert.ToInt32(commandParts[2].Substring(3, 2)) / 100.0d);
+                                            bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(0, 3)) + (Convert.ToInt32(commandParts[1].Substring(3, 2)) / 100.0d);
                                         }
                                         else
                                         {
-                                            bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(1, 3)) + (Convert.ToInt32(commandParts[2].Substring(4, 2)) / 100.0d);
+                                            bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(1, 3)) + (Convert.ToInt32(commandParts[1].Substring(4, 2)) / 100.0d);
                                         }
 
                                         if (bit16Ch.CH < PLCEx.Data.PLC.WX.Length)
@@ -1597,9 +1597,9 @@ namespace PLCEx.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (commandParts[2].StartsWith("DM"))
+                                    else if (commandParts[1].StartsWith("DM"))
                                     {
-                                        bit16Ch.Addr = Convert.ToUInt32(commandParts[2].Substring(2, commandParts[2].Length - 4));
+                                        bit16Ch.Addr = Convert.ToUInt32(commandParts[1].Substring(2, commandParts[1].Length - 4));
                                         if (bit16Ch.Addr >= PLCEx.Data.PLC.DT.Length) throw new ArgumentException("E0");
                                         PLCEx.Data.PLC.DT[(int)bit16Ch.Addr].D = Convert.ToUInt32(commandParts[2]);
                                         SendLine("OK", Socket);
@@ -1607,9 +1607,9 @@ namespace PLCEx.Control.Main
                                 }
                                 else if (commandParts[1].Contains(".L"))
                                 {
-                                    if (commandParts[2].StartsWith("MR"))
+                                    if (commandParts[1].StartsWith("MR"))
                                     {
-                                        bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
+                                        bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(2, 3)) + (Convert.ToInt32(commandParts[1].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         bit32Value.L[0] = Convert.ToInt32(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
@@ -1619,9 +1619,9 @@ namespace PLCEx.Control.Main
 
                                         SendLine("OK", Socket);
                                     }
-                                    else if (commandParts[2].StartsWith("LR"))
+                                    else if (commandParts[1].StartsWith("LR"))
                                     {
-                                        bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
+                                        bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(2, 3)) + (Convert.ToInt32(commandParts[1].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         bit32Value.L[0] = Convert.ToInt32(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
@@ -1631,15 +1631,15 @@ namespace PLCEx.Control.Main
 
                                         SendLine("OK", Socket);
                                     }
-                                    else if (commandParts[2].StartsWith("R") && int.TryParse(commandParts[2].Substring(0, 1), out _))
+                                    else if (commandParts[1].StartsWith("R") || int.TryParse(commandParts[1].Substring(0, 1), out _))
                                     {
-                                        if (int.TryParse(commandParts[2].Substring(0, 1), out _))
+                                        if (int.TryParse(commandParts[1].Substring(0, 1), out _))
                                         {
-                                            bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(0, 3)) + (Convert.ToInt32(commandParts[2].Substring(3, 2)) / 100.0d);
+                                            bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(0, 3)) + (Convert.ToInt32(commandParts[1].Substring(3, 2)) / 100.0d);
                                         }
                                         else
                                         {
-                                            bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(1, 3)) + (Convert.ToInt32(commandParts[2].Substring(4, 2)) / 100.0d);
+                                            bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(1, 3)) + (Convert.ToInt32(commandParts[1].Substring(4, 2)) / 100.0d);
                                         }
 
                                         if (bit16Ch.CH < PLCEx.Data.PLC.WX.Length)
@@ -1664,9 +1664,9 @@ namespace PLCEx.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (commandParts[2].StartsWith("DM"))
+                                    else if (commandParts[1].StartsWith("DM"))
                                     {
-                                        bit16Ch.Addr = Convert.ToUInt32(commandParts[2].Substring(2, commandParts[2].Length - 4));
+                                        bit16Ch.Addr = Convert.ToUInt32(commandParts[1].Substring(2, commandParts[1].Length - 4));
                                         if (bit16Ch.Addr >= PLCEx.Data.PLC.DT.Length) throw new ArgumentException("E0");
                                         PLCEx.Data.PLC.DT[(int)bit16Ch.Addr].L = Convert.ToInt32(commandParts[2]);
                                         SendLine("OK", Socket);
@@ -1674,9 +1674,9 @@ namespace PLCEx.Control.Main
                                 }
                                 else if (commandParts[1].Contains(".H"))
                                 {
-                                    if (commandParts[2].StartsWith("MR"))
+                                    if (commandParts[1].StartsWith("MR"))
                                     {
-                                        bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
+                                        bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(2, 3)) + (Convert.ToInt32(commandParts[1].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         bit16Value.U[0] = Convert.ToUInt16(commandParts[2], 16);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
@@ -1686,9 +1686,9 @@ namespace PLCEx.Control.Main
 
                                         SendLine("OK", Socket);
                                     }
-                                    else if (commandParts[2].StartsWith("LR"))
+                                    else if (commandParts[1].StartsWith("LR"))
                                     {
-                                        bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(2, 3)) + (Convert.ToInt32(commandParts[2].Substring(5, 2)) / 100.0d);
+                                        bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(2, 3)) + (Convert.ToInt32(commandParts[1].Substring(5, 2)) / 100.0d);
                                         if (bit16Ch.CH >= PLCEx.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         bit16Value.U[0] = Convert.ToUInt16(commandParts[2], 16);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
@@ -1698,15 +1698,15 @@ namespace PLCEx.Control.Main
 
                                         SendLine("OK", Socket);
                                     }
-                                    else if (commandParts[2].StartsWith("R") && int.TryParse(commandParts[2].Substring(0, 1), out _))
+                                    else if (commandParts[1].StartsWith("R") || int.TryParse(commandParts[1].Substring(0, 1), out _))
                                     {
-                                        if (int.TryParse(commandParts[2].Substring(0, 1), out _))
+                                        if (int.TryParse(commandParts[1].Substring(0, 1), out _))
                                         {
-                                            bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(0, 3)) + (Convert.ToInt32(commandParts[2].Substring(3, 2)) / 100.0d);
+                                            bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(0, 3)) + (Convert.ToInt32(commandParts[1].Substring(3, 2)) / 100.0d);
                                         }
                                         else
                                         {
-                                            bit16Ch.Addr = Convert.ToInt32(commandParts[2].Substring(1, 3)) + (Convert.ToInt32(commandParts[2].Substring(4, 2)) / 100.0d);
+                                            bit16Ch.Addr = Convert.ToInt32(commandParts[1].Substring(1, 3)) + (Convert.ToInt32(commandParts[1].Substring(4, 2)) / 100.0d);
                                         }
 
                                         if (bit16Ch.CH < PLCEx.Data.PLC.WX.Length)
@@ -1731,24 +1731,24 @@ namespace PLCEx.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (commandParts[2].StartsWith("DM"))
+                                    else if (commandParts[1].StartsWith("DM"))
                                     {
-                                        bit16Ch.Addr = Convert.ToUInt32(commandParts[2].Substring(2, commandParts[2].Length - 4));
+                                        bit16Ch.Addr = Convert.ToUInt32(commandParts[1].Substring(2, commandParts[1].Length - 4));
                                         if (bit16Ch.Addr >= PLCEx.Data.PLC.DT.Length) throw new ArgumentException("E0");
                                         PLCEx.Data.PLC.DT[(int)bit16Ch.Addr].U = Convert.ToUInt16(commandParts[2], 16);
                                         SendLine("OK", Socket);
                                     }
                                 }
-                                else if (commandParts[2].StartsWith("T"))
+                                else if (commandParts[1].StartsWith("T"))
                                 {
-                                    bit16Ch.Addr = Convert.ToUInt32(commandParts[2].Substring(1, 4));
+                                    bit16Ch.Addr = Convert.ToUInt32(commandParts[1].Substring(1, 4));
                                     if (bit16Ch.Addr >= PLCEx.Data.PLC.T.Length) throw new ArgumentException("E0");
                                     PLCEx.Data.PLC.T[(int)bit16Ch.Addr].EV = Convert.ToUInt32(commandParts[2]);
                                     SendLine("OK", Socket);
                                 }
-                                else if (commandParts[2].StartsWith("C"))
+                                else if (commandParts[1].StartsWith("C"))
                                 {
-                                    bit16Ch.Addr = Convert.ToUInt32(commandParts[2].Substring(1, 4));
+                                    bit16Ch.Addr = Convert.ToUInt32(commandParts[1].Substring(1, 4));
                                     if (bit16Ch.Addr >= PLCEx.Data.PLC.CT.Length) throw new ArgumentException("E0");
                                     PLCEx.Data.PLC.CT[(int)bit16Ch.Addr].EV = Convert.ToUInt32(commandParts[2]);
                                     SendLine("OK", Socket);
