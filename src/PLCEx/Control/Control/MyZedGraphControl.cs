@@ -1,5 +1,6 @@
-using PLC.Control.Main.Base;
-using PLC.Data.PLC;
+using static PLCEx.Control.Main.Base;
+using PLCEx.Data;
+using static PLCEx.Data.PLC;
 
 using System;
 using System.ComponentModel;
@@ -8,7 +9,7 @@ using System.Drawing;
 
 using ZedGraph;
 
-namespace PLC.Control.Control
+namespace PLCEx.Control.Control
 {
     /// <summary>
     /// This is a ZedGraph chart with wheel zoom and drag panning on individual axes, span limits
@@ -589,12 +590,16 @@ namespace PLC.Control.Control
         [Category("PLC")]
         public bool Man { get; set; } = false;
         /// <summary>
-        /// 手动编号
+        /// 程序编号
         /// </summary>
         [Browsable(true)]
-        [Description("手动编号")]
+        [Description("程序编号")]
         [Category("PLC")]
-        public int ManualNum { get; set; } = 0;
+        public int ProgramNum { get; set; } = 0;
+        [Browsable(true)]
+        [Description("单元编号")]
+        [Category("PLC")]
+        public int UnitNum { get; set; } = 0;
         /// <summary>
         /// 关到安全门
         /// </summary>
@@ -621,18 +626,18 @@ namespace PLC.Control.Control
         /// <summary>
         /// The control is enabled only when every selected condition holds. Home, Man and Door each
         /// apply only when set, and the current user level must not be below UserClass. A DoorNum
-        /// of 10 or more checks DoorClose[0] instead of the entry at ManualNum.
+        /// of 10 or more checks DoorClose[ProgramNum, 0] instead of the entry at DoorNum.
         /// </summary>
         public void Check()
         {
-            if (DoorNum < 10) Enabled = ((Data.PLC.回零完成[ManualNum]) || (!Home))
-                    && (Data.PLC.Manual[ManualNum] || (!Man))
-                    && (Data.PLC.DoorClose[ManualNum] || (!Door))
+            if (DoorNum < 10) Enabled = ((Data.PLC.回零完成[ProgramNum, UnitNum]) || (!Home))
+                    && (Data.PLC.Manual[ProgramNum, UnitNum] || (!Man))
+                    && (Data.PLC.DoorClose[ProgramNum, DoorNum] || (!Door))
                     && EEnabled
                     && !(Data.PLC.User < UserClass);
-            else Enabled = ((Data.PLC.回零完成[ManualNum]) || (!Home))
-                    && (Data.PLC.Manual[ManualNum] || (!Man))
-                    && (Data.PLC.DoorClose[0] || (!Door))
+            else Enabled = ((Data.PLC.回零完成[ProgramNum, UnitNum]) || (!Home))
+                    && (Data.PLC.Manual[ProgramNum, UnitNum] || (!Man))
+                    && (Data.PLC.DoorClose[ProgramNum, 0] || (!Door))
                     && EEnabled
                     && !(Data.PLC.User < UserClass);
         }

@@ -1,7 +1,8 @@
 using System.ComponentModel;
 using System.Windows.Forms;
+using PLCEx.Control.Control;
 
-namespace PLC.Control.Control
+namespace PLCEx.Control.ControlGroup
 {
     partial class BKControl
     {
@@ -164,135 +165,135 @@ namespace PLC.Control.Control
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BKControl));
             this.ToolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.ITO = new PLC.Control.Control.MyGroupBox();
+            this.ITO = new PLCEx.Control.Control.MyGroupBox();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
             this.Label28 = new System.Windows.Forms.Label();
             this.Label44 = new System.Windows.Forms.Label();
             this.Label27 = new System.Windows.Forms.Label();
-            this.ITO_R = new PLC.Control.Control.IndexTextBox();
+            this.ITO_R = new PLCEx.Control.Control.IndexTextBox();
             this.Label32 = new System.Windows.Forms.Label();
-            this.ITO_L = new PLC.Control.Control.IndexTextBox();
+            this.ITO_L = new PLCEx.Control.Control.IndexTextBox();
             this.Label31 = new System.Windows.Forms.Label();
-            this.ITO_D = new PLC.Control.Control.IndexTextBox();
+            this.ITO_D = new PLCEx.Control.Control.IndexTextBox();
             this.Label42 = new System.Windows.Forms.Label();
             this.Label43 = new System.Windows.Forms.Label();
             this.Label41 = new System.Windows.Forms.Label();
-            this.ITO_U = new PLC.Control.Control.IndexTextBox();
-            this.IC = new PLC.Control.Control.MyGroupBox();
+            this.ITO_U = new PLCEx.Control.Control.IndexTextBox();
+            this.IC = new PLCEx.Control.Control.MyGroupBox();
             this.tableLayoutPanel11 = new System.Windows.Forms.TableLayoutPanel();
-            this.GroupBox6 = new PLC.Control.Control.MyGroupBox();
+            this.GroupBox6 = new PLCEx.Control.Control.MyGroupBox();
             this.tableLayoutPanel7 = new System.Windows.Forms.TableLayoutPanel();
             this.Label61 = new System.Windows.Forms.Label();
             this.Label29 = new System.Windows.Forms.Label();
             this.Label34 = new System.Windows.Forms.Label();
-            this.IC_Height = new PLC.Control.Control.IndexTextBox();
+            this.IC_Height = new PLCEx.Control.Control.IndexTextBox();
             this.Label38 = new System.Windows.Forms.Label();
             this.Label30 = new System.Windows.Forms.Label();
             this.Label36 = new System.Windows.Forms.Label();
             this.Label33 = new System.Windows.Forms.Label();
-            this.IC_Length = new PLC.Control.Control.IndexTextBox();
-            this.IC_X = new PLC.Control.Control.IndexTextBox();
+            this.IC_Length = new PLCEx.Control.Control.IndexTextBox();
+            this.IC_X = new PLCEx.Control.Control.IndexTextBox();
             this.Label60 = new System.Windows.Forms.Label();
-            this.IC_Width = new PLC.Control.Control.IndexTextBox();
+            this.IC_Width = new PLCEx.Control.Control.IndexTextBox();
             this.Label37 = new System.Windows.Forms.Label();
             this.Label35 = new System.Windows.Forms.Label();
-            this.IC_Y = new PLC.Control.Control.IndexTextBox();
-            this.IC选择 = new PLC.Control.Control.MyComboBox();
+            this.IC_Y = new PLCEx.Control.Control.IndexTextBox();
+            this.IC选择 = new PLCEx.Control.Control.MyComboBox();
             this.Label55 = new System.Windows.Forms.Label();
             this.Label39 = new System.Windows.Forms.Label();
             this.Label40 = new System.Windows.Forms.Label();
-            this.IC数量 = new PLC.Control.Control.IndexTextBox();
-            this.IC模式 = new PLC.Control.Control.MyComboBox();
+            this.IC数量 = new PLCEx.Control.Control.IndexTextBox();
+            this.IC模式 = new PLCEx.Control.Control.MyComboBox();
             this.Label49 = new System.Windows.Forms.Label();
-            this.银胶 = new PLC.Control.Control.MyGroupBox();
+            this.银胶 = new PLCEx.Control.Control.MyGroupBox();
             this.tableLayoutPanel8 = new System.Windows.Forms.TableLayoutPanel();
-            this.GroupBox8 = new PLC.Control.Control.MyGroupBox();
+            this.GroupBox8 = new PLCEx.Control.Control.MyGroupBox();
             this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
             this.label63 = new System.Windows.Forms.Label();
-            this.Ag_ITO = new PLC.Control.Control.IndexComboBox();
+            this.Ag_ITO = new PLCEx.Control.Control.IndexComboBox();
             this.label65 = new System.Windows.Forms.Label();
             this.label62 = new System.Windows.Forms.Label();
             this.Label45 = new System.Windows.Forms.Label();
             this.Label24 = new System.Windows.Forms.Label();
-            this.Ag_Height = new PLC.Control.Control.IndexTextBox();
-            this.Ag_X = new PLC.Control.Control.IndexTextBox();
-            this.Ag_Width = new PLC.Control.Control.IndexTextBox();
+            this.Ag_Height = new PLCEx.Control.Control.IndexTextBox();
+            this.Ag_X = new PLCEx.Control.Control.IndexTextBox();
+            this.Ag_Width = new PLCEx.Control.Control.IndexTextBox();
             this.Label25 = new System.Windows.Forms.Label();
             this.Label26 = new System.Windows.Forms.Label();
             this.label67 = new System.Windows.Forms.Label();
-            this.Ag_Y = new PLC.Control.Control.IndexTextBox();
+            this.Ag_Y = new PLCEx.Control.Control.IndexTextBox();
             this.label64 = new System.Windows.Forms.Label();
             this.Label54 = new System.Windows.Forms.Label();
-            this.AG选择 = new PLC.Control.Control.MyComboBox();
+            this.AG选择 = new PLCEx.Control.Control.MyComboBox();
             this.Label48 = new System.Windows.Forms.Label();
-            this.Ag模式 = new PLC.Control.Control.MyComboBox();
-            this.Ag数量 = new PLC.Control.Control.IndexTextBox();
+            this.Ag模式 = new PLCEx.Control.Control.MyComboBox();
+            this.Ag数量 = new PLCEx.Control.Control.IndexTextBox();
             this.Label22 = new System.Windows.Forms.Label();
             this.Label51 = new System.Windows.Forms.Label();
-            this.Vision = new PLC.Control.Control.MyGroupBox();
+            this.Vision = new PLCEx.Control.Control.MyGroupBox();
             this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
-            this.GroupBox2 = new PLC.Control.Control.MyGroupBox();
+            this.GroupBox2 = new PLCEx.Control.Control.MyGroupBox();
             this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
             this.Label8 = new System.Windows.Forms.Label();
             this.Label59 = new System.Windows.Forms.Label();
             this.Label7 = new System.Windows.Forms.Label();
             this.Label5 = new System.Windows.Forms.Label();
-            this.Mark_Z = new PLC.Control.Control.IndexTextBox();
+            this.Mark_Z = new PLCEx.Control.Control.IndexTextBox();
             this.Label6 = new System.Windows.Forms.Label();
             this.Label11 = new System.Windows.Forms.Label();
-            this.Mark_Y = new PLC.Control.Control.IndexTextBox();
-            this.Mark_X = new PLC.Control.Control.IndexTextBox();
+            this.Mark_Y = new PLCEx.Control.Control.IndexTextBox();
+            this.Mark_X = new PLCEx.Control.Control.IndexTextBox();
             this.Label10 = new System.Windows.Forms.Label();
-            this.Mark选择 = new PLC.Control.Control.MyComboBox();
+            this.Mark选择 = new PLCEx.Control.Control.MyComboBox();
             this.Label3 = new System.Windows.Forms.Label();
-            this.Mark数量 = new PLC.Control.Control.IndexTextBox();
+            this.Mark数量 = new PLCEx.Control.Control.IndexTextBox();
             this.Label4 = new System.Windows.Forms.Label();
-            this.FPC = new PLC.Control.Control.MyGroupBox();
+            this.FPC = new PLCEx.Control.Control.MyGroupBox();
             this.tableLayoutPanel10 = new System.Windows.Forms.TableLayoutPanel();
-            this.GroupBox7 = new PLC.Control.Control.MyGroupBox();
+            this.GroupBox7 = new PLCEx.Control.Control.MyGroupBox();
             this.tableLayoutPanel9 = new System.Windows.Forms.TableLayoutPanel();
             this.Label52 = new System.Windows.Forms.Label();
-            this.FPC_ITO = new PLC.Control.Control.IndexComboBox();
+            this.FPC_ITO = new PLCEx.Control.Control.IndexComboBox();
             this.Label15 = new System.Windows.Forms.Label();
             this.label66 = new System.Windows.Forms.Label();
             this.Label16 = new System.Windows.Forms.Label();
             this.Label13 = new System.Windows.Forms.Label();
             this.Label14 = new System.Windows.Forms.Label();
-            this.FPC_Height = new PLC.Control.Control.IndexTextBox();
-            this.FPC_X = new PLC.Control.Control.IndexTextBox();
-            this.FPC_Width = new PLC.Control.Control.IndexTextBox();
+            this.FPC_Height = new PLCEx.Control.Control.IndexTextBox();
+            this.FPC_X = new PLCEx.Control.Control.IndexTextBox();
+            this.FPC_Width = new PLCEx.Control.Control.IndexTextBox();
             this.Label21 = new System.Windows.Forms.Label();
             this.Label23 = new System.Windows.Forms.Label();
             this.Label53 = new System.Windows.Forms.Label();
-            this.FPC_Y = new PLC.Control.Control.IndexTextBox();
+            this.FPC_Y = new PLCEx.Control.Control.IndexTextBox();
             this.Label56 = new System.Windows.Forms.Label();
             this.Label50 = new System.Windows.Forms.Label();
-            this.FPC模式 = new PLC.Control.Control.MyComboBox();
-            this.FPC选择 = new PLC.Control.Control.MyComboBox();
+            this.FPC模式 = new PLCEx.Control.Control.MyComboBox();
+            this.FPC选择 = new PLCEx.Control.Control.MyComboBox();
             this.Label19 = new System.Windows.Forms.Label();
-            this.FPC数量 = new PLC.Control.Control.IndexTextBox();
+            this.FPC数量 = new PLCEx.Control.Control.IndexTextBox();
             this.Label20 = new System.Windows.Forms.Label();
-            this.Base = new PLC.Control.Control.MyGroupBox();
+            this.Base = new PLCEx.Control.Control.MyGroupBox();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.Label58 = new System.Windows.Forms.Label();
             this.Label1 = new System.Windows.Forms.Label();
             this.Label47 = new System.Windows.Forms.Label();
-            this.下片厚度 = new PLC.Control.Control.IndexTextBox();
+            this.下片厚度 = new PLCEx.Control.Control.IndexTextBox();
             this.Label18 = new System.Windows.Forms.Label();
-            this.模组宽度 = new PLC.Control.Control.IndexTextBox();
+            this.模组宽度 = new PLCEx.Control.Control.IndexTextBox();
             this.Label12 = new System.Windows.Forms.Label();
-            this.上片厚度 = new PLC.Control.Control.IndexTextBox();
+            this.上片厚度 = new PLCEx.Control.Control.IndexTextBox();
             this.Label9 = new System.Windows.Forms.Label();
             this.Label57 = new System.Windows.Forms.Label();
-            this.总厚度 = new PLC.Control.Control.IndexTextBox();
+            this.总厚度 = new PLCEx.Control.Control.IndexTextBox();
             this.Label2 = new System.Windows.Forms.Label();
-            this.模块长度 = new PLC.Control.Control.IndexTextBox();
+            this.模块长度 = new PLCEx.Control.Control.IndexTextBox();
             this.Label17 = new System.Windows.Forms.Label();
             this.Label46 = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.pictureBox1 = new PLC.Control.Control.MyPictureBox();
+            this.pictureBox1 = new PLCEx.Control.Control.MyPictureBox();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.groupBox1 = new PLC.Control.Control.MyGroupBox();
+            this.groupBox1 = new PLCEx.Control.Control.MyGroupBox();
             this.ITO.SuspendLayout();
             this.tableLayoutPanel3.SuspendLayout();
             this.IC.SuspendLayout();
@@ -375,7 +376,6 @@ namespace PLC.Control.Control
             this.ITO_R.Index = 0;
             this.ITO_R.LogName = "0 ITO_R";
             this.ITO_R.Man = false;
-            this.ITO_R.ManualNum = 0;
             this.ITO_R.MaxDifferent = 0D;
             this.ITO_R.MaxNum = 50D;
             this.ITO_R.MinNum = 0D;
@@ -383,7 +383,7 @@ namespace PLC.Control.Control
             this.ITO_R.ReadOnly = true;
             this.ITO_R.TabStop = false;
             this.ITO_R.Title = null;
-            this.ITO_R.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.ITO_R.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.ITO_R.Value = 0D;
             this.ITO_R.ValueChanged += new System.EventHandler(this.ITO_R_ValueChanged);
             // 
@@ -405,7 +405,6 @@ namespace PLC.Control.Control
             this.ITO_L.Index = 0;
             this.ITO_L.LogName = "0 ITO_L";
             this.ITO_L.Man = false;
-            this.ITO_L.ManualNum = 0;
             this.ITO_L.MaxDifferent = 0D;
             this.ITO_L.MaxNum = 50D;
             this.ITO_L.MinNum = 0D;
@@ -413,7 +412,7 @@ namespace PLC.Control.Control
             this.ITO_L.ReadOnly = true;
             this.ITO_L.TabStop = false;
             this.ITO_L.Title = null;
-            this.ITO_L.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.ITO_L.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.ITO_L.Value = 0D;
             this.ITO_L.ValueChanged += new System.EventHandler(this.ITO_L_ValueChanged);
             // 
@@ -435,7 +434,6 @@ namespace PLC.Control.Control
             this.ITO_D.Index = 0;
             this.ITO_D.LogName = "0 ITO_D";
             this.ITO_D.Man = false;
-            this.ITO_D.ManualNum = 0;
             this.ITO_D.MaxDifferent = 0D;
             this.ITO_D.MaxNum = 50D;
             this.ITO_D.MinNum = 0D;
@@ -443,7 +441,7 @@ namespace PLC.Control.Control
             this.ITO_D.ReadOnly = true;
             this.ITO_D.TabStop = false;
             this.ITO_D.Title = null;
-            this.ITO_D.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.ITO_D.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.ITO_D.Value = 0D;
             this.ITO_D.ValueChanged += new System.EventHandler(this.ITO_D_ValueChanged);
             // 
@@ -475,7 +473,6 @@ namespace PLC.Control.Control
             this.ITO_U.Index = 0;
             this.ITO_U.LogName = "0 ITO_U";
             this.ITO_U.Man = false;
-            this.ITO_U.ManualNum = 0;
             this.ITO_U.MaxDifferent = 0D;
             this.ITO_U.MaxNum = 50D;
             this.ITO_U.MinNum = 0D;
@@ -483,7 +480,7 @@ namespace PLC.Control.Control
             this.ITO_U.ReadOnly = true;
             this.ITO_U.TabStop = false;
             this.ITO_U.Title = null;
-            this.ITO_U.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.ITO_U.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.ITO_U.Value = 0D;
             this.ITO_U.ValueChanged += new System.EventHandler(this.ITO_U_ValueChanged);
             // 
@@ -571,7 +568,6 @@ namespace PLC.Control.Control
             this.IC_Height.Index = 0;
             this.IC_Height.LogName = "0 IC_Height";
             this.IC_Height.Man = false;
-            this.IC_Height.ManualNum = 0;
             this.IC_Height.MaxDifferent = 0D;
             this.IC_Height.MaxNum = 10D;
             this.IC_Height.MinNum = 0D;
@@ -579,7 +575,7 @@ namespace PLC.Control.Control
             this.IC_Height.ReadOnly = true;
             this.IC_Height.TabStop = false;
             this.IC_Height.Title = null;
-            this.IC_Height.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.IC_Height.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.IC_Height.Value = 0D;
             this.IC_Height.ValueChanged += new System.EventHandler(this.IC_Height_ValueChanged);
             // 
@@ -616,7 +612,6 @@ namespace PLC.Control.Control
             this.IC_Length.Index = 0;
             this.IC_Length.LogName = "0 IC_Length";
             this.IC_Length.Man = false;
-            this.IC_Length.ManualNum = 0;
             this.IC_Length.MaxDifferent = 0D;
             this.IC_Length.MaxNum = 1000D;
             this.IC_Length.MinNum = 0D;
@@ -624,7 +619,7 @@ namespace PLC.Control.Control
             this.IC_Length.ReadOnly = true;
             this.IC_Length.TabStop = false;
             this.IC_Length.Title = null;
-            this.IC_Length.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.IC_Length.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.IC_Length.Value = 0D;
             this.IC_Length.ValueChanged += new System.EventHandler(this.IC_Length_ValueChanged);
             // 
@@ -641,7 +636,6 @@ namespace PLC.Control.Control
             this.IC_X.Index = 0;
             this.IC_X.LogName = "0 IC_X";
             this.IC_X.Man = false;
-            this.IC_X.ManualNum = 0;
             this.IC_X.MaxDifferent = 0D;
             this.IC_X.MaxNum = 1000D;
             this.IC_X.MinNum = 0D;
@@ -649,7 +643,7 @@ namespace PLC.Control.Control
             this.IC_X.ReadOnly = true;
             this.IC_X.TabStop = false;
             this.IC_X.Title = null;
-            this.IC_X.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.IC_X.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.IC_X.Value = 0D;
             this.IC_X.ValueChanged += new System.EventHandler(this.IC_X_ValueChanged);
             // 
@@ -671,7 +665,6 @@ namespace PLC.Control.Control
             this.IC_Width.Index = 0;
             this.IC_Width.LogName = "0 IC_Width";
             this.IC_Width.Man = false;
-            this.IC_Width.ManualNum = 0;
             this.IC_Width.MaxDifferent = 0D;
             this.IC_Width.MaxNum = 1000D;
             this.IC_Width.MinNum = 0D;
@@ -679,7 +672,7 @@ namespace PLC.Control.Control
             this.IC_Width.ReadOnly = true;
             this.IC_Width.TabStop = false;
             this.IC_Width.Title = null;
-            this.IC_Width.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.IC_Width.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.IC_Width.Value = 0D;
             this.IC_Width.ValueChanged += new System.EventHandler(this.IC_Width_ValueChanged);
             // 
@@ -706,7 +699,6 @@ namespace PLC.Control.Control
             this.IC_Y.Index = 0;
             this.IC_Y.LogName = "0 IC_Y";
             this.IC_Y.Man = false;
-            this.IC_Y.ManualNum = 0;
             this.IC_Y.MaxDifferent = 0D;
             this.IC_Y.MaxNum = 1000D;
             this.IC_Y.MinNum = 0D;
@@ -714,7 +706,7 @@ namespace PLC.Control.Control
             this.IC_Y.ReadOnly = true;
             this.IC_Y.TabStop = false;
             this.IC_Y.Title = null;
-            this.IC_Y.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.IC_Y.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.IC_Y.Value = 0D;
             this.IC_Y.ValueChanged += new System.EventHandler(this.IC_Y_ValueChanged);
             // 
@@ -731,10 +723,9 @@ namespace PLC.Control.Control
             this.IC选择.Home = false;
             this.IC选择.LogName = "IC选择";
             this.IC选择.Man = false;
-            this.IC选择.ManualNum = 0;
             this.IC选择.Name = "IC选择";
             this.IC选择.TabStop = false;
-            this.IC选择.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.IC选择.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.IC选择.SelectedIndexChanged += new System.EventHandler(this.IC选择_SelectedIndexChanged);
             // 
             // Label55
@@ -765,7 +756,6 @@ namespace PLC.Control.Control
             this.IC数量.Index = 0;
             this.IC数量.LogName = "0 IC数量";
             this.IC数量.Man = false;
-            this.IC数量.ManualNum = 0;
             this.IC数量.MaxDifferent = 0D;
             this.IC数量.MaxNum = 100D;
             this.IC数量.MinNum = 0D;
@@ -773,7 +763,7 @@ namespace PLC.Control.Control
             this.IC数量.ReadOnly = true;
             this.IC数量.TabStop = false;
             this.IC数量.Title = null;
-            this.IC数量.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.IC数量.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.IC数量.Value = 0D;
             this.IC数量.ValueChanged += new System.EventHandler(this.IC数量_ValueChanged);
             // 
@@ -793,10 +783,9 @@ namespace PLC.Control.Control
             resources.GetString("IC模式.Items1")});
             this.IC模式.LogName = "IC模式";
             this.IC模式.Man = false;
-            this.IC模式.ManualNum = 0;
             this.IC模式.Name = "IC模式";
             this.IC模式.TabStop = false;
-            this.IC模式.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.IC模式.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.IC模式.SelectedIndexChanged += new System.EventHandler(this.IC模式_SelectedIndexChanged);
             // 
             // Label49
@@ -877,10 +866,9 @@ namespace PLC.Control.Control
             this.Ag_ITO.Home = false;
             this.Ag_ITO.LogName = "0 Ag_ITO";
             this.Ag_ITO.Man = false;
-            this.Ag_ITO.ManualNum = 0;
             this.Ag_ITO.Name = "Ag_ITO";
             this.Ag_ITO.TabStop = false;
-            this.Ag_ITO.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.Ag_ITO.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.Ag_ITO.SelectedIndexChanged += new System.EventHandler(this.Ag_ITO_SelectedIndexChanged);
             // 
             // label65
@@ -916,7 +904,6 @@ namespace PLC.Control.Control
             this.Ag_Height.Index = 0;
             this.Ag_Height.LogName = "0 Ag_Height";
             this.Ag_Height.Man = false;
-            this.Ag_Height.ManualNum = 0;
             this.Ag_Height.MaxDifferent = 0D;
             this.Ag_Height.MaxNum = 1000D;
             this.Ag_Height.MinNum = 0D;
@@ -924,7 +911,7 @@ namespace PLC.Control.Control
             this.Ag_Height.ReadOnly = true;
             this.Ag_Height.TabStop = false;
             this.Ag_Height.Title = null;
-            this.Ag_Height.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.Ag_Height.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.Ag_Height.Value = 0D;
             this.Ag_Height.ValueChanged += new System.EventHandler(this.Ag_Height_ValueChanged);
             // 
@@ -941,7 +928,6 @@ namespace PLC.Control.Control
             this.Ag_X.Index = 0;
             this.Ag_X.LogName = "0 Ag_X";
             this.Ag_X.Man = false;
-            this.Ag_X.ManualNum = 0;
             this.Ag_X.MaxDifferent = 0D;
             this.Ag_X.MaxNum = 1000D;
             this.Ag_X.MinNum = 0D;
@@ -949,7 +935,7 @@ namespace PLC.Control.Control
             this.Ag_X.ReadOnly = true;
             this.Ag_X.TabStop = false;
             this.Ag_X.Title = null;
-            this.Ag_X.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.Ag_X.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.Ag_X.Value = 0D;
             this.Ag_X.ValueChanged += new System.EventHandler(this.Ag_X_ValueChanged);
             // 
@@ -966,7 +952,6 @@ namespace PLC.Control.Control
             this.Ag_Width.Index = 0;
             this.Ag_Width.LogName = "0 Ag_Width";
             this.Ag_Width.Man = false;
-            this.Ag_Width.ManualNum = 0;
             this.Ag_Width.MaxDifferent = 0D;
             this.Ag_Width.MaxNum = 100D;
             this.Ag_Width.MinNum = -100D;
@@ -974,7 +959,7 @@ namespace PLC.Control.Control
             this.Ag_Width.ReadOnly = true;
             this.Ag_Width.TabStop = false;
             this.Ag_Width.Title = null;
-            this.Ag_Width.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.Ag_Width.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.Ag_Width.Value = 0D;
             this.Ag_Width.ValueChanged += new System.EventHandler(this.Ag_Width_ValueChanged);
             // 
@@ -1006,7 +991,6 @@ namespace PLC.Control.Control
             this.Ag_Y.Index = 0;
             this.Ag_Y.LogName = "0 Ag_Y";
             this.Ag_Y.Man = false;
-            this.Ag_Y.ManualNum = 0;
             this.Ag_Y.MaxDifferent = 0D;
             this.Ag_Y.MaxNum = 1000D;
             this.Ag_Y.MinNum = 0D;
@@ -1014,7 +998,7 @@ namespace PLC.Control.Control
             this.Ag_Y.ReadOnly = true;
             this.Ag_Y.TabStop = false;
             this.Ag_Y.Title = null;
-            this.Ag_Y.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.Ag_Y.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.Ag_Y.Value = 0D;
             this.Ag_Y.ValueChanged += new System.EventHandler(this.Ag_Y_ValueChanged);
             // 
@@ -1041,10 +1025,9 @@ namespace PLC.Control.Control
             this.AG选择.Home = false;
             this.AG选择.LogName = "AG选择";
             this.AG选择.Man = false;
-            this.AG选择.ManualNum = 0;
             this.AG选择.Name = "AG选择";
             this.AG选择.TabStop = false;
-            this.AG选择.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.AG选择.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.AG选择.SelectedIndexChanged += new System.EventHandler(this.AG选择_SelectedIndexChanged);
             // 
             // Label48
@@ -1072,10 +1055,9 @@ namespace PLC.Control.Control
             resources.GetString("Ag模式.Items5")});
             this.Ag模式.LogName = "Ag模式";
             this.Ag模式.Man = false;
-            this.Ag模式.ManualNum = 0;
             this.Ag模式.Name = "Ag模式";
             this.Ag模式.TabStop = false;
-            this.Ag模式.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.Ag模式.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.Ag模式.SelectedIndexChanged += new System.EventHandler(this.Ag模式_SelectedIndexChanged);
             // 
             // Ag数量
@@ -1091,7 +1073,6 @@ namespace PLC.Control.Control
             this.Ag数量.Index = 0;
             this.Ag数量.LogName = "0 Ag数量";
             this.Ag数量.Man = false;
-            this.Ag数量.ManualNum = 0;
             this.Ag数量.MaxDifferent = 0D;
             this.Ag数量.MaxNum = 100D;
             this.Ag数量.MinNum = 0D;
@@ -1099,7 +1080,7 @@ namespace PLC.Control.Control
             this.Ag数量.ReadOnly = true;
             this.Ag数量.TabStop = false;
             this.Ag数量.Title = null;
-            this.Ag数量.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.Ag数量.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.Ag数量.Value = 0D;
             this.Ag数量.ValueChanged += new System.EventHandler(this.Ag数量_ValueChanged);
             // 
@@ -1194,7 +1175,6 @@ namespace PLC.Control.Control
             this.Mark_Z.Index = 0;
             this.Mark_Z.LogName = "0 Mark_Z";
             this.Mark_Z.Man = false;
-            this.Mark_Z.ManualNum = 0;
             this.Mark_Z.MaxDifferent = 0D;
             this.Mark_Z.MaxNum = 0D;
             this.Mark_Z.MinNum = -200D;
@@ -1202,7 +1182,7 @@ namespace PLC.Control.Control
             this.Mark_Z.ReadOnly = true;
             this.Mark_Z.TabStop = false;
             this.Mark_Z.Title = null;
-            this.Mark_Z.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.Mark_Z.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.Mark_Z.Value = 0D;
             this.Mark_Z.ValueChanged += new System.EventHandler(this.Mark_Z_ValueChanged);
             // 
@@ -1229,7 +1209,6 @@ namespace PLC.Control.Control
             this.Mark_Y.Index = 0;
             this.Mark_Y.LogName = "0 Mark_Y";
             this.Mark_Y.Man = false;
-            this.Mark_Y.ManualNum = 0;
             this.Mark_Y.MaxDifferent = 0D;
             this.Mark_Y.MaxNum = 1000D;
             this.Mark_Y.MinNum = 0D;
@@ -1237,7 +1216,7 @@ namespace PLC.Control.Control
             this.Mark_Y.ReadOnly = true;
             this.Mark_Y.TabStop = false;
             this.Mark_Y.Title = null;
-            this.Mark_Y.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.Mark_Y.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.Mark_Y.Value = 0D;
             this.Mark_Y.ValueChanged += new System.EventHandler(this.Mark_Y_ValueChanged);
             // 
@@ -1254,7 +1233,6 @@ namespace PLC.Control.Control
             this.Mark_X.Index = 0;
             this.Mark_X.LogName = "0 Mark_X";
             this.Mark_X.Man = false;
-            this.Mark_X.ManualNum = 0;
             this.Mark_X.MaxDifferent = 0D;
             this.Mark_X.MaxNum = 1000D;
             this.Mark_X.MinNum = 0D;
@@ -1262,7 +1240,7 @@ namespace PLC.Control.Control
             this.Mark_X.ReadOnly = true;
             this.Mark_X.TabStop = false;
             this.Mark_X.Title = null;
-            this.Mark_X.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.Mark_X.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.Mark_X.Value = 0D;
             this.Mark_X.ValueChanged += new System.EventHandler(this.Mark_X_ValueChanged);
             // 
@@ -1284,10 +1262,9 @@ namespace PLC.Control.Control
             this.Mark选择.Home = false;
             this.Mark选择.LogName = "Mark选择";
             this.Mark选择.Man = false;
-            this.Mark选择.ManualNum = 0;
             this.Mark选择.Name = "Mark选择";
             this.Mark选择.TabStop = false;
-            this.Mark选择.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.Mark选择.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.Mark选择.SelectedIndexChanged += new System.EventHandler(this.Mark选择_SelectedIndexChanged);
             // 
             // Label3
@@ -1308,7 +1285,6 @@ namespace PLC.Control.Control
             this.Mark数量.Index = 0;
             this.Mark数量.LogName = "0 Mark数量";
             this.Mark数量.Man = false;
-            this.Mark数量.ManualNum = 0;
             this.Mark数量.MaxDifferent = 0D;
             this.Mark数量.MaxNum = 100D;
             this.Mark数量.MinNum = 0D;
@@ -1316,7 +1292,7 @@ namespace PLC.Control.Control
             this.Mark数量.ReadOnly = true;
             this.Mark数量.TabStop = false;
             this.Mark数量.Title = null;
-            this.Mark数量.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.Mark数量.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.Mark数量.Value = 0D;
             this.Mark数量.ValueChanged += new System.EventHandler(this.Mark数量_ValueChanged);
             // 
@@ -1398,10 +1374,9 @@ namespace PLC.Control.Control
             this.FPC_ITO.Home = false;
             this.FPC_ITO.LogName = "0 FPC_ITO";
             this.FPC_ITO.Man = false;
-            this.FPC_ITO.ManualNum = 0;
             this.FPC_ITO.Name = "FPC_ITO";
             this.FPC_ITO.TabStop = false;
-            this.FPC_ITO.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.FPC_ITO.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.FPC_ITO.SelectedIndexChanged += new System.EventHandler(this.FPC_ITO_SelectedIndexChanged);
             // 
             // Label15
@@ -1442,7 +1417,6 @@ namespace PLC.Control.Control
             this.FPC_Height.Index = 0;
             this.FPC_Height.LogName = "0 FPC_Height";
             this.FPC_Height.Man = false;
-            this.FPC_Height.ManualNum = 0;
             this.FPC_Height.MaxDifferent = 0D;
             this.FPC_Height.MaxNum = 1000D;
             this.FPC_Height.MinNum = 0D;
@@ -1450,7 +1424,7 @@ namespace PLC.Control.Control
             this.FPC_Height.ReadOnly = true;
             this.FPC_Height.TabStop = false;
             this.FPC_Height.Title = null;
-            this.FPC_Height.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.FPC_Height.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.FPC_Height.Value = 0D;
             this.FPC_Height.ValueChanged += new System.EventHandler(this.FPC_Height_ValueChanged);
             // 
@@ -1467,7 +1441,6 @@ namespace PLC.Control.Control
             this.FPC_X.Index = 0;
             this.FPC_X.LogName = "0 FPC_X";
             this.FPC_X.Man = false;
-            this.FPC_X.ManualNum = 0;
             this.FPC_X.MaxDifferent = 0D;
             this.FPC_X.MaxNum = 1000D;
             this.FPC_X.MinNum = 0D;
@@ -1475,7 +1448,7 @@ namespace PLC.Control.Control
             this.FPC_X.ReadOnly = true;
             this.FPC_X.TabStop = false;
             this.FPC_X.Title = null;
-            this.FPC_X.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.FPC_X.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.FPC_X.Value = 0D;
             this.FPC_X.ValueChanged += new System.EventHandler(this.FPC_X_ValueChanged);
             // 
@@ -1492,7 +1465,6 @@ namespace PLC.Control.Control
             this.FPC_Width.Index = 0;
             this.FPC_Width.LogName = "0 FPC_Width";
             this.FPC_Width.Man = false;
-            this.FPC_Width.ManualNum = 0;
             this.FPC_Width.MaxDifferent = 0D;
             this.FPC_Width.MaxNum = 1000D;
             this.FPC_Width.MinNum = 0D;
@@ -1500,7 +1472,7 @@ namespace PLC.Control.Control
             this.FPC_Width.ReadOnly = true;
             this.FPC_Width.TabStop = false;
             this.FPC_Width.Title = null;
-            this.FPC_Width.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.FPC_Width.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.FPC_Width.Value = 0D;
             this.FPC_Width.ValueChanged += new System.EventHandler(this.FPC_Width_ValueChanged);
             // 
@@ -1532,7 +1504,6 @@ namespace PLC.Control.Control
             this.FPC_Y.Index = 0;
             this.FPC_Y.LogName = "0 FPC_Y";
             this.FPC_Y.Man = false;
-            this.FPC_Y.ManualNum = 0;
             this.FPC_Y.MaxDifferent = 0D;
             this.FPC_Y.MaxNum = 1000D;
             this.FPC_Y.MinNum = 0D;
@@ -1540,7 +1511,7 @@ namespace PLC.Control.Control
             this.FPC_Y.ReadOnly = true;
             this.FPC_Y.TabStop = false;
             this.FPC_Y.Title = null;
-            this.FPC_Y.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.FPC_Y.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.FPC_Y.Value = 0D;
             this.FPC_Y.ValueChanged += new System.EventHandler(this.FPC_Y_ValueChanged);
             // 
@@ -1570,10 +1541,9 @@ namespace PLC.Control.Control
             resources.GetString("FPC模式.Items1")});
             this.FPC模式.LogName = "FPC模式";
             this.FPC模式.Man = false;
-            this.FPC模式.ManualNum = 0;
             this.FPC模式.Name = "FPC模式";
             this.FPC模式.TabStop = false;
-            this.FPC模式.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.FPC模式.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.FPC模式.SelectedIndexChanged += new System.EventHandler(this.FPC模式_SelectedIndexChanged);
             // 
             // FPC选择
@@ -1589,10 +1559,9 @@ namespace PLC.Control.Control
             this.FPC选择.Home = false;
             this.FPC选择.LogName = "FPC选择";
             this.FPC选择.Man = false;
-            this.FPC选择.ManualNum = 0;
             this.FPC选择.Name = "FPC选择";
             this.FPC选择.TabStop = false;
-            this.FPC选择.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.FPC选择.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.FPC选择.SelectedIndexChanged += new System.EventHandler(this.FPC选择_SelectedIndexChanged);
             // 
             // Label19
@@ -1613,7 +1582,6 @@ namespace PLC.Control.Control
             this.FPC数量.Index = 0;
             this.FPC数量.LogName = "0 FPC数量";
             this.FPC数量.Man = false;
-            this.FPC数量.ManualNum = 0;
             this.FPC数量.MaxDifferent = 0D;
             this.FPC数量.MaxNum = 100D;
             this.FPC数量.MinNum = 0D;
@@ -1621,7 +1589,7 @@ namespace PLC.Control.Control
             this.FPC数量.ReadOnly = true;
             this.FPC数量.TabStop = false;
             this.FPC数量.Title = null;
-            this.FPC数量.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.FPC数量.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.FPC数量.Value = 0D;
             this.FPC数量.ValueChanged += new System.EventHandler(this.FPC数量_ValueChanged);
             // 
@@ -1689,7 +1657,6 @@ namespace PLC.Control.Control
             this.下片厚度.Index = 0;
             this.下片厚度.LogName = "0 下片厚度";
             this.下片厚度.Man = false;
-            this.下片厚度.ManualNum = 0;
             this.下片厚度.MaxDifferent = 0D;
             this.下片厚度.MaxNum = 10D;
             this.下片厚度.MinNum = 0D;
@@ -1697,7 +1664,7 @@ namespace PLC.Control.Control
             this.下片厚度.ReadOnly = true;
             this.下片厚度.TabStop = false;
             this.下片厚度.Title = null;
-            this.下片厚度.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.下片厚度.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.下片厚度.Value = 0D;
             this.下片厚度.ValueChanged += new System.EventHandler(this.下片厚度_ValueChanged);
             // 
@@ -1719,7 +1686,6 @@ namespace PLC.Control.Control
             this.模组宽度.Index = 0;
             this.模组宽度.LogName = "0 模组宽度";
             this.模组宽度.Man = false;
-            this.模组宽度.ManualNum = 0;
             this.模组宽度.MaxDifferent = 0D;
             this.模组宽度.MaxNum = 2000D;
             this.模组宽度.MinNum = 1D;
@@ -1727,7 +1693,7 @@ namespace PLC.Control.Control
             this.模组宽度.ReadOnly = true;
             this.模组宽度.TabStop = false;
             this.模组宽度.Title = null;
-            this.模组宽度.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.模组宽度.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.模组宽度.Value = 1D;
             this.模组宽度.ValueChanged += new System.EventHandler(this.模组宽度_ValueChanged);
             // 
@@ -1749,7 +1715,6 @@ namespace PLC.Control.Control
             this.上片厚度.Index = 0;
             this.上片厚度.LogName = "0 上片厚度";
             this.上片厚度.Man = false;
-            this.上片厚度.ManualNum = 0;
             this.上片厚度.MaxDifferent = 0D;
             this.上片厚度.MaxNum = 10D;
             this.上片厚度.MinNum = 0D;
@@ -1757,7 +1722,7 @@ namespace PLC.Control.Control
             this.上片厚度.ReadOnly = true;
             this.上片厚度.TabStop = false;
             this.上片厚度.Title = null;
-            this.上片厚度.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.上片厚度.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.上片厚度.Value = 0D;
             this.上片厚度.ValueChanged += new System.EventHandler(this.上片厚度_ValueChanged);
             // 
@@ -1784,7 +1749,6 @@ namespace PLC.Control.Control
             this.总厚度.Index = 0;
             this.总厚度.LogName = "0 总厚度";
             this.总厚度.Man = false;
-            this.总厚度.ManualNum = 0;
             this.总厚度.MaxDifferent = 0D;
             this.总厚度.MaxNum = 10D;
             this.总厚度.MinNum = 0D;
@@ -1792,7 +1756,7 @@ namespace PLC.Control.Control
             this.总厚度.ReadOnly = true;
             this.总厚度.TabStop = false;
             this.总厚度.Title = null;
-            this.总厚度.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.总厚度.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.总厚度.Value = 0D;
             this.总厚度.ValueChanged += new System.EventHandler(this.总厚度_ValueChanged);
             // 
@@ -1814,7 +1778,6 @@ namespace PLC.Control.Control
             this.模块长度.Index = 0;
             this.模块长度.LogName = "0 模块长度";
             this.模块长度.Man = false;
-            this.模块长度.ManualNum = 0;
             this.模块长度.MaxDifferent = 0D;
             this.模块长度.MaxNum = 2000D;
             this.模块长度.MinNum = 1D;
@@ -1822,7 +1785,7 @@ namespace PLC.Control.Control
             this.模块长度.ReadOnly = true;
             this.模块长度.TabStop = false;
             this.模块长度.Title = null;
-            this.模块长度.UserClass = PLC.Data.PLC.UserClass.工艺员;
+            this.模块长度.UserClass = PLCEx.Data.PLC.UserClass.工艺员;
             this.模块长度.Value = 1D;
             this.模块长度.ValueChanged += new System.EventHandler(this.模块长度_ValueChanged);
             // 

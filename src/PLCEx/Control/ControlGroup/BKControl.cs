@@ -3,12 +3,13 @@ using System.IO;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PLC.Data;
-using PLC.Data.PLC;
-using PLC.Control.Main;
+using PLCEx.Data;
+using static PLCEx.Data.PLC;
+using PLCEx.Control.Main;
+using PLCEx.Control.Control;
 using System.Diagnostics;
 
-namespace PLC.Control.Control
+namespace PLCEx.Control.ControlGroup
 {
     [ToolboxItem(true)]
     [ToolboxBitmap(typeof(UserControl))]
@@ -18,7 +19,7 @@ namespace PLC.Control.Control
         {
             InitializeComponent();
             // Init runs on every visibility change, hiding as well as showing, so the boxes are
-            // reloaded from PLC.Data.Panle each time.
+            // reloaded from PLCEx.Data.Panle each time.
             VisibleChanged += BKControl_VisibleChanged;
             // This is called after InitializeComponent so the BaseTheme colors replace the
             // designer's fixed dark colors. Because the method is virtual, an override runs here
@@ -34,7 +35,7 @@ namespace PLC.Control.Control
 
         /// <summary>
         /// This is the gate every value handler checks. While it is false, values written into the
-        /// boxes by code are not copied back into PLC.Data.Panle.
+        /// boxes by code are not copied back into PLCEx.Data.Panle.
         /// </summary>
         private bool LoadComplete;//存放初始化是否完成的变量.....
 
@@ -64,76 +65,76 @@ namespace PLC.Control.Control
                 Ag_ITO.Items.Clear();
                 // Ag_ITO_SelectedIndexChanged casts the selected index to ITO_PosType, so these
                 // items must stay in the order of that enum's numeric values.
-                Ag_ITO.Items.Add(PLC.Data.Panle.ITO_PosType.未设置.ToString());
-                Ag_ITO.Items.Add(PLC.Data.Panle.ITO_PosType.上片.ToString());
-                Ag_ITO.Items.Add(PLC.Data.Panle.ITO_PosType.下片.ToString());
-                Ag_ITO.Items.Add(PLC.Data.Panle.ITO_PosType.上下片.ToString());
+                Ag_ITO.Items.Add(PLCEx.Data.Panle.ITO_PosType.未设置.ToString());
+                Ag_ITO.Items.Add(PLCEx.Data.Panle.ITO_PosType.上片.ToString());
+                Ag_ITO.Items.Add(PLCEx.Data.Panle.ITO_PosType.下片.ToString());
+                Ag_ITO.Items.Add(PLCEx.Data.Panle.ITO_PosType.上下片.ToString());
                 // Same rule as Ag_ITO: the item index is cast to ITO_PosType.
                 FPC_ITO.Items.Clear();
-                FPC_ITO.Items.Add(PLC.Data.Panle.ITO_PosType.未设置.ToString());
-                FPC_ITO.Items.Add(PLC.Data.Panle.ITO_PosType.上片.ToString());
-                FPC_ITO.Items.Add(PLC.Data.Panle.ITO_PosType.下片.ToString());
-                FPC_ITO.Items.Add(PLC.Data.Panle.ITO_PosType.上下片.ToString());
+                FPC_ITO.Items.Add(PLCEx.Data.Panle.ITO_PosType.未设置.ToString());
+                FPC_ITO.Items.Add(PLCEx.Data.Panle.ITO_PosType.上片.ToString());
+                FPC_ITO.Items.Add(PLCEx.Data.Panle.ITO_PosType.下片.ToString());
+                FPC_ITO.Items.Add(PLCEx.Data.Panle.ITO_PosType.上下片.ToString());
                 //更改数据类型输入时的值的范围数值.....
-                模组宽度.Value = PLC.Data.Panle.Width;
-                模块长度.Value = PLC.Data.Panle.Length;
+                模组宽度.Value = PLCEx.Data.Panle.Width;
+                模块长度.Value = PLCEx.Data.Panle.Length;
                 // The ranges are set before any Mark, AG, IC or FPC coordinate is loaded into its
                 // box further down.
                 MaxMin();
-                总厚度.Value = PLC.Data.Panle.Thickness;
-                上片厚度.Value = PLC.Data.Panle.UpThickness;
-                下片厚度.Value = PLC.Data.Panle.DownThickness;
-                ITO_U.Value = PLC.Data.Panle.ITO_U;
-                ITO_D.Value = PLC.Data.Panle.ITO_D;
-                ITO_L.Value = PLC.Data.Panle.ITO_L;
-                ITO_R.Value = PLC.Data.Panle.ITO_R;
+                总厚度.Value = PLCEx.Data.Panle.Thickness;
+                上片厚度.Value = PLCEx.Data.Panle.UpThickness;
+                下片厚度.Value = PLCEx.Data.Panle.DownThickness;
+                ITO_U.Value = PLCEx.Data.Panle.ITO_U;
+                ITO_D.Value = PLCEx.Data.Panle.ITO_D;
+                ITO_L.Value = PLCEx.Data.Panle.ITO_L;
+                ITO_R.Value = PLCEx.Data.Panle.ITO_R;
                 // The stored mode is used directly as the item index. A value beyond the items
                 // loaded from resources (6 here, 2 for IC and FPC) throws, and the rest of Init is
                 // skipped.
-                Ag模式.SelectedIndex = (int)PLC.Data.Panle.AG_Mode;
-                IC模式.SelectedIndex = (int)PLC.Data.Panle.IC_Mode;
-                FPC模式.SelectedIndex = (int)PLC.Data.Panle.FPC_Mode;
-                Mark数量.Value = PLC.Data.Panle.Mark_Count;
+                Ag模式.SelectedIndex = (int)PLCEx.Data.Panle.AG_Mode;
+                IC模式.SelectedIndex = (int)PLCEx.Data.Panle.IC_Mode;
+                FPC模式.SelectedIndex = (int)PLCEx.Data.Panle.FPC_Mode;
+                Mark数量.Value = PLCEx.Data.Panle.Mark_Count;
                 Mark选择.Items.Clear();
                 // Setting SelectedIndex here does not load the boxes, because the gate is still
                 // closed. That is why Mark_Ex is called explicitly below. Mark_Ex also handles a
                 // count of zero by disabling the boxes.
-                if (PLC.Data.Panle.Mark_Count > 0)
+                if (PLCEx.Data.Panle.Mark_Count > 0)
                 {
-                    for (int i = 0; i < PLC.Data.Panle.Mark_Count; i++)
+                    for (int i = 0; i < PLCEx.Data.Panle.Mark_Count; i++)
                     {
                         Mark选择.Items.Add(i);
                     }
                     Mark选择.SelectedIndex = 0;
                 }
                 Mark_Ex();
-                Ag数量.Value = PLC.Data.Panle.AG_Count;
+                Ag数量.Value = PLCEx.Data.Panle.AG_Count;
                 AG选择.Items.Clear();
-                if (PLC.Data.Panle.AG_Count > 0)
+                if (PLCEx.Data.Panle.AG_Count > 0)
                 {
-                    for (int i = 0; i < PLC.Data.Panle.AG_Count; i++)
+                    for (int i = 0; i < PLCEx.Data.Panle.AG_Count; i++)
                     {
                         AG选择.Items.Add(i);
                     }
                     AG选择.SelectedIndex = 0;
                 }
                 AG_Ex();
-                IC数量.Value = PLC.Data.Panle.IC_Count;
+                IC数量.Value = PLCEx.Data.Panle.IC_Count;
                 IC选择.Items.Clear();
-                if (PLC.Data.Panle.IC_Count > 0)
+                if (PLCEx.Data.Panle.IC_Count > 0)
                 {
-                    for (int i = 0; i < PLC.Data.Panle.IC_Count; i++)
+                    for (int i = 0; i < PLCEx.Data.Panle.IC_Count; i++)
                     {
                         IC选择.Items.Add(i);
                     }
                     IC选择.SelectedIndex = 0;
                 }
                 IC_Ex();
-                FPC数量.Value = PLC.Data.Panle.FPC_Count;
+                FPC数量.Value = PLCEx.Data.Panle.FPC_Count;
                 FPC选择.Items.Clear();
-                if (PLC.Data.Panle.FPC_Count > 0)
+                if (PLCEx.Data.Panle.FPC_Count > 0)
                 {
-                    for (int i = 0; i < PLC.Data.Panle.FPC_Count; i++)
+                    for (int i = 0; i < PLCEx.Data.Panle.FPC_Count; i++)
                     {
                         FPC选择.Items.Add(i);
                     }
@@ -141,11 +142,11 @@ namespace PLC.Control.Control
                 }
                 FPC_Ex();
 
-                if (File.Exists(PLC.Control.Main.Base.AppDataPath + "\\PanleImage.png"))
+                if (File.Exists(PLCEx.Control.Main.Base.AppDataPath + "\\PanleImage.png"))
                 {
                     // Image.FromFile keeps the file locked while the returned Image is alive. If
                     // the file is missing, the picture box keeps its current image.
-                    this.pictureBox1.Image = Image.FromFile(PLC.Control.Main.Base.AppDataPath + "\\PanleImage.png");
+                    this.pictureBox1.Image = Image.FromFile(PLCEx.Control.Main.Base.AppDataPath + "\\PanleImage.png");
                 }
 
                 // LoadComplete is only set to true once every value above has loaded without an
@@ -176,49 +177,49 @@ namespace PLC.Control.Control
             // 5, type A gives X -55..55 and Y -35..35, B gives X -5..105 and Y -5..65, D gives X
             // -105..5, and E gives Y -65..5. A type outside A–G throws. Init catches that, but the
             // width and length handlers do not.
-            switch (PLC.Data.Panle.Type)
+            switch (PLCEx.Data.Panle.Type)
             {
                 case Panle.PanleType.A型:
-                    Mark_X.MaxNum = PLC.Data.Panle.Width / 2 + PLC.Data.Panle.ExtendedDistance;
-                    Mark_X.MinNum = -PLC.Data.Panle.Width / 2 - PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MaxNum = PLC.Data.Panle.Length / 2 + PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MinNum = -PLC.Data.Panle.Length / 2 - PLC.Data.Panle.ExtendedDistance;
+                    Mark_X.MaxNum = PLCEx.Data.Panle.Width / 2 + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_X.MinNum = -PLCEx.Data.Panle.Width / 2 - PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MaxNum = PLCEx.Data.Panle.Length / 2 + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MinNum = -PLCEx.Data.Panle.Length / 2 - PLCEx.Data.Panle.ExtendedDistance;
                     break;
                 case Panle.PanleType.B型:
-                    Mark_X.MaxNum = PLC.Data.Panle.Width + PLC.Data.Panle.ExtendedDistance;
-                    Mark_X.MinNum = 0 - PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MaxNum = PLC.Data.Panle.Length + PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MinNum = 0 - PLC.Data.Panle.ExtendedDistance;
+                    Mark_X.MaxNum = PLCEx.Data.Panle.Width + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_X.MinNum = 0 - PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MaxNum = PLCEx.Data.Panle.Length + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MinNum = 0 - PLCEx.Data.Panle.ExtendedDistance;
                     break;
                 case Panle.PanleType.C型:
-                    Mark_X.MaxNum = PLC.Data.Panle.Width / 2 + PLC.Data.Panle.ExtendedDistance;
-                    Mark_X.MinNum = -PLC.Data.Panle.Width / 2 - PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MaxNum = PLC.Data.Panle.Length + PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MinNum = 0 - PLC.Data.Panle.ExtendedDistance;
+                    Mark_X.MaxNum = PLCEx.Data.Panle.Width / 2 + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_X.MinNum = -PLCEx.Data.Panle.Width / 2 - PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MaxNum = PLCEx.Data.Panle.Length + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MinNum = 0 - PLCEx.Data.Panle.ExtendedDistance;
                     break;
                 case Panle.PanleType.D型:
-                    Mark_X.MaxNum = 0 + PLC.Data.Panle.ExtendedDistance;
-                    Mark_X.MinNum = -PLC.Data.Panle.Width - PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MaxNum = PLC.Data.Panle.Length + PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MinNum = 0 - PLC.Data.Panle.ExtendedDistance;
+                    Mark_X.MaxNum = 0 + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_X.MinNum = -PLCEx.Data.Panle.Width - PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MaxNum = PLCEx.Data.Panle.Length + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MinNum = 0 - PLCEx.Data.Panle.ExtendedDistance;
                     break;
                 case Panle.PanleType.E型:
-                    Mark_X.MaxNum = PLC.Data.Panle.Width + PLC.Data.Panle.ExtendedDistance;
-                    Mark_X.MinNum = 0 - PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MaxNum = 0 + PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MinNum = -PLC.Data.Panle.Length - PLC.Data.Panle.ExtendedDistance;
+                    Mark_X.MaxNum = PLCEx.Data.Panle.Width + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_X.MinNum = 0 - PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MaxNum = 0 + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MinNum = -PLCEx.Data.Panle.Length - PLCEx.Data.Panle.ExtendedDistance;
                     break;
                 case Panle.PanleType.F型:
-                    Mark_X.MaxNum = PLC.Data.Panle.Width / 2 + PLC.Data.Panle.ExtendedDistance;
-                    Mark_X.MinNum = -PLC.Data.Panle.Width / 2 - PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MaxNum = 0 + PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MinNum = -PLC.Data.Panle.Length - PLC.Data.Panle.ExtendedDistance;
+                    Mark_X.MaxNum = PLCEx.Data.Panle.Width / 2 + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_X.MinNum = -PLCEx.Data.Panle.Width / 2 - PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MaxNum = 0 + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MinNum = -PLCEx.Data.Panle.Length - PLCEx.Data.Panle.ExtendedDistance;
                     break;
                 case Panle.PanleType.G型:
-                    Mark_X.MaxNum = 0 + PLC.Data.Panle.ExtendedDistance;
-                    Mark_X.MinNum = -PLC.Data.Panle.Width - PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MaxNum = 0 + PLC.Data.Panle.ExtendedDistance;
-                    Mark_Y.MinNum = -PLC.Data.Panle.Length - PLC.Data.Panle.ExtendedDistance;
+                    Mark_X.MaxNum = 0 + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_X.MinNum = -PLCEx.Data.Panle.Width - PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MaxNum = 0 + PLCEx.Data.Panle.ExtendedDistance;
+                    Mark_Y.MinNum = -PLCEx.Data.Panle.Length - PLCEx.Data.Panle.ExtendedDistance;
                     break;
                 default:
                     throw new ArgumentException("无效的PanleType类型.....");
@@ -245,7 +246,7 @@ namespace PLC.Control.Control
             {
                 // Panle is written before MaxMin because MaxMin reads Width and Length from Panle,
                 // not from the box.
-                PLC.Data.Panle.Width = (double)模组宽度.Value;
+                PLCEx.Data.Panle.Width = (double)模组宽度.Value;
                 MaxMin();
             }
         }
@@ -254,7 +255,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.Length = (double)模块长度.Value;
+                PLCEx.Data.Panle.Length = (double)模块长度.Value;
                 MaxMin();
             }
         }
@@ -263,7 +264,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.Thickness = (double)总厚度.Value;
+                PLCEx.Data.Panle.Thickness = (double)总厚度.Value;
             }
         }
 
@@ -271,7 +272,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.UpThickness = (double)上片厚度.Value;
+                PLCEx.Data.Panle.UpThickness = (double)上片厚度.Value;
             }
         }
 
@@ -279,7 +280,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.DownThickness = (double)下片厚度.Value;
+                PLCEx.Data.Panle.DownThickness = (double)下片厚度.Value;
             }
         }
 
@@ -287,7 +288,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.ITO_U = (double)ITO_U.Value;
+                PLCEx.Data.Panle.ITO_U = (double)ITO_U.Value;
             }
         }
 
@@ -295,7 +296,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.ITO_D = (double)ITO_D.Value;
+                PLCEx.Data.Panle.ITO_D = (double)ITO_D.Value;
             }
         }
 
@@ -303,7 +304,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.ITO_L = (double)ITO_L.Value;
+                PLCEx.Data.Panle.ITO_L = (double)ITO_L.Value;
             }
         }
 
@@ -311,7 +312,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.ITO_R = (double)ITO_R.Value;
+                PLCEx.Data.Panle.ITO_R = (double)ITO_R.Value;
             }
         }
 
@@ -319,13 +320,13 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.Mark_Count = (int)Mark数量.Value;
+                PLCEx.Data.Panle.Mark_Count = (int)Mark数量.Value;
                 Mark选择.Items.Clear();
                 // Items.Clear leaves the selection at -1, so assigning 0 is a change. It raises
                 // Mark选择_SelectedIndexChanged, which loads the first mark into the boxes.
-                if (PLC.Data.Panle.Mark_Count > 0)
+                if (PLCEx.Data.Panle.Mark_Count > 0)
                 {
-                    for (int i = 0; i < PLC.Data.Panle.Mark_Count; i++)
+                    for (int i = 0; i < PLCEx.Data.Panle.Mark_Count; i++)
                     {
                         Mark选择.Items.Add(i);
                     }
@@ -355,19 +356,19 @@ namespace PLC.Control.Control
         {
             // With a count of zero the boxes are disabled but keep whatever values they last
             // showed.
-            Mark_X.EEnabled = PLC.Data.Panle.Mark_Count > 0 ? true : false;
-            Mark_Y.EEnabled = PLC.Data.Panle.Mark_Count > 0 ? true : false;
-            Mark_Z.EEnabled = PLC.Data.Panle.Mark_Count > 0 ? true : false;
-            if (PLC.Data.Panle.Mark_Count > 0)
+            Mark_X.EEnabled = PLCEx.Data.Panle.Mark_Count > 0 ? true : false;
+            Mark_Y.EEnabled = PLCEx.Data.Panle.Mark_Count > 0 ? true : false;
+            Mark_Z.EEnabled = PLCEx.Data.Panle.Mark_Count > 0 ? true : false;
+            if (PLCEx.Data.Panle.Mark_Count > 0)
             {
                 try
                 {
                     SetMarkIndexTextBox();
                     // This assumes Panle.Mark holds at least Mark_Count entries. An index past its
                     // end is caught below and shown in a message box.
-                    Mark_X.Value = (double)PLC.Data.Panle.Mark[Mark选择.SelectedIndex].X;
-                    Mark_Y.Value = (double)PLC.Data.Panle.Mark[Mark选择.SelectedIndex].Y;
-                    Mark_Z.Value = (double)PLC.Data.Panle.Mark[Mark选择.SelectedIndex].Z;
+                    Mark_X.Value = (double)PLCEx.Data.Panle.Mark[Mark选择.SelectedIndex].X;
+                    Mark_Y.Value = (double)PLCEx.Data.Panle.Mark[Mark选择.SelectedIndex].Y;
+                    Mark_Z.Value = (double)PLCEx.Data.Panle.Mark[Mark选择.SelectedIndex].Z;
                 }
                 catch (Exception ERR)
                 {
@@ -391,7 +392,7 @@ namespace PLC.Control.Control
             if (LoadComplete)
             {
                 // Edits always go to the entry currently selected in Mark选择.
-                PLC.Data.Panle.Mark[Mark选择.SelectedIndex].X = (double)Mark_X.Value;
+                PLCEx.Data.Panle.Mark[Mark选择.SelectedIndex].X = (double)Mark_X.Value;
             }
         }
 
@@ -399,7 +400,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.Mark[Mark选择.SelectedIndex].Y = (double)Mark_Y.Value;
+                PLCEx.Data.Panle.Mark[Mark选择.SelectedIndex].Y = (double)Mark_Y.Value;
             }
         }
 
@@ -407,7 +408,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.Mark[Mark选择.SelectedIndex].Z = (double)Mark_Z.Value;
+                PLCEx.Data.Panle.Mark[Mark选择.SelectedIndex].Z = (double)Mark_Z.Value;
             }
         }
 
@@ -417,7 +418,7 @@ namespace PLC.Control.Control
             {
                 // The index is cast straight to AG_ModeType, so the resource item order must
                 // follow that enum's values.
-                PLC.Data.Panle.AG_Mode = (Panle.AG_ModeType)Ag模式.SelectedIndex;
+                PLCEx.Data.Panle.AG_Mode = (Panle.AG_ModeType)Ag模式.SelectedIndex;
             }
         }
 
@@ -425,11 +426,11 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.AG_Count = (int)Ag数量.Value;
+                PLCEx.Data.Panle.AG_Count = (int)Ag数量.Value;
                 AG选择.Items.Clear();
-                if (PLC.Data.Panle.AG_Count > 0)
+                if (PLCEx.Data.Panle.AG_Count > 0)
                 {
-                    for (int i = 0; i < PLC.Data.Panle.AG_Count; i++)
+                    for (int i = 0; i < PLCEx.Data.Panle.AG_Count; i++)
                     {
                         AG选择.Items.Add(i);
                     }
@@ -454,25 +455,25 @@ namespace PLC.Control.Control
 
         private void AG_Ex()
         {
-            Ag_X.EEnabled = PLC.Data.Panle.AG_Count > 0 ? true : false;
-            Ag_Y.EEnabled = PLC.Data.Panle.AG_Count > 0 ? true : false;
-            Ag_Width.EEnabled = PLC.Data.Panle.AG_Count > 0 ? true : false;
-            Ag_Height.EEnabled = PLC.Data.Panle.AG_Count > 0 ? true : false;
-            Ag_ITO.EEnabled = PLC.Data.Panle.AG_Count > 0 ? true : false;
-            if (PLC.Data.Panle.AG_Count > 0)
+            Ag_X.EEnabled = PLCEx.Data.Panle.AG_Count > 0 ? true : false;
+            Ag_Y.EEnabled = PLCEx.Data.Panle.AG_Count > 0 ? true : false;
+            Ag_Width.EEnabled = PLCEx.Data.Panle.AG_Count > 0 ? true : false;
+            Ag_Height.EEnabled = PLCEx.Data.Panle.AG_Count > 0 ? true : false;
+            Ag_ITO.EEnabled = PLCEx.Data.Panle.AG_Count > 0 ? true : false;
+            if (PLCEx.Data.Panle.AG_Count > 0)
             {
                 try
                 {
                     SetAGIndexTextBox();
-                    Ag_X.Value = (double)PLC.Data.Panle.AG[AG选择.SelectedIndex].X;
-                    Ag_Y.Value = (double)PLC.Data.Panle.AG[AG选择.SelectedIndex].Y;
-                    Ag_Width.Value = (double)PLC.Data.Panle.AG[AG选择.SelectedIndex].Width;
+                    Ag_X.Value = (double)PLCEx.Data.Panle.AG[AG选择.SelectedIndex].X;
+                    Ag_Y.Value = (double)PLCEx.Data.Panle.AG[AG选择.SelectedIndex].Y;
+                    Ag_Width.Value = (double)PLCEx.Data.Panle.AG[AG选择.SelectedIndex].Width;
                     // The Ag_Height box edits the Length field of the AG entry. AG entries have no
                     // separate height.
-                    Ag_Height.Value = (double)PLC.Data.Panle.AG[AG选择.SelectedIndex].Length;
+                    Ag_Height.Value = (double)PLCEx.Data.Panle.AG[AG选择.SelectedIndex].Length;
                     // An AG_ITO value outside the four items added in Init throws, and the
                     // exception is caught below.
-                    Ag_ITO.SelectedIndex = (int)PLC.Data.Panle.AG[AG选择.SelectedIndex].AG_ITO;
+                    Ag_ITO.SelectedIndex = (int)PLCEx.Data.Panle.AG[AG选择.SelectedIndex].AG_ITO;
                 }
                 catch (Exception ERR)
                 {
@@ -499,7 +500,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.AG[AG选择.SelectedIndex].X = (double)Ag_X.Value;
+                PLCEx.Data.Panle.AG[AG选择.SelectedIndex].X = (double)Ag_X.Value;
             }
         }
 
@@ -507,7 +508,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.AG[AG选择.SelectedIndex].Y = (double)Ag_Y.Value;
+                PLCEx.Data.Panle.AG[AG选择.SelectedIndex].Y = (double)Ag_Y.Value;
             }
         }
 
@@ -515,7 +516,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.AG[AG选择.SelectedIndex].Width = (double)Ag_Width.Value;
+                PLCEx.Data.Panle.AG[AG选择.SelectedIndex].Width = (double)Ag_Width.Value;
             }
         }
 
@@ -523,7 +524,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.AG[AG选择.SelectedIndex].Length = (double)Ag_Height.Value;
+                PLCEx.Data.Panle.AG[AG选择.SelectedIndex].Length = (double)Ag_Height.Value;
             }
         }
 
@@ -531,7 +532,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.AG[AG选择.SelectedIndex].AG_ITO = (Panle.ITO_PosType)Ag_ITO.SelectedIndex;
+                PLCEx.Data.Panle.AG[AG选择.SelectedIndex].AG_ITO = (Panle.ITO_PosType)Ag_ITO.SelectedIndex;
             }
         }
 
@@ -541,7 +542,7 @@ namespace PLC.Control.Control
             {
                 // IC and FPC modes are both cast to Valve_ModeType, so their two items must keep
                 // the same order.
-                PLC.Data.Panle.IC_Mode = (Panle.Valve_ModeType)IC模式.SelectedIndex;
+                PLCEx.Data.Panle.IC_Mode = (Panle.Valve_ModeType)IC模式.SelectedIndex;
             }
         }
 
@@ -549,11 +550,11 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.IC_Count = (int)IC数量.Value;
+                PLCEx.Data.Panle.IC_Count = (int)IC数量.Value;
                 IC选择.Items.Clear();
-                if (PLC.Data.Panle.IC_Count > 0)
+                if (PLCEx.Data.Panle.IC_Count > 0)
                 {
-                    for (int i = 0; i < PLC.Data.Panle.IC_Count; i++)
+                    for (int i = 0; i < PLCEx.Data.Panle.IC_Count; i++)
                     {
                         IC选择.Items.Add(i);
                     }
@@ -578,23 +579,23 @@ namespace PLC.Control.Control
 
         private void IC_Ex()
         {
-            IC_X.EEnabled = PLC.Data.Panle.IC_Count > 0 ? true : false;
-            IC_Y.EEnabled = PLC.Data.Panle.IC_Count > 0 ? true : false;
-            IC_Width.EEnabled = PLC.Data.Panle.IC_Count > 0 ? true : false;
-            IC_Length.EEnabled = PLC.Data.Panle.IC_Count > 0 ? true : false;
-            IC_Height.EEnabled = PLC.Data.Panle.IC_Count > 0 ? true : false;
-            if (PLC.Data.Panle.IC_Count > 0)
+            IC_X.EEnabled = PLCEx.Data.Panle.IC_Count > 0 ? true : false;
+            IC_Y.EEnabled = PLCEx.Data.Panle.IC_Count > 0 ? true : false;
+            IC_Width.EEnabled = PLCEx.Data.Panle.IC_Count > 0 ? true : false;
+            IC_Length.EEnabled = PLCEx.Data.Panle.IC_Count > 0 ? true : false;
+            IC_Height.EEnabled = PLCEx.Data.Panle.IC_Count > 0 ? true : false;
+            if (PLCEx.Data.Panle.IC_Count > 0)
             {
                 try
                 {
                     SetICIndexTextBox();
-                    IC_X.Value = (double)PLC.Data.Panle.IC[IC选择.SelectedIndex].X;
-                    IC_Y.Value = (double)PLC.Data.Panle.IC[IC选择.SelectedIndex].Y;
+                    IC_X.Value = (double)PLCEx.Data.Panle.IC[IC选择.SelectedIndex].X;
+                    IC_Y.Value = (double)PLCEx.Data.Panle.IC[IC选择.SelectedIndex].Y;
                     // Unlike AG and FPC, IC entries keep Width, Length and Height as three
                     // separate fields.
-                    IC_Width.Value = (double)PLC.Data.Panle.IC[IC选择.SelectedIndex].Width;
-                    IC_Length.Value = (double)PLC.Data.Panle.IC[IC选择.SelectedIndex].Length;
-                    IC_Height.Value = (double)PLC.Data.Panle.IC[IC选择.SelectedIndex].Height;
+                    IC_Width.Value = (double)PLCEx.Data.Panle.IC[IC选择.SelectedIndex].Width;
+                    IC_Length.Value = (double)PLCEx.Data.Panle.IC[IC选择.SelectedIndex].Length;
+                    IC_Height.Value = (double)PLCEx.Data.Panle.IC[IC选择.SelectedIndex].Height;
                 }
                 catch (Exception ERR)
                 {
@@ -621,7 +622,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.IC[IC选择.SelectedIndex].X = (double)IC_X.Value;
+                PLCEx.Data.Panle.IC[IC选择.SelectedIndex].X = (double)IC_X.Value;
             }
         }
 
@@ -629,7 +630,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.IC[IC选择.SelectedIndex].Y = (double)IC_Y.Value;
+                PLCEx.Data.Panle.IC[IC选择.SelectedIndex].Y = (double)IC_Y.Value;
             }
         }
 
@@ -637,7 +638,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.IC[IC选择.SelectedIndex].Width = (double)IC_Width.Value;
+                PLCEx.Data.Panle.IC[IC选择.SelectedIndex].Width = (double)IC_Width.Value;
             }
         }
 
@@ -645,7 +646,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.IC[IC选择.SelectedIndex].Length = (double)IC_Length.Value;
+                PLCEx.Data.Panle.IC[IC选择.SelectedIndex].Length = (double)IC_Length.Value;
             }
         }
 
@@ -653,7 +654,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.IC[IC选择.SelectedIndex].Height = (double)IC_Height.Value;
+                PLCEx.Data.Panle.IC[IC选择.SelectedIndex].Height = (double)IC_Height.Value;
             }
         }
 
@@ -661,7 +662,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.FPC_Mode = (Panle.Valve_ModeType)FPC模式.SelectedIndex;
+                PLCEx.Data.Panle.FPC_Mode = (Panle.Valve_ModeType)FPC模式.SelectedIndex;
             }
         }
 
@@ -669,11 +670,11 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.FPC_Count = (int)FPC数量.Value;
+                PLCEx.Data.Panle.FPC_Count = (int)FPC数量.Value;
                 FPC选择.Items.Clear();
-                if (PLC.Data.Panle.FPC_Count > 0)
+                if (PLCEx.Data.Panle.FPC_Count > 0)
                 {
-                    for (int i = 0; i < PLC.Data.Panle.FPC_Count; i++)
+                    for (int i = 0; i < PLCEx.Data.Panle.FPC_Count; i++)
                     {
                         FPC选择.Items.Add(i);
                     }
@@ -698,22 +699,22 @@ namespace PLC.Control.Control
 
         private void FPC_Ex()
         {
-            FPC_X.EEnabled = PLC.Data.Panle.FPC_Count > 0 ? true : false;
-            FPC_Y.EEnabled = PLC.Data.Panle.FPC_Count > 0 ? true : false;
-            FPC_Width.EEnabled = PLC.Data.Panle.FPC_Count > 0 ? true : false;
-            FPC_Height.EEnabled = PLC.Data.Panle.FPC_Count > 0 ? true : false;
-            FPC_ITO.EEnabled = PLC.Data.Panle.FPC_Count > 0 ? true : false;
-            if (PLC.Data.Panle.FPC_Count > 0)
+            FPC_X.EEnabled = PLCEx.Data.Panle.FPC_Count > 0 ? true : false;
+            FPC_Y.EEnabled = PLCEx.Data.Panle.FPC_Count > 0 ? true : false;
+            FPC_Width.EEnabled = PLCEx.Data.Panle.FPC_Count > 0 ? true : false;
+            FPC_Height.EEnabled = PLCEx.Data.Panle.FPC_Count > 0 ? true : false;
+            FPC_ITO.EEnabled = PLCEx.Data.Panle.FPC_Count > 0 ? true : false;
+            if (PLCEx.Data.Panle.FPC_Count > 0)
             {
                 try
                 {
                     SetFPCIndexTextBox();
-                    FPC_X.Value = (double)PLC.Data.Panle.FPC[FPC选择.SelectedIndex].X;
-                    FPC_Y.Value = (double)PLC.Data.Panle.FPC[FPC选择.SelectedIndex].Y;
-                    FPC_Width.Value = (double)PLC.Data.Panle.FPC[FPC选择.SelectedIndex].Width;
+                    FPC_X.Value = (double)PLCEx.Data.Panle.FPC[FPC选择.SelectedIndex].X;
+                    FPC_Y.Value = (double)PLCEx.Data.Panle.FPC[FPC选择.SelectedIndex].Y;
+                    FPC_Width.Value = (double)PLCEx.Data.Panle.FPC[FPC选择.SelectedIndex].Width;
                     // As with AG, the FPC_Height box is bound to the Length field.
-                    FPC_Height.Value = (double)PLC.Data.Panle.FPC[FPC选择.SelectedIndex].Length;
-                    FPC_ITO.SelectedIndex = (int)PLC.Data.Panle.FPC[FPC选择.SelectedIndex].FPC_ITO;
+                    FPC_Height.Value = (double)PLCEx.Data.Panle.FPC[FPC选择.SelectedIndex].Length;
+                    FPC_ITO.SelectedIndex = (int)PLCEx.Data.Panle.FPC[FPC选择.SelectedIndex].FPC_ITO;
                 }
                 catch (Exception ERR)
                 {
@@ -740,7 +741,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.FPC[FPC选择.SelectedIndex].X = (double)FPC_X.Value;
+                PLCEx.Data.Panle.FPC[FPC选择.SelectedIndex].X = (double)FPC_X.Value;
             }
         }
 
@@ -748,7 +749,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.FPC[FPC选择.SelectedIndex].Y = (double)FPC_Y.Value;
+                PLCEx.Data.Panle.FPC[FPC选择.SelectedIndex].Y = (double)FPC_Y.Value;
             }
         }
 
@@ -756,7 +757,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.FPC[FPC选择.SelectedIndex].Width = (double)FPC_Width.Value;
+                PLCEx.Data.Panle.FPC[FPC选择.SelectedIndex].Width = (double)FPC_Width.Value;
             }
         }
 
@@ -764,7 +765,7 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.FPC[FPC选择.SelectedIndex].Length = (double)FPC_Height.Value;
+                PLCEx.Data.Panle.FPC[FPC选择.SelectedIndex].Length = (double)FPC_Height.Value;
             }
         }
 
@@ -772,18 +773,18 @@ namespace PLC.Control.Control
         {
             if (LoadComplete)
             {
-                PLC.Data.Panle.FPC[FPC选择.SelectedIndex].FPC_ITO = (Panle.ITO_PosType)FPC_ITO.SelectedIndex;
+                PLCEx.Data.Panle.FPC[FPC选择.SelectedIndex].FPC_ITO = (Panle.ITO_PosType)FPC_ITO.SelectedIndex;
             }
         }
 
 
         private void pictureBox1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (File.Exists(PLC.Control.Main.Base.AppDataPath + "\\PanleImage.png"))
+            if (File.Exists(PLCEx.Control.Main.Base.AppDataPath + "\\PanleImage.png"))
             {
                 // Passing a file path opens it with the program Windows associates with .png
                 // files.
-                System.Diagnostics.Process.Start(PLC.Control.Main.Base.AppDataPath + "\\PanleImage.png"); 
+                System.Diagnostics.Process.Start(PLCEx.Control.Main.Base.AppDataPath + "\\PanleImage.png"); 
             }
         }
 

@@ -1,10 +1,10 @@
-using PLC.Control.Main;
+using PLCEx.Control.Main;
 using SuperDog;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
-namespace PLC.Control.Dog
+namespace PLCEx.Control.Dog
 { 
     public partial class DogCheck
     {
@@ -46,7 +46,7 @@ namespace PLC.Control.Dog
         /// </summary>
         private static int SurplusDay_Temp = -1;
         private static string DogID_Temp = "";
-        internal static PLC.Control.Main.PLC_Timer EN_DoWork;
+        internal static PLCEx.Control.Main.PLC_Timer EN_DoWork;
         private static Task Task1;
         private static int TimNum;
         public static int SurplusDay
@@ -57,8 +57,8 @@ namespace PLC.Control.Dog
         public static void Init()
         {
             // A period of 60000 ms means EN_Run fires once a minute.
-            EN_DoWork = new PLC.Control.Main.PLC_Timer("", 60000);
-            EN_DoWork.Tick += new PLC.Control.Main.PLC_Timer.TickEventHandler(EN_Run);
+            EN_DoWork = new PLCEx.Control.Main.PLC_Timer("", 60000);
+            EN_DoWork.Tick += new PLCEx.Control.Main.PLC_Timer.TickEventHandler(EN_Run);
             EN_DoWork.Start();
         }
 
@@ -522,11 +522,12 @@ namespace PLC.Control.Dog
         internal static void Show()
         {
             // The message shows the stored SurplusDay as it is, including -1 or 9999.
-            Language.MessageBox_Show(new Language.Message($"程序有效期剩余天数:{DogCheck.SurplusDay}天,请尽快联系厂商解决",
+            Language.MessageBox.Show(new Language.Message($"程序有效期剩余天数:{DogCheck.SurplusDay}天,请尽快联系厂商解决",
                        $"Validity of the remaining days program:{DogCheck.SurplusDay} day",
                        $"プログラム有効期間の残り日数：{DogCheck.SurplusDay}日、できるだけ早くメーカーに連絡して解決してください",
                        $"프로그램 유효기간 남은 날짜: {DogCheck.SurplusDay}일, 가능한 한 빨리 공급업체에 문의하여 해결하십시오.",
-                       $"Thời gian còn lại của chương trình: {DogCheck.SurplusDay} Ngày, vui lòng liên hệ với nhà cung cấp để giải quyết sớm nhất có thể"), 
+                       $"Thời gian còn lại của chương trình: {DogCheck.SurplusDay} Ngày, vui lòng liên hệ với nhà cung cấp để giải quyết sớm nhất có thể",
+                       $"Validity of the remaining days program:{DogCheck.SurplusDay} day"), 
                 MessageBoxButtons.OK, MessageBoxIcon.None);
         }
     }

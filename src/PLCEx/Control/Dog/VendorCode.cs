@@ -1,4 +1,4 @@
-namespace PLC.Control.Dog
+namespace PLCEx.Control.Dog
 {
     /// <summary>
     /// Holds the vendor code string the Sentinel HASP dongle queries require.

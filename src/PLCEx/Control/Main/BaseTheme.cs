@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace PLC.Control.Main;
+namespace PLCEx.Control.Main;
 
 /// <summary>
 /// Holds the current colour scheme as static state, so every form shares one theme; setting
@@ -12,7 +12,7 @@ public static class BaseTheme {
 	public static event ThemeChageEventHandler ThemeChage;
 	public enum ThemeType {
 		Dark,
-		Bright,
+		Light,
 	}
 
 	public static Color FormBackColor = Color.FromArgb(40, 40, 40);
@@ -20,6 +20,7 @@ public static class BaseTheme {
 	public static Color ComboBoxBackColor = Color.DimGray;
 	public static Color InputBackColor = Color.DodgerBlue;
 	public static Color ShowBackColor = Color.DimGray;
+	public static Color MenuOnColor = Color.Gold;
 
 	public static Color InvalidForeColor {
 		get {
@@ -27,7 +28,7 @@ public static class BaseTheme {
 				case ThemeType.Dark:
 					return Color.Gainsboro;
 
-				case ThemeType.Bright:
+				case ThemeType.Light:
 					return Color.DimGray;
 			}
 
@@ -43,7 +44,7 @@ public static class BaseTheme {
 					// 20 in any channel would make FromArgb throw.
 					return Color.FromArgb(FormBackColor.R - 20, FormBackColor.G - 20, FormBackColor.B - 20);
 
-				case ThemeType.Bright:
+				case ThemeType.Light:
 					return Color.FromArgb(Math.Min(FormBackColor.R + 20, 255), Math.Min(FormBackColor.G + 20, 255), Math.Min(FormBackColor.B + 20, 255));
 			}
 
@@ -58,8 +59,8 @@ public static class BaseTheme {
 					// Dark 40,40,40 gives 60,60,60.
 					return Color.FromArgb(FormBackColor.R + 20, FormBackColor.G + 20, FormBackColor.B + 20);
 
-				case ThemeType.Bright:
-					// Assumes every channel of the bright base is at least 20, otherwise FromArgb
+				case ThemeType.Light:
+					// Assumes every channel of the light base is at least 20, otherwise FromArgb
 					// throws.
 					return Color.FromArgb(FormBackColor.R - 20, FormBackColor.G - 20, FormBackColor.B - 20);
 			}
@@ -75,7 +76,7 @@ public static class BaseTheme {
 					// Dark 40,40,40 gives 100,100,100.
 					return Color.FromArgb(FormBackColor.R + 60, FormBackColor.G + 60, FormBackColor.B + 60);
 
-				case ThemeType.Bright:
+				case ThemeType.Light:
 					return Color.FromArgb(FormBackColor.R - 60, FormBackColor.G - 60, FormBackColor.B - 60);
 			}
 
@@ -112,7 +113,7 @@ public static class BaseTheme {
 						InputBackColor = Color.DodgerBlue;
 						ShowBackColor = Color.DimGray;
 						break;
-					case ThemeType.Bright:
+					case ThemeType.Light:
 						FormBackColor = SystemColors.Control;
 						FormForeColor = SystemColors.ControlText;
 						ComboBoxBackColor = SystemColors.Window;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Management;
 
-namespace PLC.Control.Main;
+namespace PLCEx.Control.Main;
 
 /// <summary>
 /// 获取电脑硬件信息

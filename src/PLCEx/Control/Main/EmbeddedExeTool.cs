@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-namespace PLC.Control.Main;
+namespace PLCEx.Control.Main;
 
 /// <summary>
 /// Starts or takes over another process and reparents its main window into a WinForms control, then

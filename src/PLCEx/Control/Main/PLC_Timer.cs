@@ -1,9 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.Timers;
-using PlcData = PLC.Data.PLC;
+using PlcData = PLCEx.Data.PLC;
 
-namespace PLC.Control.Main
+namespace PLCEx.Control.Main
 {
 	public class PLC_Timer : IDisposable
 	{
