@@ -8,6 +8,7 @@ using System.Drawing.Text;
 using System.Resources;
 using System.Windows.Forms;
 using PLCEx.Control.Main;
+using PLCEx.Control.Extensions;
 using static PLCEx.Data.PLC;
 
 namespace PLCEx.Control.Control;
