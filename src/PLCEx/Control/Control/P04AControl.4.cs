@@ -1,7 +1,8 @@
 using App.Localization;
 using PLCEx.Control.Main;
-using PLCEx.Control.Main.Base;
-using PLCEx.Data.PLC;
+using static PLCEx.Control.Main.Base;
+using PLCEx.Data;
+using static PLCEx.Data.PLC;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -199,6 +200,7 @@ namespace PLCEx.Control.Control {
             // refreshTimer
             //
             refreshTimer.Interval = 50;
+            refreshTimer.Tick += new System.EventHandler(RefreshTimer_Tick);
             //
             // mainLayout
             //

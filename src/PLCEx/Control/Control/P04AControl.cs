@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PLCEx.Control.Communal;
 using PLCEx.Control.Main;
 using static PLCEx.SYTARIX.P04A;
 using System.Threading;
@@ -51,7 +50,7 @@ namespace PLCEx.Control.Control
         internal Label indexTitleLabel;
         internal MyGroupBox axisGroup;
         internal TableLayoutPanel axisLayout;
-        private MyButton saveButton;
+        private MyButton jogPositiveButton;
         private MyButton resetButton;
         private IndexTextBox jogSlowBox;
         private IndexTextBox jogFastBox;
