@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using PLCEx.Control.Control;
+using PLCEx.Control.Forms;
+using PLCEx.Control.Main;
+using Xunit;
+
+namespace PLCEx.Tests
+{
+    public class ThemeTests
+    {
+        [Fact]
+        public void SwitchingThemeRaisesThemeChageAndRecoloursTheFormsThemedControls()
+        {
+            var raised = new List<BaseTheme.ThemeType>();
+            BaseTheme.ThemeChageEventHandler handler = t => raised.Add(t);
+            BaseTheme.ThemeChage += handler;
+            try
+            {
+                using var form = new PLCForm();
+                var tabs = new MyTabControl();
+                var page = new TabPage();
+                var box = new MyGroupBox();
+                page.Controls.Add(box);
+                tabs.TabPages.Add(page);
+                form.Controls.Add(tabs);
+
+                BaseTheme.CurrTheme = BaseTheme.ThemeType.Light;
+                BaseTheme.CurrTheme = BaseTheme.ThemeType.Light;
+
+                Assert.Equal(new[] { BaseTheme.ThemeType.Light }, raised);
+                Assert.Equal(SystemColors.Control, form.BackColor);
+                Assert.Equal(SystemColors.Control, page.BackColor);
+                Assert.Equal(SystemColors.ControlText, box.ForeColor);
+                Assert.Equal(SystemColors.ControlText, box.BorderColor);
+            }
+            finally
+            {
+                BaseTheme.CurrTheme = BaseTheme.ThemeType.Dark;
+                BaseTheme.ThemeChage -= handler;
+            }
+        }
+    }
+}
