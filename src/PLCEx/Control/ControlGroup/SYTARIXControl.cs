@@ -654,7 +654,7 @@ public class SYTARIXControl : UserControlBase
                 jogNegativeRadio.Checked = axis.Jog_N;
                 jogFastRadio.Checked = YK_Axis.JOG_Fast_Flag;
                 // Only the last piece of the mode name after the split is shown.
-                string[] array = axis.Mode.ToString().Split(StringTable.CryptoHelper.DecryptString(8726));
+                string[] array = axis.Mode.ToString().Split(new[] { StringTable.CryptoHelper.DecryptString(8726) }, StringSplitOptions.None);
                 if (modeLabel.Text != array[array.Length - 1])
                 {
                     modeLabel.Text = array[array.Length - 1];
