@@ -29,7 +29,7 @@ namespace PLCEx.Tests
                 BaseTheme.CurrTheme = BaseTheme.ThemeType.Light;
                 BaseTheme.CurrTheme = BaseTheme.ThemeType.Light;
 
-                Assert.Equal(new[] { BaseTheme.ThemeType.Light }, raised);
+                Assert.Equal(BaseTheme.ThemeType.Light, Assert.Single(raised));
                 Assert.Equal(SystemColors.Control, form.BackColor);
                 Assert.Equal(SystemColors.Control, page.BackColor);
                 Assert.Equal(SystemColors.ControlText, box.ForeColor);
