@@ -8,6 +8,7 @@ using System.Drawing.Text;
 using System.Resources;
 using System.Windows.Forms;
 using PLCEx.Control.Main;
+using PLCEx.Control.Extensions;
 using static PLCEx.Data.PLC;
 
 namespace PLCEx.Control.Control;
@@ -782,7 +783,7 @@ public class MyButton : Button, Base.IMyControl, ILanguage, BaseTheme.ITheme
         byte b;
         byte b2;
         byte b3;
-        if (BaseTheme.CurrTheme == Main.Base.THEME.明亮)
+        if (BaseTheme.CurrTheme == BaseTheme.ThemeType.Light)
         {
             if (color.R < byte.MaxValue - 20)
             {
