@@ -10,7 +10,7 @@ namespace PLCEx.Control.Main
         /// </summary>
         /// <param name="Ack_Str">命令列</param>
         /// <param name="Socket"></param>
-        static unsafe void ProcessMessage(string Ack_Str, Socket Socket)
+        internal static unsafe void ProcessMessage(string Ack_Str, Socket Socket)
         {
             try
             {
