@@ -128,7 +128,7 @@ namespace PLCEx.Control.Control
 			base.ForeColor = PLCEx.Control.Main.BaseTheme.FormForeColor;
 			// Text is set before the handlers below are attached, so this first format runs none
 			// of them.
-			base.Text = Value.ToString("#,##0."+ DecimalPlaces.ToString());
+			base.Text = Value.ToString("N" + DecimalPlaces.ToString());
 			MouseDown += InputControlMouseDown;
 			TextChanged += InputControlTextChanged;
 			ValueChanged += InputControlValueChanged;
@@ -407,7 +407,7 @@ namespace PLCEx.Control.Control
 			}
 		}
 
-		private void InputControlMouseDown(object sender, MouseEventArgs e)
+		private protected void InputControlMouseDown(object sender, MouseEventArgs e)
 		{
 			// InputAffirm, when set, can veto opening the keypad.
 			if (InputAffirm != null && !InputAffirm())
@@ -427,7 +427,7 @@ namespace PLCEx.Control.Control
 			if (PLCEx.Control.Main.Base.NumPad.ShowDialog(FindForm()) == System.Windows.Forms.DialogResult.OK)
 			{
 				// The log is written before Value changes, so Value here is still the old value.
-				PLCEx.Control.Main.Base.AddLog(PLCEx.Control.Main.Base.LoginName + "|修改参数|" + LogName + "|原参数值:" + PLCEx.Control.Main.Base.NumPad.CauseString + "|原参数值:" + Value.ToString("#0." + DecimalPlaces.ToString()) + "|新参数值:" + Math.Round(PLCEx.Control.Main.Base.NumPad.NumOutput, (int)DecimalPlaces).ToString("#0." + DecimalPlaces.ToString()));
+				PLCEx.Control.Main.Base.AddLog(PLCEx.Control.Main.Base.LoginName + "|修改参数|" + LogName + "|原参数值:" + PLCEx.Control.Main.Base.NumPad.CauseString + "|原参数值:" + Value.ToString("F" + DecimalPlaces.ToString()) + "|新参数值:" + Math.Round(PLCEx.Control.Main.Base.NumPad.NumOutput, (int)DecimalPlaces).ToString("F" + DecimalPlaces.ToString()));
 				// Rounded to DecimalPlaces, e.g. 3.14159 with 2 places stores 3.14.
 				Value = Math.Round(PLCEx.Control.Main.Base.NumPad.NumOutput, (int)DecimalPlaces);
 			}
@@ -435,16 +435,16 @@ namespace PLCEx.Control.Control
 
 		private void InputControlValueChanged(object sender, EventArgs e)
 		{
-			base.Text = Value.ToString("#,##0."+ DecimalPlaces.ToString());
+			base.Text = Value.ToString("N" + DecimalPlaces.ToString());
 		}
 
-		private void InputControlTextChanged(object sender, EventArgs e)
+		private protected void InputControlTextChanged(object sender, EventArgs e)
 		{
 			// Any text that does not match the formatted Value is put back. The comparison stops
 			// the reassignment from looping.
-			if (base.Text != Value.ToString("#,##0." + DecimalPlaces.ToString()))
+			if (base.Text != Value.ToString("N" + DecimalPlaces.ToString()))
 			{
-				base.Text = Value.ToString("#,##0." + DecimalPlaces.ToString());
+				base.Text = Value.ToString("N" + DecimalPlaces.ToString());
 			}
 		}
     }

@@ -18,11 +18,16 @@ namespace PLCEx.Control.Control
 			// keypad dialog.
 			base.ReadOnly = true;
 			base.TextAlign = HorizontalAlignment.Right;
+			// The text keypad takes the place of the numeric one, and the text it returns stays
+			// as entered instead of being put back to the formatted Value.
+			MouseDown -= InputControlMouseDown;
+			TextChanged -= InputControlTextChanged;
+			MouseDown += ShowKeyPad;
         }
 
         private void ShowKeyPad(object c, EventArgs e)
         {
-            StrKeyPad.InputDisplay.Text = base.Text;
+            StrKeyPad.SourceValue = base.Text;
             // Text is replaced only on OK; cancelling leaves the box unchanged.
             if (StrKeyPad.ShowDialog(base.FindForm()) == DialogResult.OK)
             {
