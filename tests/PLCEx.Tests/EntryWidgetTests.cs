@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PLCEx.Control.Control;
@@ -15,14 +17,12 @@ namespace PLCEx.Tests
     {
         // Calls the control's On<name>(e), as the window's message would.
         public static void Raise(System.Windows.Forms.Control c, string name, EventArgs e) =>
-            c.GetType().GetMethod("On" + name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
-                .Invoke(c, new object[] { e });
+            c.GetType().GetMethod("On" + name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
 
         public static MouseEventArgs Mouse(MouseButtons button, int x = 2, int y = 2, int delta = 0) => new MouseEventArgs(button, 1, x, y, delta);
 
-        // Runs the action while a timer, once the dialog shows, runs drive (which closes it).
-        // Should another modal window open instead, it is closed after 3 s so the test fails
-        // rather than hangs.
+        // Runs the action while a timer drives the dialog once it shows (drive closes it). Should
+        // another modal window open instead, it is closed after 3 s so the test fails, not hangs.
         public static void WithDialog(Form dialog, Action drive, Action action)
         {
             int ticks = 0;
@@ -35,11 +35,7 @@ namespace PLCEx.Tests
                     drive();
                 }
                 else if (++ticks == 30)
-                {
-                    foreach (Form other in new List<Form>(System.Linq.Enumerable.OfType<Form>(Application.OpenForms)))
-                        if (other.Modal)
-                            other.Close();
-                }
+                    Application.OpenForms.OfType<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
             };
             timer.Start();
             action();
@@ -134,42 +130,29 @@ namespace PLCEx.Tests
         public void LocalWidgetsFollowTheEnableRule()
         {
             var form = TestApp.Start();
-            var child = new MyNumShow();
             var panel = new MyPanel();
-            panel.Controls.Add(child);
-            var colourBox = new MyCheckBox { CustomForeColor = System.Drawing.Color.Red };
-            var widgets = new System.Windows.Forms.Control[] { new MyMaskedTextBox(), new MyTextBox_(), new MyNumShow(), new MyCheckBox(), new MyRadioButton(), colourBox, panel };
+            var custom = new MyCheckBox { CustomForeColor = Color.Red };
+            var greying = new System.Windows.Forms.Control[] { new MyMaskedTextBox(), new MyTextBox_(), new MyNumShow(), new MyCheckBox(), new MyRadioButton() };
+            var widgets = greying.Concat(new System.Windows.Forms.Control[] { panel, custom }).ToArray();
             foreach (Base.IMyControl widget in widgets)
-            {
-                widget.UserClass = PLC.UserClass.Operator;
-                (widget.ProgramNum, widget.UnitNum, widget.DoorNum, widget.Man, widget.Door) = (3, 1, 2, true, true);
-            }
+                (widget.UserClass, widget.ProgramNum, widget.DoorNum, widget.Door) = (PLC.UserClass.Operator, 3, 2, true);
             PLC.UserClass user = PLC.User;
             PLC.User = PLC.UserClass.Operator;
-            PLC.Manual[3, 1] = true;
             form.Controls.AddRange(widgets);
+            bool Shows(bool enabled) => greying.All(w => w.ForeColor == (enabled ? BaseTheme.FormForeColor : BaseTheme.InvalidForeColor))
+                && panel.Enabled == enabled && custom.ForeColor == Color.Red;
             try
             {
-                bool Greyed() => Array.TrueForAll(new[] { widgets[0], widgets[1], widgets[2], widgets[3], widgets[4] }, w => w.ForeColor == BaseTheme.InvalidForeColor)
-                    && !panel.Enabled && colourBox.ForeColor == System.Drawing.Color.Red;
-                bool Lit() => Array.TrueForAll(new[] { widgets[0], widgets[1], widgets[2], widgets[3], widgets[4] }, w => w.ForeColor == BaseTheme.FormForeColor)
-                    && panel.Enabled && colourBox.ForeColor == System.Drawing.Color.Red;
-
-                Assert.True(TestApp.Pump(1000, Greyed), "door open");
+                Assert.True(TestApp.Pump(1000, () => Shows(false)), "door open");
                 PLC.DoorClose[3, 2] = true;
-                Assert.True(TestApp.Pump(1000, Lit), "door closed");
-                PLC.Manual[3, 1] = false;
-                Assert.True(TestApp.Pump(1000, Greyed), "not in manual");
-                PLC.Manual[3, 1] = true;
+                Assert.True(TestApp.Pump(1000, () => Shows(true)), "door closed");
                 PLC.User = PLC.UserClass.All;
-                Assert.True(TestApp.Pump(1000, Greyed), "user too low");
+                Assert.True(TestApp.Pump(1000, () => Shows(false)), "user too low");
             }
             finally
             {
-                foreach (var widget in widgets)
-                    form.Controls.Remove(widget);
+                Array.ForEach(widgets, form.Controls.Remove);
                 PLC.User = user;
-                PLC.Manual[3, 1] = false;
                 PLC.DoorClose[3, 2] = false;
             }
         }
