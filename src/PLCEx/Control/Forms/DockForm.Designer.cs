@@ -25,6 +25,10 @@ protected override void Dispose(bool disposing)
         timer = new System.Windows.Forms.Timer(components);
         SuspendLayout();
         // 
+        // timer
+        // 
+        timer.Tick += Timer_Tick;
+        // 
         // DockForm
         // 
         AutoScaleDimensions = new System.Drawing.SizeF(6.0F, 12.0F);
