@@ -92,6 +92,7 @@ namespace PLCEx.Tests
         [Fact]
         public unsafe void RunRaisesWorkAndSetsRuningStopClearsIt()
         {
+            bool wasRunning = PLC.Runing; // the program's start (TestApp) may have it running
             int cycles = 0;
             Action onWork = () => Interlocked.Increment(ref cycles);
             PLC.Work += onWork;
@@ -109,6 +110,8 @@ namespace PLCEx.Tests
             {
                 PLC.Work -= onWork;
                 PLC.Colse();
+                if (wasRunning)
+                    PLC.Run();
             }
         }
     }
