@@ -1128,7 +1128,7 @@ public class SYTARIXControl : UserControlBase
         unitComboBox.SelectedIndexChanged += UnitComboBox_SelectedIndexChanged;
 
         componentResourceManager.ApplyResources(mainLayout, StringTable.CryptoHelper.DecryptString(17352));
-        mainLayout.Controls.Add(homeGroup, 0, 2);
+        mainLayout.Controls.Add(homeGroup, 1, 2);
         mainLayout.Controls.Add(settingsGroup, 0, 1);
         mainLayout.Controls.Add(jogGroup, 1, 1);
         mainLayout.Controls.Add(headerLayout, 0, 0);

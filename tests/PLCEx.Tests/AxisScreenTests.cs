@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using PLCEx.Control.Control;
+using PLCEx.Control.Forms;
+using PLCEx.Control.Main;
+using PLCEx.Data;
+using PLCEx.SYTARIX;
+using Xunit;
+
+namespace PLCEx.Tests
+{
+    using Control = System.Windows.Forms.Control;
+
+    // The axis, panel and life screens as Base.Init makes them, driven as an operator would: a press
+    // on a value box opens the shared keypad, which a timer fills in and confirms.
+    public class AxisScreenTests : IDisposable
+    {
+        private readonly PLC.UserClass user = PLC.User;
+        private readonly bool manual = PLC.Manual[0];
+        private readonly List<Form> shown = new List<Form>();
+
+        public AxisScreenTests()
+        {
+            TestApp.Start();
+        }
+
+        public void Dispose()
+        {
+            shown.ForEach(f => f.Hide());
+            PLC.User = user;
+            PLC.Manual[0] = manual;
+        }
+
+        [Fact]
+        public void SytarixEditThroughTheKeypadReachesTheAxisAndItsStore()
+        {
+            PLC.User = PLC.UserClass.程序员;
+            YK_Controler.Card.Axis[1].MaxVelocity = 9000.0;
+            var control = Show(Base.SYTARIXForm).sytarixControl1;
+            Field<ComboBox>(control, "axisComboBox").SelectedIndex = 1;
+            YK_Axis axis = YK_Controler.Card.Axis[1];
+            // A stored value outside the box range is reset to the default the code names.
+            Assert.Equal(3000.0, axis.MaxVelocity);
+
+            Key(Field<IndexTextBox>(control, "accBox"), "1234");
+            Assert.Equal(1234.0, axis.Acc);
+            Assert.True(Base.Save());
+            axis.Acc = 1.0;
+            YK_Controler.AxisBase.Load();
+            Assert.Equal(1234.0, YK_Controler.Card.Axis[1].Acc);
+        }
+
+        [Fact]
+        public void EasySytarixDoubleClickTogglesPowerAndClearsAlarmInManualMode()
+        {
+            PLC.User = User.技术员;
+            PLC.Manual[0] = true;
+            YK_Axis axis = YK_Controler.Card.Axis[2];
+            axis.PowerOn = false;
+            axis.ALM = true;
+            ListView list = EasyList();
+
+            DoubleClick(list, 2, 6);
+            DoubleClick(list, 2, 7);
+            Assert.True(axis.PowerOn);
+            Assert.False(axis.ALM);
+
+            List<string> boxes = TestApp.Answering(DialogResult.Yes, () => Field<ToolStripButton>(Field<Control>(Base.EasySYTARIXForm, "easySYTARIXControl1"), "powerOffButton").PerformClick());
+            Assert.Single(boxes);
+            Assert.DoesNotContain(YK_Controler.Card.Axis, a => a.PowerOn);
+        }
+
+        [Fact]
+        public void P04AEditIsWrittenToTheModuleFileAtOnce()
+        {
+            var control = Field<P04AControl>(Show(Base.P04AForm), "myP04AControl");
+            P04A_Axis axis = P04A.Axis[0];
+
+            Key(Field<IndexTextBox>(control, "accelerationBox"), "321");
+            Assert.Equal((ushort)321, axis.Acc);
+            axis.Acc = 200;
+            axis.Module.AxisParameter.Load();
+            Assert.Equal((ushort)321, P04A.Axis[0].Acc);
+        }
+
+        [Fact]
+        public void BKPanelEditIsSavedByBaseSaveAndReadBack()
+        {
+            Panle.Type = Panle.PanleType.A型;
+            var control = Field<Control>(Show(Base.BKForm), "bkControl1");
+            var width = Field<IndexTextBox>(control, "模组宽度");
+
+            Key(width, "123.5");
+            Assert.Equal(123.5, Panle.Width);
+            // The position ranges follow the panel size.
+            Assert.Equal(123.5 / 2 + Panle.ExtendedDistance, Field<IndexTextBox>(control, "Mark_X").MaxNum);
+            Assert.True(Base.Save());
+            Panle.Width = 1.0;
+            ((PlcStore)typeof(Panle).GetField("panel", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Load();
+            Assert.Equal(123.5, Panle.Width);
+        }
+
+        [Fact]
+        public void LifeResetZeroesTheSelectedRowAfterYesAndIsSaved()
+        {
+            PLC.User = PLC.UserClass.Usergroup;
+            Life(out ListView list, out ToolStripButton reset);
+            YK_Controler.Card.Axis[3].Life.CurrentValue = 77UL;
+            list.Items[3].Selected = true;
+
+            Assert.Single(TestApp.Answering(DialogResult.Yes, reset.PerformClick));
+            Assert.Equal(0UL, YK_Controler.Card.Axis[3].Life.CurrentValue);
+            Assert.True(Base.Save());
+            YK_Controler.Card.Axis[3].Life.CurrentValue = 5UL;
+            YK_Controler.AxisLifeBase.Load();
+            Assert.Equal(0UL, YK_Controler.Card.Axis[3].Life.CurrentValue);
+        }
+
+        [Fact]
+        public void TooLowAUserLevelIsRefusedOnEveryScreen()
+        {
+            PLC.User = PLC.UserClass.Operator;
+            PLC.Manual[0] = true;
+            YK_Axis axis = YK_Controler.Card.Axis[0];
+            axis.PowerOn = false;
+            axis.Life.CurrentValue = 77UL;
+
+            DoubleClick(EasyList(), 0, 6);
+            Assert.False(axis.PowerOn);
+
+            var sytarix = Show(Base.SYTARIXForm).sytarixControl1;
+            Field<ComboBox>(sytarix, "axisComboBox").SelectedIndex = 0;
+            PLC.User = PLC.UserClass.工程师;
+            Raise(Field<Control>(sytarix, "powerRadio"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            Assert.False(axis.PowerOn);
+
+            P04A.Axis[0].PowerOnY = 0;
+            P04A.Axis[0].PowerOn = false;
+            var p04a = Field<P04AControl>(Show(Base.P04AForm), "myP04AControl");
+            Raise(Field<Control>(p04a, "homeCheckRadio"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            Assert.False(P04A.Axis[0].PowerOn);
+
+            PLC.User = PLC.UserClass.Operator;
+            Life(out ListView list, out ToolStripButton reset);
+            list.Items[0].Selected = true;
+            Assert.Empty(TestApp.Answering(DialogResult.Yes, reset.PerformClick));
+            Assert.Equal(77UL, axis.Life.CurrentValue);
+        }
+
+        private T Show<T>(T form) where T : Form
+        {
+            shown.Add(form);
+            form.Show();
+            TestApp.Pump(300);
+            return form;
+        }
+
+        private ListView EasyList()
+        {
+            var list = Field<ListView>(Field<Control>(Show(Base.EasySYTARIXForm), "easySYTARIXControl1"), "listView1");
+            TestApp.Pump(2000, () => list.Items.Count == YK_Controler.Card.Axis.Count);
+            return list;
+        }
+
+        private void Life(out ListView list, out ToolStripButton reset)
+        {
+            var control = Field<Control>(Show(Base.LifeForm), "lifeControl1");
+            list = Field<ListView>(control, "ListView_Life");
+            reset = Field<ToolStripButton>(control, "ToolStripButton_Reset");
+        }
+
+        private static void DoubleClick(ListView list, int row, int column)
+        {
+            var cell = list.Items[row].SubItems[column].Bounds;
+            Raise(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0));
+        }
+
+        // Presses the box, then keys the value into the keypad it opens and confirms it.
+        private static void Key(Control box, string value)
+        {
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (Base.NumPad.Visible)
+                    {
+                        timer.Stop();
+                        Base.NumPad.NumberDisplay.Text = value;
+                        Raise(Base.NumPad, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                    }
+                };
+                timer.Start();
+                Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            }
+        }
+
+        private static void Raise(object target, string method, EventArgs e)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(target, new object[] { e });
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+    }
+}
