@@ -92,6 +92,7 @@ namespace PLCEx.Tests
         [Fact]
         public unsafe void RunRaisesWorkAndSetsRuningStopClearsIt()
         {
+            bool running = PLC.Runing;
             int cycles = 0;
             Action onWork = () => Interlocked.Increment(ref cycles);
             PLC.Work += onWork;
@@ -109,6 +110,11 @@ namespace PLCEx.Tests
             {
                 PLC.Work -= onWork;
                 PLC.Colse();
+                // The program started by TestApp for other test classes keeps its scan.
+                if (running)
+                {
+                    PLC.Run();
+                }
             }
         }
     }
