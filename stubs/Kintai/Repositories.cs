@@ -170,7 +170,8 @@ namespace Kintai.Repositories
                     {
                         PropertyInfo p;
                         if (columns.TryGetValue(reader.GetName(i), out p))
-                            p.SetValue(row, FromDb(reader.GetValue(i), p.PropertyType));
+                            // Mono.Data.Sqlite reads a REAL column as float; GetDouble keeps the stored double.
+                            p.SetValue(row, FromDb(reader.GetFieldType(i) == typeof(float) && !reader.IsDBNull(i) ? reader.GetDouble(i) : reader.GetValue(i), p.PropertyType));
                     }
                     rows.Add(row);
                 }

@@ -31,6 +31,12 @@ namespace PLCEx.Tests
                 mainForm.Show();
                 Pump(200);
             }
+            else if (!PLCEx.Data.PLC.Runing)
+            {
+                // A test of the scan itself stopped it; the window refreshes only while it runs.
+                PLCEx.Data.PLC.Run();
+                mainForm.mainTimer.Start();
+            }
             return mainForm;
         }
 
