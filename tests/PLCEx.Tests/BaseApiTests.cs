@@ -71,7 +71,7 @@ namespace PLCEx.Tests
         [InlineData(Data_Type.T, ShowModeEnum.Dec, DT_Type.WORD, 1, 10, "D1500.0")]
         [InlineData(Data_Type.Max, ShowModeEnum.Float, DT_Type.WORD, 2, 4206, "3.14")]
         [InlineData(Data_Type.S_Pos, ShowModeEnum.Float, DT_Type.WORD, 3, 1, "2.500")]
-        [InlineData(Data_Type.X, ShowModeEnum.Dec, DT_Type.WORD, 0, 1, "")] // a type without a case
+        [InlineData(Data_Type.A, ShowModeEnum.Dec, DT_Type.WORD, 0, 1, "")] // a type without a case
         public void DataShowTextShowsAValuePerTypeAndMode(Data_Type type, ShowModeEnum mode, DT_Type dtType, int decimals, int addr, string expected)
         {
             PLC.DT[4200].L = 5;

@@ -74,8 +74,12 @@ namespace PLCEx.Data
         /// <summary>Display modes of the value controls.</summary>
         public enum ShowModeEnum
         {
-            Bit, Float, Dec, Str, Bin, Hex, Dex, Char, Segm, ASCII,
-            Data, Text, DataRemark, Remark, 二进制, 十六进制, 二进制补码, 有符号16位整数
+            Bit, Float, Dec, Str, Segm,
+            Text, DataRemark, Remark, 二进制, 十六进制, 二进制补码, 有符号16位整数,
+            // The modes Base.DataShowText draws, under the names IOForm, IOControl and PLCNumInput
+            // set: the monitors' second radio (the one that keeps decimal places) and PLCNumInput's
+            // default are the fixed-point display.
+            Bin = Bit, Hex = Float, Dex = Dec, Char = Str, ASCII = Str, Data = Float
         }
 
         /// <summary>

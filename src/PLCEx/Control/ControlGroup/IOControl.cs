@@ -117,9 +117,9 @@ namespace PLCEx.Control.ControlGroup
                 numericUpDowns_1[i] = new PLCEx.Control.Control.PLCNumInput
                 {
                     Addr = i,
-                    Type = PLCEx.Data.PLC.Data_Type.WX,
+                    Type = PLCEx.Data.PLC.Data_Type.X,
                     DecimalPlaces = 0,
-                    DTType = PLCEx.Data.PLC.DT_Type.SL,
+                    DTType = PLCEx.Data.PLC.DT_Type.有符号整数,
                     ShowMode = PLCEx.Data.PLC.ShowModeEnum.Hex,
                     Man = false,
                     Maximum = 32767,
@@ -502,13 +502,13 @@ namespace PLCEx.Control.ControlGroup
                         case 0:
                             labels_1[i].Text = "M" + (addr + i).ToString();
                             numericUpDowns_1[i].Addr = addr + i;
-                            numericUpDowns_1[i].Type = PLCEx.Data.PLC.Data_Type.WX;
+                            numericUpDowns_1[i].Type = PLCEx.Data.PLC.Data_Type.X;
                             labels_4[i].Text = PLCEx.Control.Main.Base.IO_db?.Remarks(numericUpDowns_1[i].Type, numericUpDowns_1[i].Addr);
                             break;
                         case 1:
                             labels_1[i].Text = "Y" + (addr + i).ToString();
                             numericUpDowns_1[i].Addr = addr + i;
-                            numericUpDowns_1[i].Type = PLCEx.Data.PLC.Data_Type.WY;
+                            numericUpDowns_1[i].Type = PLCEx.Data.PLC.Data_Type.Y;
                             labels_4[i].Text = PLCEx.Control.Main.Base.IO_db?.Remarks(numericUpDowns_1[i].Type, numericUpDowns_1[i].Addr);
                             break;
                         case 2:
@@ -520,13 +520,13 @@ namespace PLCEx.Control.ControlGroup
                         case 3:
                             labels_1[i].Text = "L" + (addr + i).ToString();
                             numericUpDowns_1[i].Addr = addr + i;
-                            numericUpDowns_1[i].Type = PLCEx.Data.PLC.Data_Type.WL;
+                            numericUpDowns_1[i].Type = PLCEx.Data.PLC.Data_Type.L;
                             labels_4[i].Text = PLCEx.Control.Main.Base.IO_db?.Remarks(numericUpDowns_1[i].Type, numericUpDowns_1[i].Addr);
                             break;
                         case 4:
                             labels_1[i].Text = "S" + (addr + i).ToString();
                             numericUpDowns_1[i].Addr = addr + i;
-                            numericUpDowns_1[i].Type = PLCEx.Data.PLC.Data_Type.WS;
+                            numericUpDowns_1[i].Type = PLCEx.Data.PLC.Data_Type.S;
                             labels_4[i].Text = PLCEx.Control.Main.Base.IO_db?.Remarks(numericUpDowns_1[i].Type, numericUpDowns_1[i].Addr);
                             break;
                         case 5:
@@ -660,7 +660,7 @@ namespace PLCEx.Control.ControlGroup
                 valueShow.DTType = PLCEx.Data.PLC.DT_Type.US;
                 for (int i = 0; i < 16; i++)
                 {
-                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.US;
+                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.无符号整数;
                     // The limits shrink with the decimal places: with 2 places the unsigned 16-bit
                     // range becomes 0 to 655.35.
                     numericUpDowns_1[i].Maximum = 65535 / Math.Pow(10, numericUpDowns_1[i].DecimalPlaces);
@@ -672,7 +672,7 @@ namespace PLCEx.Control.ControlGroup
                 valueShow.DTType = PLCEx.Data.PLC.DT_Type.SL;
                 for (int i = 0; i < 16; i++)
                 {
-                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.SL;
+                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.有符号整数;
                     // With 1 decimal place the signed 16-bit range becomes -3276.8 to 3276.7.
                     numericUpDowns_1[i].Maximum = 32767 / Math.Pow(10, numericUpDowns_1[i].DecimalPlaces);
                     numericUpDowns_1[i].Minimum = -32768 / Math.Pow(10, numericUpDowns_1[i].DecimalPlaces);
@@ -683,7 +683,7 @@ namespace PLCEx.Control.ControlGroup
                 valueShow.DTType = PLCEx.Data.PLC.DT_Type.UL;
                 for (int i = 0; i < 16; i++)
                 {
-                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.UL;
+                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.无符号长整数;
                     // With 3 decimal places the unsigned 32-bit maximum becomes 4294967.295.
                     numericUpDowns_1[i].Maximum = 4294967295 / Math.Pow(10, numericUpDowns_1[i].DecimalPlaces);
                     numericUpDowns_1[i].Minimum = 0 / Math.Pow(10, numericUpDowns_1[i].DecimalPlaces);
@@ -694,7 +694,7 @@ namespace PLCEx.Control.ControlGroup
                 valueShow.DTType = PLCEx.Data.PLC.DT_Type.SD;
                 for (int i = 0; i < 16; i++)
                 {
-                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.SD;
+                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.有符号长整数;
                     numericUpDowns_1[i].Maximum = 2147483647 / Math.Pow(10, numericUpDowns_1[i].DecimalPlaces);
                     numericUpDowns_1[i].Minimum = -2147483648 / Math.Pow(10, numericUpDowns_1[i].DecimalPlaces);
                 }
@@ -704,7 +704,7 @@ namespace PLCEx.Control.ControlGroup
                 valueShow.DTType = PLCEx.Data.PLC.DT_Type.QW;
                 for (int i = 0; i < 16; i++)
                 {
-                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.QW;
+                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.无符号长长整数;
                     // Math.Pow returns double, so the 64-bit limits are carried as doubles and are
                     // only approximate at full width.
                     numericUpDowns_1[i].Maximum = 18446744073709551615 / Math.Pow(10, numericUpDowns_1[i].DecimalPlaces);
@@ -716,7 +716,7 @@ namespace PLCEx.Control.ControlGroup
                 valueShow.DTType = PLCEx.Data.PLC.DT_Type.QL;
                 for (int i = 0; i < 16; i++)
                 {
-                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.QL;
+                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.有符号长长整数;
                     numericUpDowns_1[i].Maximum = 9223372036854775807 / Math.Pow(10, numericUpDowns_1[i].DecimalPlaces);
                     numericUpDowns_1[i].Minimum = -9223372036854775808 / Math.Pow(10, numericUpDowns_1[i].DecimalPlaces);
                 }
@@ -726,7 +726,7 @@ namespace PLCEx.Control.ControlGroup
                 valueShow.DTType = PLCEx.Data.PLC.DT_Type.SF;
                 for (int i = 0; i < 16; i++)
                 {
-                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.SF;
+                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.单精度浮点;
                     // Float and double limits ignore the decimal places.
                     numericUpDowns_1[i].Maximum = float.MaxValue;
                     numericUpDowns_1[i].Minimum = float.MinValue;
@@ -737,7 +737,7 @@ namespace PLCEx.Control.ControlGroup
                 valueShow.DTType = PLCEx.Data.PLC.DT_Type.DF;
                 for (int i = 0; i < 16; i++)
                 {
-                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.DF;
+                    numericUpDowns_1[i].DTType = PLCEx.Data.PLC.DT_Type.双精度浮点;
                     numericUpDowns_1[i].Maximum = double.MaxValue;
                     numericUpDowns_1[i].Minimum = double.MinValue;
                 }

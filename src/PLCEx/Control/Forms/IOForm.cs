@@ -216,7 +216,7 @@ regInputs[num] = new PLCNumInput
 Addr = num, 
 Type = PLC.Data_Type.X, 
 DecimalPlaces = 0, 
-DTType = PLC.DT_Type.Int16, 
+DTType = PLC.DT_Type.有符号整数, 
 ShowMode = PLC.ShowModeEnum.Hex, 
 Man = false, 
 Maximum = 32767.0, 
@@ -249,7 +249,7 @@ tcLamps[num].UpdateRemarks += OnUpdateRemarks;
 tcDtInputs[num] = new PLCNumInput
 {
 Addr = num, 
-Type = PLC.Data_Type.DTTCV, 
+Type = PLC.Data_Type.T, 
 DecimalPlaces = 0, Man = false, 
 Maximum = 4294967295.0, Minimum = 0.0, 
 UserClass = PLC.UserClass.Administrators, 
@@ -262,7 +262,7 @@ tcDtInputs[num].UpdateRemarks += OnUpdateRemarks;
 tcFtInputs[num] = new PLCNumInput
 {
 Addr = num, 
-Type = PLC.Data_Type.FTTCV, 
+Type = PLC.Data_Type.EV, 
 DecimalPlaces = 0, Man = false, 
 Maximum = 4294967295.0, Minimum = 0.0, 
 UserClass = PLC.UserClass.Administrators, 
@@ -444,7 +444,7 @@ bitRemarkLabels[num2].Text = PLCEx.Control.Main.Base.IO_db.Remarks(bitLamps[num2
 continue;
 case 4:
 bitRangeLabel.Text = "SM" + num;
-bitLamps[num2].Type = PLC.Bit_Type.SM;
+bitLamps[num2].Type = PLC.Bit_Type.S;
 bitLamps[num2].Addr = ((double)num + (double)num2 / 100.0);
 bitLamps[num2].OffShowText = "SM" + num.ToString("X3") + "." + num2.ToString("X1");
 bitLamps[num2].OnShowText = "SM" + num.ToString("X3") + "." + num2.ToString("X1");
@@ -474,7 +474,7 @@ default:
 continue;
 }
 bitRangeLabel.Text = "U" + num;
-bitLamps[num2].Type = PLC.Bit_Type.U;
+bitLamps[num2].Type = PLC.Bit_Type.LW;
 bitLamps[num2].Addr = ((double)num + (double)num2 / 100.0);
 bitLamps[num2].OffShowText = "U" + num.ToString("X3") + "." + num2.ToString("X1");
 bitLamps[num2].OnShowText = "U" + num.ToString("X3") + "." + num2.ToString("X1");
@@ -518,7 +518,7 @@ previewShow.Type = PLC.Data_Type.HR;
 break;
 case 4:
 regRangeLabel.Text = "SM" + num + "~SM" + (num + 15);
-previewShow.Type = PLC.Data_Type.SM;
+previewShow.Type = PLC.Data_Type.S;
 break;
 case 5:
 regRangeLabel.Text = "L" + num + "~L" + (num + 15);
@@ -530,7 +530,7 @@ previewShow.Type = PLC.Data_Type.T;
 break;
 case 7:
 regRangeLabel.Text = "U" + num + "~U" + (num + 15);
-previewShow.Type = PLC.Data_Type.U;
+previewShow.Type = PLC.Data_Type.LW;
 break;
 }
 for (int num2 = 0; num2 < 16; num2++)
@@ -565,7 +565,7 @@ continue;
 case 4:
 regAddressLabels[num2].Text = "SM" + (num + num2).ToString("X3");
 regInputs[num2].Addr = num + num2;
-regInputs[num2].Type = PLC.Data_Type.SM;
+regInputs[num2].Type = PLC.Data_Type.S;
 regRemarkLabels[num2].Text = PLCEx.Control.Main.Base.IO_db.Remarks(regInputs[num2].Type, regInputs[num2].Addr);
 continue;
 case 5:
@@ -587,7 +587,7 @@ continue;
 }
 regAddressLabels[num2].Text = "U" + (num + num2).ToString("X3");
 regInputs[num2].Addr = num + num2;
-regInputs[num2].Type = PLC.Data_Type.U;
+regInputs[num2].Type = PLC.Data_Type.LW;
 regRemarkLabels[num2].Text = PLCEx.Control.Main.Base.IO_db.Remarks(regInputs[num2].Type, regInputs[num2].Addr);
 }
 }
@@ -614,9 +614,9 @@ tcLamps[num2].OffShowText = "TC" + (num + num2).ToString("X4");
 tcLamps[num2].OnShowText = "TC" + (num + num2).ToString("X4");
 tcLamps[num2].Addr = num + num2;
 tcDtInputs[num2].Addr = num + num2;
-tcDtInputs[num2].Type = PLC.Data_Type.DTTCV;
+tcDtInputs[num2].Type = PLC.Data_Type.T;
 tcFtInputs[num2].Addr = num + num2;
-tcFtInputs[num2].Type = PLC.Data_Type.FTTCV;
+tcFtInputs[num2].Type = PLC.Data_Type.EV;
 // The remark is keyed by the data input's type and address, not the lamp's.
 tcRemarkLabels[num2].Text = PLCEx.Control.Main.Base.IO_db.Remarks(tcDtInputs[num2].Type, tcDtInputs[num2].Addr);
 }
@@ -664,7 +664,7 @@ if (dataTypeUInt16Radio.Checked)
 previewShow.DTType = PLC.DT_Type.UInt16;
 for (int num2 = 0; num2 < 16; num2++)
 {
-regInputs[num2].DTType = PLC.DT_Type.UInt16;
+regInputs[num2].DTType = PLC.DT_Type.无符号整数;
 // Bounds are scaled by the decimal places so the shown value still fits the raw type. With 2
 // places, Int16 gives 327.67 to -327.68 and UInt16 gives 655.35 to 0.
 regInputs[num2].Maximum = 65535.0 / Math.Pow(10.0, regInputs[num2].DecimalPlaces);
@@ -677,7 +677,7 @@ if (dataTypeInt16Radio.Checked)
 previewShow.DTType = PLC.DT_Type.Int16;
 for (int i = 0; i < 16; i++)
 {
-regInputs[i].DTType = PLC.DT_Type.Int16;
+regInputs[i].DTType = PLC.DT_Type.有符号整数;
 regInputs[i].Maximum = 32767.0 / Math.Pow(10.0, regInputs[i].DecimalPlaces);
 regInputs[i].Minimum = -32768.0 / Math.Pow(10.0, regInputs[i].DecimalPlaces);
 }
@@ -688,7 +688,7 @@ if (dataTypeUInt32Radio.Checked)
 previewShow.DTType = PLC.DT_Type.UInt32;
 for (int j = 0; j < 16; j++)
 {
-regInputs[j].DTType = PLC.DT_Type.UInt32;
+regInputs[j].DTType = PLC.DT_Type.无符号长整数;
 regInputs[j].Maximum = 4294967295.0 / Math.Pow(10.0, regInputs[j].DecimalPlaces);
 regInputs[j].Minimum = 0.0 / Math.Pow(10.0, regInputs[j].DecimalPlaces);
 }
@@ -699,7 +699,7 @@ if (dataTypeInt32Radio.Checked)
 previewShow.DTType = PLC.DT_Type.Int32;
 for (int k = 0; k < 16; k++)
 {
-regInputs[k].DTType = PLC.DT_Type.Int32;
+regInputs[k].DTType = PLC.DT_Type.有符号长整数;
 regInputs[k].Maximum = 2147483647.0 / Math.Pow(10.0, regInputs[k].DecimalPlaces);
 regInputs[k].Minimum = -2147483648.0 / Math.Pow(10.0, regInputs[k].DecimalPlaces);
 }
@@ -710,7 +710,7 @@ if (dataTypeUInt64Radio.Checked)
 previewShow.DTType = PLC.DT_Type.UInt64;
 for (int l = 0; l < 16; l++)
 {
-regInputs[l].DTType = PLC.DT_Type.UInt64;
+regInputs[l].DTType = PLC.DT_Type.无符号长长整数;
 regInputs[l].Maximum = 18446744073709551615.0 / Math.Pow(10.0, regInputs[l].DecimalPlaces);
 regInputs[l].Minimum = 0.0 / Math.Pow(10.0, regInputs[l].DecimalPlaces);
 }
@@ -721,7 +721,7 @@ if (dataTypeInt64Radio.Checked)
 previewShow.DTType = PLC.DT_Type.Int64;
 for (int m = 0; m < 16; m++)
 {
-regInputs[m].DTType = PLC.DT_Type.Int64;
+regInputs[m].DTType = PLC.DT_Type.有符号长长整数;
 regInputs[m].Maximum = 9223372036854775807.0 / Math.Pow(10.0, regInputs[m].DecimalPlaces);
 regInputs[m].Minimum = -9223372036854775807.0 / Math.Pow(10.0, regInputs[m].DecimalPlaces);
 }
@@ -732,7 +732,7 @@ if (dataTypeFloatRadio.Checked)
 previewShow.DTType = PLC.DT_Type.Float;
 for (int n = 0; n < 16; n++)
 {
-regInputs[n].DTType = PLC.DT_Type.Float;
+regInputs[n].DTType = PLC.DT_Type.单精度浮点;
 // Float and Double bounds are not scaled by decimal places.
 regInputs[n].Maximum = 3.4028234663852886E+38;
 regInputs[n].Minimum = -3.4028234663852886E+38;
@@ -744,7 +744,7 @@ if (dataTypeDoubleRadio.Checked)
 previewShow.DTType = PLC.DT_Type.Double;
 for (int num3 = 0; num3 < 16; num3++)
 {
-regInputs[num3].DTType = PLC.DT_Type.Double;
+regInputs[num3].DTType = PLC.DT_Type.双精度浮点;
 regInputs[num3].Maximum = 1.7976931348623157E+308;
 regInputs[num3].Minimum = -1.7976931348623157E+308;
 }

@@ -538,6 +538,7 @@ namespace PLCEx.Control.Main
 			PLCEx.Data.Main.BaseStructure.Bit32_Base bit32_Base = default(PLCEx.Data.Main.BaseStructure.Bit32_Base);
 			switch (Type)
 			{
+			case Data_Type.X:
 			case Data_Type.WX:
 				switch (ShowMode)
 				{
@@ -605,6 +606,7 @@ namespace PLCEx.Control.Main
 					break;
 				}
 				break;
+			case Data_Type.Y:
 			case Data_Type.WY:
 				switch (ShowMode)
 				{
@@ -670,6 +672,7 @@ namespace PLCEx.Control.Main
 					break;
 				}
 				break;
+			case Data_Type.R:
 			case Data_Type.WR:
 				switch (ShowMode)
 				{
@@ -735,6 +738,7 @@ namespace PLCEx.Control.Main
 					break;
 				}
 				break;
+			case Data_Type.HR:
 			case Data_Type.WHR:
 				switch (ShowMode)
 				{
@@ -800,6 +804,7 @@ namespace PLCEx.Control.Main
 					break;
 				}
 				break;
+			case Data_Type.S:
 			case Data_Type.WS:
 				switch (ShowMode)
 				{
@@ -865,6 +870,7 @@ namespace PLCEx.Control.Main
 					break;
 				}
 				break;
+			case Data_Type.L:
 			case Data_Type.WL:
 				switch (ShowMode)
 				{
@@ -1098,6 +1104,7 @@ namespace PLCEx.Control.Main
 					break;
 				}
 				break;
+			case Data_Type.EV:
 			case Data_Type.TE:
 				bit32_Base.D[0] = PLCEx.Data.PLC.T[Addr].EV;
 				switch (ShowMode)
@@ -1263,6 +1270,7 @@ namespace PLCEx.Control.Main
 			int num = 0;
 			switch (Type)
 			{
+			case Data_Type.X:
 			case Data_Type.WX:
 				if (value > PLCEx.Data.PLC.WX.Length - 1)
 				{
@@ -1277,6 +1285,7 @@ namespace PLCEx.Control.Main
 					num = value;
 				}
 				break;
+			case Data_Type.Y:
 			case Data_Type.WY:
 				if (value > PLCEx.Data.PLC.WY.Length - 1)
 				{
@@ -1291,6 +1300,7 @@ namespace PLCEx.Control.Main
 					num = value;
 				}
 				break;
+			case Data_Type.R:
 			case Data_Type.WR:
 				if (value > PLCEx.Data.PLC.WR.Length - 1)
 				{
@@ -1305,6 +1315,7 @@ namespace PLCEx.Control.Main
 					num = value;
 				}
 				break;
+			case Data_Type.HR:
 			case Data_Type.WHR:
 				if (value > PLCEx.Data.PLC.WHR.Length - 1)
 				{
@@ -1319,6 +1330,7 @@ namespace PLCEx.Control.Main
 					num = value;
 				}
 				break;
+			case Data_Type.S:
 			case Data_Type.WS:
 				if (value > PLCEx.Data.PLC.WS.Length - 1)
 				{
@@ -1333,6 +1345,7 @@ namespace PLCEx.Control.Main
 					num = value;
 				}
 				break;
+			case Data_Type.L:
 			case Data_Type.WL:
 				if (value > PLCEx.Data.PLC.WL.Length - 1)
 				{
@@ -1377,6 +1390,7 @@ namespace PLCEx.Control.Main
 				break;
 			case Data_Type.T:
 			case Data_Type.TS:
+			case Data_Type.EV:
 			case Data_Type.TE:
 				if (value > PLCEx.Data.PLC.T.Length - 1)
 				{
