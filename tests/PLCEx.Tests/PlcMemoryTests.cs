@@ -93,6 +93,7 @@ namespace PLCEx.Tests
         public unsafe void RunRaisesWorkAndSetsRuningStopClearsIt()
         {
             int cycles = 0;
+            bool wasRunning = PLC.Runing;
             Action onWork = () => Interlocked.Increment(ref cycles);
             PLC.Work += onWork;
             try
@@ -109,6 +110,9 @@ namespace PLCEx.Tests
             {
                 PLC.Work -= onWork;
                 PLC.Colse();
+                // The program's start (TestApp) may have left the scan running for other tests.
+                if (wasRunning)
+                    PLC.Run();
             }
         }
     }

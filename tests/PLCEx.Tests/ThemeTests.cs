@@ -41,5 +41,28 @@ namespace PLCEx.Tests
                 BaseTheme.ThemeChage -= handler;
             }
         }
+
+        [Fact]
+        public void SwitchingThemeInvertsTheToolStripIcons()
+        {
+            using var form = new PLCForm();
+            var strip = new MyToolStrip();
+            var icon = new Bitmap(2, 1);
+            icon.SetPixel(0, 0, Color.White);
+            icon.SetPixel(1, 0, Color.Gray);
+            strip.Items.Add(new ToolStripButton { Image = icon });
+            form.Controls.Add(strip);
+            try
+            {
+                BaseTheme.CurrTheme = BaseTheme.ThemeType.Light;
+                Assert.Equal(Color.Black.ToArgb(), icon.GetPixel(0, 0).ToArgb());
+                Assert.Equal(Color.Gray.ToArgb(), icon.GetPixel(1, 0).ToArgb());
+            }
+            finally
+            {
+                BaseTheme.CurrTheme = BaseTheme.ThemeType.Dark;
+            }
+            Assert.Equal(Color.White.ToArgb(), icon.GetPixel(0, 0).ToArgb());
+        }
     }
 }

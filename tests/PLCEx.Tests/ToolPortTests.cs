@@ -38,6 +38,8 @@ namespace PLCEx.Tests
                     Assert.Equal("01234\r\n", Ask(server, stream, "RD DM500.U"));
                     Assert.Equal("OK\r\n", Ask(server, stream, "ST MR02005"));
                     Assert.True(PLC.R[20.05]);
+                    Assert.Equal("OK\r\n", Ask(server, stream, "WRS DM600.U 2 11 22"));
+                    Assert.Equal("00011 00022\r\n", Ask(server, stream, "RDS DM600.U 2"));
                 }
             }
             finally

@@ -45,7 +45,7 @@ namespace PLCEx.Control.ControlGroup
         {
             ResourceManager rm = new ResourceManager(t);
             Language.ApplyResouce(this, rm);
-            if (t.BaseType != typeof(UserControlBase))
+            if (t != typeof(UserControlBase) && t.BaseType != typeof(UserControlBase))
             {
                 _Language(t.BaseType);
             }

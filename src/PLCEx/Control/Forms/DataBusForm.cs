@@ -124,7 +124,7 @@ public partial class DataBusForm : PLCForm
                 else if (s.ToLower().StartsWith("-dn:"))
                 {
                     // If parsing fails, TryParse leaves the field at 0.
-                    if (int.TryParse(s.Remove(0, 3), out DBnum))
+                    if (int.TryParse(s.Remove(0, 4), out DBnum))
                        tDB.Text = DBnum.ToString();
 
                     else
@@ -132,7 +132,7 @@ public partial class DataBusForm : PLCForm
                 }
                 else if (s.ToLower().StartsWith("-wk:"))
                 {
-                    if (int.TryParse(s.Remove(0, 3), out WkNum))
+                    if (int.TryParse(s.Remove(0, 4), out WkNum))
                         tWk.Text = WkNum.ToString();
 
                     else
@@ -140,7 +140,7 @@ public partial class DataBusForm : PLCForm
                 }
                 else if (s.ToLower().StartsWith("--pn:"))
                 {
-                    if (int.TryParse(s.Remove(0, 3), out PlanNum))
+                    if (int.TryParse(s.Remove(0, 5), out PlanNum))
                         tPlan.Text = PlanNum.ToString();
 
                     else
@@ -148,7 +148,7 @@ public partial class DataBusForm : PLCForm
                 }
                 else if (s.ToLower().StartsWith("--pg:"))
                 {
-                    if (int.TryParse(s.Remove(0, 3), out MerNum))
+                    if (int.TryParse(s.Remove(0, 5), out MerNum))
                         tPG.Text = MerNum.ToString();
 
                     else

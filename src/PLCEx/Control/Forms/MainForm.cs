@@ -84,8 +84,8 @@ namespace PLCEx.Control.Forms
 			ResourceManager resourceManager = new ResourceManager(type);
 			Language.ApplyResouce(this, resourceManager);
 			// Applies resources for the given type, then each base type in turn, stopping after
-			// the type whose base is MainForm.
-			if (type.BaseType != typeof(MainForm))
+			// the type whose base is MainForm, or at MainForm itself.
+			if (type != typeof(MainForm) && type.BaseType != typeof(MainForm))
 			{
 				ApplyLanguageResources(type.BaseType);
 			}
@@ -198,7 +198,7 @@ namespace PLCEx.Control.Forms
 			base.Visible = false;
 			mainTimer.Stop();
 			Base.MessgForm = new MessgForm();
-			if (Language.IsDefaultCulture)
+			if (Language.IsDefaultCulture || Language.IsEnglish)
 			{
 				Base.MessgForm.Message = "Closing the program. Please wait...";
 			}

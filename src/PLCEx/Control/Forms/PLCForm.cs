@@ -63,7 +63,7 @@ namespace PLCEx.Control.Forms
         {
             ResourceManager resource = new ResourceManager(type);
             Language.ApplyResouce(this, resource);
-            if (type.BaseType != typeof(PLCForm))
+            if (type != typeof(PLCForm) && type.BaseType != typeof(PLCForm))
             {
                 ApplyResource(type.BaseType);
             }

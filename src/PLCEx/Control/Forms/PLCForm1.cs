@@ -79,8 +79,9 @@ namespace PLCEx.Control.Forms
             ResourceManager resource = new ResourceManager(type);
             Language.ApplyResouce(this, resource);
             // Applies resources for each class from the runtime type upward, stopping before
-            // PLCForm1 itself, so derived resources are applied first.
-            if (type.BaseType != typeof(PLCForm1))
+            // PLCForm1 itself (a plain PLCForm1 applies its own), so derived resources are applied
+            // first.
+            if (type != typeof(PLCForm1) && type.BaseType != typeof(PLCForm1))
             {
                 ApplyResource(type.BaseType);
             }
