@@ -116,7 +116,7 @@ public class CauseForm : PLCForm
 
 	private void CancelButton_Click(object sender, EventArgs e)
 	{
-		base.DialogResult = DialogResult.None;
+		base.DialogResult = DialogResult.Cancel;
 	}
 
 	private static Point GetPosition(global::System.Windows.Forms.Control c)
