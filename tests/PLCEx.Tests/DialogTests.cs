@@ -14,8 +14,15 @@ using Xunit;
 namespace PLCEx.Tests
 {
     // The shared dialogs Base.Init makes, each shown modally over the main window and driven by timers.
-    public class DialogTests
+    public class DialogTests : IDisposable
     {
+        // The shared keypad keeps its options between showings: later tests start from a plain one.
+        public void Dispose()
+        {
+            Base.NumPad.CauseEN = Base.NumPad.Password = false;
+            Base.NumPad.CauseString = "";
+        }
+
         [Fact]
         public void NumPadKeysBuildTheEntryAndOkReturnsTheNumber()
         {
