@@ -22,7 +22,7 @@ namespace PLCEx.Tests
         {
             TestApp.Start();
             user = PLC.User;
-            PLC.User = PLC.UserClass.Developer;
+            PLC.User = PLC.UserClass.程序员;
             form = Base.IOForm;
             form.Show();
             TestApp.Pump(100);

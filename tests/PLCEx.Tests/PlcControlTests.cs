@@ -343,7 +343,7 @@ namespace PLCEx.Tests
                 string.Join(", ", controls.Where(c => usable(c) != state).Select(c => c.GetType().Name)));
             var rules = new (Action<Base.IMyControl> require, Action grant)[]
             {
-                (c => c.UserClass = PLC.UserClass.Developer, () => PLC.User = PLC.UserClass.Developer),
+                (c => c.UserClass = PLC.UserClass.程序员, () => PLC.User = PLC.UserClass.程序员),
                 (c => c.Man = true, () => PLC.Manual[2, 3] = true),
                 (c => c.Home = true, () => PLC.回零完成[2, 3] = true),
                 (c => { c.Door = true; c.DoorNum = 5; }, () => PLC.DoorClose[2, 5] = true),

@@ -68,7 +68,7 @@ namespace PLCEx.Data
             INT, UINT, DINT, UDINT, LINT, ULINT, REAL, LREAL,
             BYTE, SBYTE, WORD, LONGWORD, LONGINT, LONGUINT,
             有符号整数, 无符号整数, 有符号长整数, 无符号长整数, 有符号长长整数, 无符号长长整数, 单精度浮点, 双精度浮点,
-            Integer16, BIN, 数据, Bit, BF64
+            Integer16, BIN, 数据
         }
 
         /// <summary>Display modes of the value controls.</summary>
@@ -94,7 +94,7 @@ namespace PLCEx.Data
             Usergroup = 2, Upper = 2, 操作管理员权限 = 2, 普通管理者 = 2, Maintainer = 2, 工艺员 = 2,
             Manger = 3, Management = 3, 工程师 = 3, Engineer = 3, Idle工程师 = 3, Advanced = 3, A_OpenS = 3,
             管理员 = 4, Administrators = 4, Boss = 4,
-            Django = 5, Debug = 5, 程序员 = 5, Developer = 5
+            Django = 5, Debug = 5, 程序员 = 5
         }
 
         #endregion

@@ -127,7 +127,7 @@ namespace PLCEx.Data
                 case DT_Type.有符号整数: case DT_Type.Integer16: case DT_Type.数据:
                     return Kind.S16;
                 case DT_Type.UInt16: case DT_Type.US: case DT_Type.UINT: case DT_Type.BYTE:
-                case DT_Type.无符号整数: case DT_Type.BIN: case DT_Type.Bit:
+                case DT_Type.无符号整数: case DT_Type.BIN:
                     return Kind.U16;
                 case DT_Type.Int32: case DT_Type.SD: case DT_Type.DINT: case DT_Type.有符号长整数:
                     return Kind.S32;
