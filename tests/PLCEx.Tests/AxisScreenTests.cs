@@ -133,13 +133,13 @@ namespace PLCEx.Tests
             var sytarix = Show(Base.SYTARIXForm).sytarixControl1;
             Field<ComboBox>(sytarix, "axisComboBox").SelectedIndex = 0;
             PLC.User = PLC.UserClass.工程师;
-            Raise(Field<Control>(sytarix, "powerRadio"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            TestApp.Raise(Field<Control>(sytarix, "powerRadio"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
             Assert.False(axis.PowerOn);
 
             P04A.Axis[0].PowerOnY = 0;
             P04A.Axis[0].PowerOn = false;
             var p04a = Field<P04AControl>(Show(Base.P04AForm), "myP04AControl");
-            Raise(Field<Control>(p04a, "homeCheckRadio"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            TestApp.Raise(Field<Control>(p04a, "homeCheckRadio"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
             Assert.False(P04A.Axis[0].PowerOn);
 
             PLC.User = PLC.UserClass.Operator;
@@ -174,32 +174,13 @@ namespace PLCEx.Tests
         private static void DoubleClick(ListView list, int row, int column)
         {
             var cell = list.Items[row].SubItems[column].Bounds;
-            Raise(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0));
+            TestApp.Raise(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0));
         }
 
         // Presses the box, then keys the value into the keypad it opens and confirms it.
-        private static void Key(Control box, string value)
-        {
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    if (Base.NumPad.Visible)
-                    {
-                        timer.Stop();
-                        Base.NumPad.NumberDisplay.Text = value;
-                        Raise(Base.NumPad, "OnKeyDown", new KeyEventArgs(Keys.Return));
-                    }
-                };
-                timer.Start();
-                Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
-            }
-        }
-
-        private static void Raise(object target, string method, EventArgs e)
-        {
-            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(target, new object[] { e });
-        }
+        private static void Key(Control box, string value) =>
+            TestApp.WhenShown(Base.NumPad, () => TestApp.EnterOnNumPad(value),
+                () => TestApp.Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0)));
 
         private static T Field<T>(object owner, string name)
         {

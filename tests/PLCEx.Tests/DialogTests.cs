@@ -39,7 +39,7 @@ namespace PLCEx.Tests
                 pad.ClearButton.PerformClick();
                 cleared = pad.NumberDisplay.Text;
                 pad.NumberDisplay.Text = "42";
-                PressOk(pad);
+                TestApp.PressOk(pad);
             });
 
             Assert.Equal(CryptoHelper.DecryptString(7566) + pad.DigitKeyCol0Row5.Text + pad.DigitKeyCol1Row5.Text + pad.DecimalPointButton.Text, built);
@@ -63,7 +63,7 @@ namespace PLCEx.Tests
             List<string> boxes = TestApp.Answering(DialogResult.OK, () => Show(pad, () =>
             {
                 pad.NumberDisplay.Text = entry;
-                stayedOpen = !ClosedBy(pad, () => PressOk(pad));
+                stayedOpen = !ClosedBy(pad, () => TestApp.PressOk(pad));
                 Escape(pad);
             }));
 
@@ -76,7 +76,7 @@ namespace PLCEx.Tests
         {
             NumKeyPad pad = Pad();
             DialogResult result = DialogResult.None;
-            List<string> boxes = TestApp.Answering(DialogResult.OK, () => result = Show(pad, () => { pad.NumberDisplay.Text = "5"; PressOk(pad); }));
+            List<string> boxes = TestApp.Answering(DialogResult.OK, () => result = Show(pad, () => { pad.NumberDisplay.Text = "5"; TestApp.PressOk(pad); }));
 
             Assert.Equal(DialogResult.No, result);
             Assert.Empty(boxes);
@@ -90,7 +90,7 @@ namespace PLCEx.Tests
             NumKeyPad pad = Pad();
             pad.AffirmEN = true;
             DialogResult result = DialogResult.None;
-            List<string> boxes = TestApp.Answering(answer, () => result = Show(pad, () => { pad.NumberDisplay.Text = "7"; PressOk(pad); }));
+            List<string> boxes = TestApp.Answering(answer, () => result = Show(pad, () => { pad.NumberDisplay.Text = "7"; TestApp.PressOk(pad); }));
 
             Assert.Equal(expected, result);
             Assert.Equal(new[] { CryptoHelper.DecryptString(7760) + "|" + CryptoHelper.DecryptString(7736) + "7" + CryptoHelper.DecryptString(7754) }, boxes);
@@ -108,7 +108,7 @@ namespace PLCEx.Tests
                 {
                     mask = pad.NumberDisplay.PasswordChar;
                     pad.NumberDisplay.Text = "7";
-                    if (!ClosedBy(pad, () => PressOk(pad)))
+                    if (!ClosedBy(pad, () => TestApp.PressOk(pad)))
                         Escape(pad);
                 },
                 (Base.CauseForm, () => { asked = true; Base.CauseForm.CancelButton.PerformClick(); }));
@@ -125,7 +125,7 @@ namespace PLCEx.Tests
             pad.CauseEN = true;
             CauseForm cause = Base.CauseForm;
             bool okWhileEmpty = true;
-            DialogResult result = Show(pad, () => { pad.NumberDisplay.Text = "8"; PressOk(pad); },
+            DialogResult result = Show(pad, () => { pad.NumberDisplay.Text = "8"; TestApp.PressOk(pad); },
                 (cause, () =>
                 {
                     cause.ValueTextBox.Text = "";
@@ -152,19 +152,19 @@ namespace PLCEx.Tests
             {
                 PLC.User = PLC.UserClass.Engineer;
                 bool opened = false;
-                Driving(() => Raise(pad.MinLabel, "OnDoubleClick", EventArgs.Empty), (limits, () => { opened = true; Escape(limits); }));
+                Driving(() => TestApp.Raise(pad.MinLabel, "OnDoubleClick", EventArgs.Empty), (limits, () => { opened = true; Escape(limits); }));
                 Assert.False(opened);
 
                 PLC.User = PLC.UserClass.Boss;
                 double typeMax = 0;
                 Show(pad, () =>
                     {
-                        Raise(pad.MinLabel, "OnDoubleClick", EventArgs.Empty);
-                        Raise(pad.MaxLabel, "OnDoubleClick", EventArgs.Empty);
+                        TestApp.Raise(pad.MinLabel, "OnDoubleClick", EventArgs.Empty);
+                        TestApp.Raise(pad.MaxLabel, "OnDoubleClick", EventArgs.Empty);
                         Escape(pad);
                     },
-                    (limits, () => { limits.NumberDisplay.Text = "-3"; PressOk(limits); }),
-                    (limits, () => { typeMax = limits.MAX; limits.NumberDisplay.Text = "50"; PressOk(limits); }));
+                    (limits, () => { limits.NumberDisplay.Text = "-3"; TestApp.PressOk(limits); }),
+                    (limits, () => { typeMax = limits.MAX; limits.NumberDisplay.Text = "50"; TestApp.PressOk(limits); }));
 
                 Assert.Equal(-3, PLC.DTMin[10].DF);
                 Assert.Equal(50, PLC.DTMax[10].DF);
@@ -214,7 +214,7 @@ namespace PLCEx.Tests
             Assert.Equal("", cleared);
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(plain, pad.StrOutput);
-            Assert.Equal(DialogResult.No, Show(pad, () => Raise(pad, "OnKeyPress", new KeyPressEventArgs('\u001b'))));
+            Assert.Equal(DialogResult.No, Show(pad, () => TestApp.Raise(pad, "OnKeyPress", new KeyPressEventArgs('\u001b'))));
         }
 
         [Fact]
@@ -385,18 +385,6 @@ namespace PLCEx.Tests
             return closed;
         }
 
-        // The keypad's OK key confirms on the press of the left button.
-        private static void PressOk(NumKeyPad pad)
-        {
-            var ok = (System.Windows.Forms.Control)typeof(NumKeyPad).GetField("ConfirmKey", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pad);
-            Raise(ok, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-        }
-
-        private static void Escape(NumKeyPad pad) => Raise(pad, "OnKeyDown", new KeyEventArgs(Keys.Escape));
-
-        private static void Raise(System.Windows.Forms.Control control, string method, EventArgs e)
-        {
-            typeof(System.Windows.Forms.Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-        }
+        private static void Escape(NumKeyPad pad) => TestApp.Raise(pad, "OnKeyDown", new KeyEventArgs(Keys.Escape));
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PLCEx.Control.Control;
 using PLCEx.Control.Main;
@@ -15,31 +14,7 @@ namespace PLCEx.Tests
     // dialog from a timer and collecting the operator log.
     internal static class Ui
     {
-        // Calls the control's On<name>(e), as the window's message would.
-        public static void Raise(System.Windows.Forms.Control c, string name, EventArgs e) =>
-            c.GetType().GetMethod("On" + name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
-
         public static MouseEventArgs Mouse(MouseButtons button, int x = 2, int y = 2, int delta = 0) => new MouseEventArgs(button, 1, x, y, delta);
-
-        // Runs the action while a timer drives the dialog once it shows (drive closes it). Should
-        // another modal window open instead, it is closed after 3 s so the test fails, not hangs.
-        public static void WithDialog(Form dialog, Action drive, Action action)
-        {
-            int ticks = 0;
-            using var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                if (dialog.Visible)
-                {
-                    timer.Stop();
-                    drive();
-                }
-                else if (++ticks == 30)
-                    Application.OpenForms.OfType<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
-            };
-            timer.Start();
-            action();
-        }
 
         public static List<string> Logs(Action action)
         {
@@ -49,13 +24,6 @@ namespace PLCEx.Tests
             try { action(); }
             finally { Base.LogRecord -= handler; }
             return lines;
-        }
-
-        // Types the entry into the shared numeric keypad and presses Enter.
-        public static void EnterOnNumPad(string entry)
-        {
-            Base.NumPad.NumberDisplay.Text = entry;
-            Raise(Base.NumPad, "KeyDown", new KeyEventArgs(Keys.Return));
         }
     }
 
@@ -72,9 +40,9 @@ namespace PLCEx.Tests
             box.ValueChanged += (s, e) => changed++;
             double source = double.NaN;
 
-            List<string> logs = Ui.Logs(() => Ui.WithDialog(Base.NumPad,
-                () => { source = Base.NumPad.SourceValue; Ui.EnterOnNumPad("3.456"); },
-                () => Ui.Raise(box, "MouseDown", Ui.Mouse(MouseButtons.Left))));
+            List<string> logs = Ui.Logs(() => TestApp.WhenShown(Base.NumPad,
+                () => { source = Base.NumPad.SourceValue; TestApp.EnterOnNumPad("3.456"); },
+                () => TestApp.Raise(box, "OnMouseDown", Ui.Mouse(MouseButtons.Left))));
             form.Controls.Remove(box);
 
             Assert.Equal(3, source);
@@ -90,9 +58,9 @@ namespace PLCEx.Tests
             form.Controls.Add(box);
             string shown = null;
 
-            Ui.WithDialog(Base.StrKeyPad,
+            TestApp.WhenShown(Base.StrKeyPad,
                 () => { shown = Base.StrKeyPad.InputDisplay.Text; Base.StrKeyPad.InputDisplay.Text = "xyz"; Base.StrKeyPad.ConfirmKey.PerformClick(); },
-                () => Ui.Raise(box, "MouseDown", Ui.Mouse(MouseButtons.Left)));
+                () => TestApp.Raise(box, "OnMouseDown", Ui.Mouse(MouseButtons.Left)));
             form.Controls.Remove(box);
 
             Assert.Equal(("abc", "xyz"), (shown, box.Text));
@@ -107,7 +75,7 @@ namespace PLCEx.Tests
             form.Controls.Add(upDown);
             form.Controls.Add(upDown1);
 
-            Ui.WithDialog(Base.NumPad, () => Ui.EnterOnNumPad("42"), () => Ui.Raise(upDown, "MouseDown", Ui.Mouse(MouseButtons.Right)));
+            TestApp.WhenShown(Base.NumPad, () => TestApp.EnterOnNumPad("42"), () => TestApp.Raise(upDown, "OnMouseDown", Ui.Mouse(MouseButtons.Right)));
             Assert.Equal(42m, upDown.Value);
 
             upDown.MaxDifferent = 5;

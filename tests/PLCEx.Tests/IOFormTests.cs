@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PLCEx.Control.Control;
 using PLCEx.Control.ControlGroup;
@@ -56,7 +55,7 @@ namespace PLCEx.Tests
 
             PLCLamp1 lamp = Cell<PLCLamp1>(form.bitTable, 0, 12);
             PLC.Y[26.11] = false;
-            Raise(lamp, "OnClick", EventArgs.Empty);
+            TestApp.Raise(lamp, "OnClick", EventArgs.Empty);
             Assert.True(PLC.Y[26.11]);
             Assert.True(TestApp.Pump(1000, () => lamp.Checked));
 
@@ -134,7 +133,7 @@ namespace PLCEx.Tests
             Assert.Equal("TC0011", lamp.Text);
             PLC.T[0x11] = default(PlcTimer);
 
-            Raise(lamp, "OnClick", EventArgs.Empty);
+            TestApp.Raise(lamp, "OnClick", EventArgs.Empty);
             Assert.True(PLC.T[0x11].Out);
             Assert.Empty(Keypad("500", Cell<PLCNumInput>(form.tcTable, 1, 2)));
             Assert.Empty(Keypad("30", Cell<PLCNumInput>(form.tcTable, 2, 2)));
@@ -182,14 +181,9 @@ namespace PLCEx.Tests
             return (T)table.GetControlFromPosition(column, row);
         }
 
-        private static void Raise(System.Windows.Forms.Control control, string method, EventArgs e)
-        {
-            typeof(System.Windows.Forms.Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-        }
-
         private static void Press(System.Windows.Forms.Control control, MouseButtons button)
         {
-            Raise(control, "OnMouseDown", new MouseEventArgs(button, 1, 5, 5, 0));
+            TestApp.Raise(control, "OnMouseDown", new MouseEventArgs(button, 1, 5, 5, 0));
         }
 
         // Clicks the row, which opens Base.NumPad, while a timer types the entry and presses OK; a pad
@@ -211,7 +205,7 @@ namespace PLCEx.Tests
                     }
                     entered = true;
                     pad.NumberDisplay.Text = entry;
-                    Press(TestApp.AllControls(pad).OfType<ConfirmButton>().Single(), MouseButtons.Left);
+                    TestApp.PressOk(pad);
                     timer.Start();
                 };
                 timer.Start();

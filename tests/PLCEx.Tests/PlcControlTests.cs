@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PLCEx.Control.Control;
 using PLCEx.Control.Forms;
@@ -45,29 +44,8 @@ namespace PLCEx.Tests
 
         private static void Shows(Func<bool> condition) => Assert.True(TestApp.Pump(2000, condition));
 
-        private static void Call(System.Windows.Forms.Control c, string handler, EventArgs e) =>
-            c.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
-
         private static void Mouse(System.Windows.Forms.Control c, string handler, MouseButtons button = MouseButtons.Left, int x = 5) =>
-            Call(c, handler, new MouseEventArgs(button, 1, x, 5, 0));
-
-        // Opens a modal dialog and, once it shows, works it from a timer on this thread.
-        private static void WhileShown(Form dialog, Action work, Action open)
-        {
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) => { if (dialog.Visible) { timer.Stop(); work(); } };
-                timer.Start();
-                open();
-            }
-        }
-
-        private static void EnterOnKeypad(string entry)
-        {
-            Base.NumPad.NumberDisplay.Text = entry;
-            var ok = (System.Windows.Forms.Control)typeof(NumKeyPad).GetField("ConfirmKey", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Base.NumPad);
-            Mouse(ok, "OnMouseDown");
-        }
+            TestApp.Raise(c, handler, new MouseEventArgs(button, 1, x, 5, 0));
 
         [Fact]
         public void ButtonWritesItsBitInEachModeAndShowsTheReadBit()
@@ -133,7 +111,7 @@ namespace PLCEx.Tests
 
             // (Mono's radio button flips Checked on a click even with AutoCheck off, so the text
             // is not asserted after it.)
-            Call(lamp, "OnClick", EventArgs.Empty);
+            TestApp.Raise(lamp, "OnClick", EventArgs.Empty);
             Assert.True(PLC.X[3.02]);
             Assert.Equal("脱机模拟:X3.02 False->True", Assert.Single(logs));
             Shows(() => lamp.Checked);
@@ -147,7 +125,7 @@ namespace PLCEx.Tests
             PLC.Y[4.01] = true;
             Shows(() => lamp.BackColor == Color.Red && lamp.Text == "on");
 
-            Call(lamp, "OnClick", EventArgs.Empty);
+            TestApp.Raise(lamp, "OnClick", EventArgs.Empty);
             Assert.False(PLC.Y[4.01]);
             Assert.Equal("  Y004:True -> False", Assert.Single(logs));
             Shows(() => lamp.BackColor == Color.DarkGreen && lamp.Text == "off");
@@ -162,7 +140,7 @@ namespace PLCEx.Tests
             lamp.UpdateRemarks += s => updates++;
             var editor = Base.RemarksEditForm;
             string shown = null;
-            Action<string> edit = remark => WhileShown(editor, () =>
+            Action<string> edit = remark => TestApp.WhenShown(editor, () =>
             {
                 shown = editor.remarksBox.Text;
                 editor.remarksBox.Text = remark;
@@ -194,7 +172,7 @@ namespace PLCEx.Tests
             Base.SetLogName(page, "Unit2/");
             PLC.L[6.10] = true;
             Shows(() => box.Checked);
-            Call(box, "OnClick", EventArgs.Empty);
+            TestApp.Raise(box, "OnClick", EventArgs.Empty);
             Assert.False(PLC.L[6.10]);
             Assert.Equal(" 将Unit2/pump 链接继电器 6.1 的状态从True变为False", Assert.Single(logs));
         }
@@ -209,7 +187,7 @@ namespace PLCEx.Tests
             Shows(() => input.Text == "12.3");
 
             double max = 0;
-            WhileShown(Base.NumPad, () => { max = Base.NumPad.MAX; EnterOnKeypad("45.6"); }, () => Mouse(input, "OnMouseDown"));
+            TestApp.WhenShown(Base.NumPad, () => { max = Base.NumPad.MAX; TestApp.EnterOnNumPad("45.6"); }, () => Mouse(input, "OnMouseDown"));
             Assert.Equal(100, max);
             Assert.Equal(456, PLC.DT[4100].U);
             Assert.Equal(" 数据输入框 speed  DT4100 12.3→45.6", Assert.Single(logs));
@@ -224,9 +202,9 @@ namespace PLCEx.Tests
             PLC.DT[4101].U = 10;
             PLC.DTMax[4101].DF = 50;
             bool stayedOpen = false;
-            List<string> boxes = TestApp.Answering(DialogResult.OK, () => WhileShown(Base.NumPad, () =>
+            List<string> boxes = TestApp.Answering(DialogResult.OK, () => TestApp.WhenShown(Base.NumPad, () =>
             {
-                EnterOnKeypad("60");
+                TestApp.EnterOnNumPad("60");
                 stayedOpen = Base.NumPad.Visible;
                 Base.NumPad.DialogResult = DialogResult.Cancel;
             }, () => Mouse(input, "OnMouseDown")));
@@ -278,7 +256,7 @@ namespace PLCEx.Tests
             PLC.DT[4210].S = 70;
             Shows(() => track.Value == 70);
             track.Value = 30;
-            Call(track, "OnScroll", EventArgs.Empty);
+            TestApp.Raise(track, "OnScroll", EventArgs.Empty);
             Assert.Equal(30, PLC.DT[4210].S);
 
             // Track 200 px wide with thumbs 10 px: position x shows value x - 5 on 0..190.

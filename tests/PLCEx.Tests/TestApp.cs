@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PLCEx.Control.Forms;
 using PLCEx.Control.Main;
@@ -78,6 +79,46 @@ namespace PLCEx.Tests
                 action();
             }
             return texts;
+        }
+
+        // Calls the object's own handler (e.g. OnMouseDown), as the window's message would.
+        public static void Raise(object target, string method, EventArgs e) =>
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(target, new object[] { e });
+
+        // Runs open while a timer drives the dialog once it shows (drive closes it). Should another
+        // modal window open instead, it is closed after 3 s so the test fails, not hangs.
+        public static void WhenShown(Form dialog, Action drive, Action open)
+        {
+            int ticks = 0;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (dialog.Visible)
+                    {
+                        timer.Stop();
+                        drive();
+                    }
+                    else if (++ticks == 30)
+                        Application.OpenForms.OfType<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                };
+                timer.Start();
+                open();
+            }
+        }
+
+        // The keypad's OK key confirms on the press of the left button.
+        public static void PressOk(NumKeyPad pad)
+        {
+            var ok = (System.Windows.Forms.Control)typeof(NumKeyPad).GetField("ConfirmKey", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pad);
+            Raise(ok, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        // Types the entry into the shared numeric keypad and presses OK.
+        public static void EnterOnNumPad(string entry)
+        {
+            Base.NumPad.NumberDisplay.Text = entry;
+            PressOk(Base.NumPad);
         }
 
         public static IEnumerable<System.Windows.Forms.Control> AllControls(System.Windows.Forms.Control parent)

@@ -19,12 +19,12 @@ namespace PLCEx.Tests
         // A 150 ms press raises nothing; a press held on raises the event once (hold 3 x 100 ms).
         private static void ShortThenLongPress(ButtonBase button, Func<int> raised)
         {
-            Ui.Raise(button, "MouseDown", Left);
+            TestApp.Raise(button, "OnMouseDown", Left);
             TestApp.Pump(150);
-            Ui.Raise(button, "MouseUp", Left);
+            TestApp.Raise(button, "OnMouseUp", Left);
             TestApp.Pump(400);
             Assert.Equal(0, raised());
-            Ui.Raise(button, "MouseDown", Left);
+            TestApp.Raise(button, "OnMouseDown", Left);
             Assert.True(TestApp.Pump(1000, () => raised() == 1));
         }
 
@@ -74,7 +74,7 @@ namespace PLCEx.Tests
 
             ShortThenLongPress(button, () => confirms);
             button.Password = true;
-            Ui.Raise(button, "MouseDown", Left);
+            TestApp.Raise(button, "OnMouseDown", Left);
             Assert.Equal(2, confirms);
             form.Controls.Remove(button);
         }
@@ -98,10 +98,10 @@ namespace PLCEx.Tests
             TestApp.Pump(100);
             Assert.True(Page(1).Visible);
 
-            Ui.Raise(Button(2), "MouseDown", Left);
+            TestApp.Raise(Button(2), "OnMouseDown", Left);
             Assert.Equal((false, true, BaseTheme.MenuOnColor, true), (Page(1).Visible, Page(2).Visible, Button(2).OnColor, Button(2).Font.Bold));
             // HM and VM keep an empty page from being picked.
-            Ui.Raise(Button(3), "MouseDown", Left);
+            TestApp.Raise(Button(3), "OnMouseDown", Left);
             form.Controls.Remove(pages);
             bool pickable = pages is PageControlH || pages is PageControlV;
             Assert.Equal((pickable, !pickable), (Page(3).Visible, Page(2).Visible));
@@ -143,9 +143,9 @@ namespace PLCEx.Tests
 
             tree.Nodes[0].Expand();
             Assert.Equal(3, tree.Items.Count);
-            Ui.Raise(tree, "ColumnClick", new ColumnClickEventArgs(0));
+            TestApp.Raise(tree, "OnColumnClick", new ColumnClickEventArgs(0));
             Assert.Equal((4, "12.5|mm/s|0", "12.34|pcs|1.0"), (tree.Items.Count, Row(1), Row(3)));
-            Ui.Raise(tree, "ColumnClick", new ColumnClickEventArgs(0));
+            TestApp.Raise(tree, "OnColumnClick", new ColumnClickEventArgs(0));
             Assert.Equal(3, tree.Items.Count);
             tree.Nodes[0].Collapse();
             Assert.Single(tree.Items);
@@ -166,14 +166,14 @@ namespace PLCEx.Tests
             host.Controls.Add(picture);
             form.Controls.Add(host);
 
-            Ui.Raise(picture, "MouseWheel", Ui.Mouse(MouseButtons.None, 100, 50, 120));
+            TestApp.Raise(picture, "OnMouseWheel", Ui.Mouse(MouseButtons.None, 100, 50, 120));
             Assert.Equal(new Rectangle(-10, -5, 220, 110), picture.Bounds);
-            Ui.Raise(picture, "MouseDown", Ui.Mouse(MouseButtons.Left, 10, 10));
-            Ui.Raise(picture, "MouseMove", Ui.Mouse(MouseButtons.Left, 30, 25));
-            Ui.Raise(picture, "MouseUp", Left);
-            Ui.Raise(picture, "MouseMove", Ui.Mouse(MouseButtons.None, 60, 60));
+            TestApp.Raise(picture, "OnMouseDown", Ui.Mouse(MouseButtons.Left, 10, 10));
+            TestApp.Raise(picture, "OnMouseMove", Ui.Mouse(MouseButtons.Left, 30, 25));
+            TestApp.Raise(picture, "OnMouseUp", Left);
+            TestApp.Raise(picture, "OnMouseMove", Ui.Mouse(MouseButtons.None, 60, 60));
             Assert.Equal(new Point(10, 10), picture.Location);
-            Ui.Raise(picture, "MouseDoubleClick", Left);
+            TestApp.Raise(picture, "OnMouseDoubleClick", Left);
             form.Controls.Remove(host);
             Assert.Equal(new Rectangle(0, 0, 200, 100), picture.Bounds);
         }
@@ -196,15 +196,15 @@ namespace PLCEx.Tests
             int cx = (int)(plot.X + plot.Width / 2), axisY = (int)(plot.Bottom + 5), plotY = (int)(plot.Y + plot.Height / 2);
             void Drag(MouseButtons button, int y)
             {
-                Ui.Raise(chart, "MouseDown", Ui.Mouse(button, cx, y));
-                Ui.Raise(chart, "MouseMove", Ui.Mouse(button, cx + 10, y));
-                Ui.Raise(chart, "MouseUp", Ui.Mouse(button, cx + 10, y));
+                TestApp.Raise(chart, "OnMouseDown", Ui.Mouse(button, cx, y));
+                TestApp.Raise(chart, "OnMouseMove", Ui.Mouse(button, cx + 10, y));
+                TestApp.Raise(chart, "OnMouseUp", Ui.Mouse(button, cx + 10, y));
             }
 
             Drag(MouseButtons.Left, axisY);
             Assert.Equal(-100 / plot.Width * 10, x.Scale.Min, 4);
             Assert.Equal(100 - 100 / plot.Width * 10, x.Scale.Max, 4);
-            Ui.Raise(chart, "MouseWheel", Ui.Mouse(MouseButtons.None, cx, axisY, 120));
+            TestApp.Raise(chart, "OnMouseWheel", Ui.Mouse(MouseButtons.None, cx, axisY, 120));
             Assert.Equal(90, x.Scale.Max - x.Scale.Min, 6);
             Drag(MouseButtons.Middle, plotY);
             Assert.Equal(new[] { "move True", "zoom True", "pan" }, events);
