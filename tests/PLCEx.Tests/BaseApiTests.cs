@@ -180,14 +180,15 @@ namespace PLCEx.Tests
         }
 
         [Fact]
-        public void SetControlEnabledFlipsOnlyTheWindowsDisabledStyle()
+        public void SetControlEnabledFlipsTheWindowsDisabledStyleAndOnMonoEnabled()
         {
             using var box = new TextBox();
             Base.SetControlEnabled(box, false);
             Assert.Equal(Base.WS_DISABLED, Base.GetWindowLong(box.Handle, Base.GWL_STYLE) & Base.WS_DISABLED);
-            Assert.True(box.Enabled);
+            Assert.False(box.Enabled);
             Base.SetControlEnabled(box, true);
             Assert.Equal(0, Base.GetWindowLong(box.Handle, Base.GWL_STYLE) & Base.WS_DISABLED);
+            Assert.True(box.Enabled);
         }
     }
 }

@@ -109,12 +109,36 @@ namespace PLCEx.Tests
             PLC.X[3.02] = false;
             Shows(() => !lamp.Checked && lamp.Text == "off");
 
-            // (Mono's radio button flips Checked on a click even with AutoCheck off, so the text
-            // is not asserted after it.)
             TestApp.Raise(lamp, "OnClick", EventArgs.Empty);
             Assert.True(PLC.X[3.02]);
             Assert.Equal("脱机模拟:X3.02 False->True", Assert.Single(logs));
-            Shows(() => lamp.Checked);
+            Shows(() => lamp.Checked && lamp.Text == "on");
+        }
+
+        [Fact]
+        public void RefusedUserClickOnAGreyedButtonWritesNothing()
+        {
+            var button = Place(new PLCButton { WType = PLC.Bit_Type.R, SetType = SetType.切换开关, UserClass = PLC.UserClass.程序员 });
+            button.WAddr = 9.00;
+            button.BringToFront();
+            PLC.User = PLC.UserClass.Operator;
+            Shows(() => (Base.GetWindowLong(button.Handle, Base.GWL_STYLE) & Base.WS_DISABLED) != 0);
+            Click(button);
+            Assert.False(PLC.R[9.00]);
+            Assert.Empty(logs);
+            PLC.User = PLC.UserClass.程序员;
+            Shows(() => (Base.GetWindowLong(button.Handle, Base.GWL_STYLE) & Base.WS_DISABLED) == 0);
+            Click(button);
+            Shows(() => PLC.R[9.00]);
+        }
+
+        // A real click of the X pointer, which reaches the control only where the host lets it.
+        private static void Click(System.Windows.Forms.Control c)
+        {
+            Point p = c.PointToScreen(new Point(c.Width / 2, c.Height / 2));
+            using (var xdotool = System.Diagnostics.Process.Start("xdotool", $"mousemove {p.X} {p.Y} click 1"))
+                xdotool.WaitForExit();
+            TestApp.Pump(300);
         }
 
         [Fact]

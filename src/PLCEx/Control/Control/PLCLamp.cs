@@ -27,8 +27,8 @@ namespace PLCEx.Control.Control
 
         public PLCLamp()
         {
-            // AutoCheck is off, so a click never changes Checked itself. Checked follows only the
-            // value read in idCheck, so a toggled bit shows on the next Check.
+            // AutoCheck is off, and the click handler undoes Mono's flip, so Checked follows only
+            // the value read in idCheck and a toggled bit shows on the next Check.
             AutoCheck = false;
             TabStop = false;
             Type = Bit_Type.DT;
@@ -189,6 +189,9 @@ namespace PLCEx.Control.Control
         /// <param name="e"></param>
         private void PLC_Lamp_Click(object sender, EventArgs e)
         {
+            // Mono's RadioButton flips Checked on a click even with AutoCheck off; Checked goes
+            // back to the shown state so the next Check rewrites the text.
+            Checked = showOn;
             // When EEnabled is false, a click logs nothing and writes nothing.
             if (this.EEnabled == false)
             {

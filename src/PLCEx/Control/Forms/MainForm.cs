@@ -224,8 +224,9 @@ namespace PLCEx.Control.Forms
 			}
 			Base.MessgForm.Show();
 			// Forces the notice to paint now, because the UI thread is blocked by Colse and the
-			// sleep that follow.
+			// sleep that follow; DoEvents lets Mono map the window before that.
 			Base.MessgForm.Refresh();
+			Application.DoEvents();
 			PLCEx.Data.PLC.Colse();
 			// Blocks the UI thread for a fixed 3 seconds before removing the notice.
 			System.Threading.Thread.Sleep(3000);

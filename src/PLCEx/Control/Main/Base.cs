@@ -279,14 +279,19 @@ namespace PLCEx.Control.Main
 			if (enabled)
 			{
 				// The mask is the complement of WS_DISABLED (0x08000000) and clears only that
-				// style bit. This works at the Win32 level, so Control.Enabled keeps its own
-				// value. Reading c.Handle creates the window handle if it does not exist yet.
+				// style bit. This works at the Win32 level, so on Windows Control.Enabled keeps its
+				// own value. Reading c.Handle creates the window handle if it does not exist yet.
 				SetWindowLong(c.Handle, -16, -134217729 & GetWindowLong(c.Handle, -16));
 			}
 			else
 			{
 				// Sets only the WS_DISABLED bit and leaves the other style bits as they were.
 				SetWindowLong(c.Handle, -16, 134217728 | GetWindowLong(c.Handle, -16));
+			}
+			// Mono's controls never read the style, so on Mono the control's own Enabled follows it.
+			if (System.Type.GetType("Mono.Runtime") != null)
+			{
+				c.Enabled = enabled;
 			}
 		}
 
