@@ -27,7 +27,7 @@ namespace PLCEx.Tests
         [InlineData(70000, Data_Type.DT, 65534)] // above the area: its last word
         [InlineData(-5, Data_Type.WR, 0)]        // below: 0
         [InlineData(12, Data_Type.T, 12)]        // inside: kept
-        [InlineData(5, Data_Type.S_Torque, 0)]   // a type without a case: 0
+        [InlineData(5, Data_Type.A, 0)]          // a type without a case: 0
         public void DataAddrCheckedClampsToTheArea(int value, Data_Type type, int expected)
         {
             Assert.Equal(expected, Base.DataAddrChecked(value, type));

@@ -145,7 +145,7 @@ namespace PLCEx.Tests
         {
             NumKeyPad pad = Pad();
             pad.AddrMaxMin = 10;
-            pad.DtType = PLC.DT_Type.Int16;
+            pad.DtType = PLC.DT_Type.无符号整数; // a PLCNumInput's default
             NumKeyPad limits = Base.NumPadMaxMin;
             PLC.UserClass user = PLC.User;
             try
@@ -163,12 +163,12 @@ namespace PLCEx.Tests
                         TestApp.Raise(pad.MaxLabel, "OnDoubleClick", EventArgs.Empty);
                         Escape(pad);
                     },
-                    (limits, () => { limits.NumberDisplay.Text = "-3"; TestApp.PressOk(limits); }),
+                    (limits, () => { limits.NumberDisplay.Text = "3"; TestApp.PressOk(limits); }),
                     (limits, () => { typeMax = limits.MAX; limits.NumberDisplay.Text = "50"; TestApp.PressOk(limits); }));
 
-                Assert.Equal(-3, PLC.DTMin[10].DF);
+                Assert.Equal(3, PLC.DTMin[10].DF);
                 Assert.Equal(50, PLC.DTMax[10].DF);
-                Assert.Equal(32767, typeMax);
+                Assert.Equal(65535, typeMax);
                 Assert.Equal("50", pad.MaxLabel.Text);
             }
             finally

@@ -29,6 +29,7 @@ namespace PLCEx.Tests
 
         public void Dispose()
         {
+            form.showModeRadio1.Checked = true; // the display mode the register rows open with
             form.Close();
             PLC.User = user;
         }
@@ -105,6 +106,22 @@ namespace PLCEx.Tests
         }
 
         [Fact]
+        public void RegisterRowsShowTheWordInBinaryDecimalAndCharacters()
+        {
+            form.tabControl.SelectedIndex = 1;
+            form.regTypeCombo.SelectedIndex = 2;
+            form.regAddressInput.Value = 0x30;
+            form.dataTypeUInt16Radio.Checked = true;
+            PLC.WR[0x31].U = 'A' | 'B' << 8;
+            PLCNumInput row = Cell<PLCNumInput>(form.regTable, 1, 2);
+            foreach (var (radio, text) in new[] { (form.showModeRadio0, "100001001000001"), (form.showModeRadio2, "D16961"), (form.showModeRadio3, "AB") })
+            {
+                radio.Checked = true;
+                Assert.True(TestApp.Pump(1000, () => row.Text == text), row.Text);
+            }
+        }
+
+        [Fact]
         public void AnEntryOutsideTheRegisterTypesRangeIsRefused()
         {
             form.tabControl.SelectedIndex = 1;
@@ -123,23 +140,38 @@ namespace PLCEx.Tests
             Assert.Equal(-32768, PLC.WX[1].S);
         }
 
-        [Fact]
-        public void TimerRowsToggleTheOutputAndTheKeypadWritesBothValues()
+        [Theory]
+        [InlineData(0, "TC0011")] // the first value is the timer's SV
+        [InlineData(1, "TS0011")] // the first value is its second set value SV1
+        public void TimerRowsToggleTheOutputAndTheKeypadWritesBothValues(int mode, string name)
         {
             form.tabControl.SelectedIndex = 2;
-            form.tcTypeCombo.SelectedIndex = 0;
+            form.tcTypeCombo.SelectedIndex = mode;
             form.tcAddressInput.Value = 0x10;
             PLCLamp1 lamp = Cell<PLCLamp1>(form.tcTable, 0, 2);
-            Assert.Equal("TC0011", lamp.Text);
+            Assert.Equal(name, lamp.Text);
             PLC.T[0x11] = default(PlcTimer);
 
             TestApp.Raise(lamp, "OnClick", EventArgs.Empty);
             Assert.True(PLC.T[0x11].Out);
             Assert.Empty(Keypad("500", Cell<PLCNumInput>(form.tcTable, 1, 2)));
             Assert.Empty(Keypad("30", Cell<PLCNumInput>(form.tcTable, 2, 2)));
-            Assert.Equal(500u, PLC.T[0x11].SV);
+            Assert.Equal(500u, mode == 0 ? PLC.T[0x11].SV : PLC.T[0x11].SV1);
             Assert.Equal(30u, PLC.T[0x11].EV);
             Assert.True(TestApp.Pump(1000, () => Cell<PLCNumInput>(form.tcTable, 2, 2).Text == "30"));
+        }
+
+        [Fact]
+        public void BitRowsOfTypeTShowAndToggleTheDtBits()
+        {
+            form.tabControl.SelectedIndex = 0;
+            form.bitTypeCombo.SelectedIndex = 6;
+            form.bitAddressInput.Value = 0x10;
+            PLCLamp1 lamp = Cell<PLCLamp1>(form.bitTable, 0, 4);
+            PLC.DT_B[16.03] = true;
+            Assert.True(TestApp.Pump(1000, () => lamp.Checked));
+            TestApp.Raise(lamp, "OnClick", EventArgs.Empty);
+            Assert.False(PLC.DT_B[16.03]);
         }
 
         [Fact]

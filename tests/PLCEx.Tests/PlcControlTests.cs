@@ -7,6 +7,7 @@ using PLCEx.Control.Control;
 using PLCEx.Control.Forms;
 using PLCEx.Control.Main;
 using PLCEx.Data;
+using PLCEx.SYTARIX;
 using SetType = PLCEx.Control.Main.Base.SetType;
 using Xunit;
 
@@ -74,6 +75,18 @@ namespace PLCEx.Tests
             Shows(() => button.Checked && button.Text == "ON");
             PLC.R[7.01] = false;
             Shows(() => !button.Checked && button.Text == "OFF");
+        }
+
+        [Fact]
+        public void ButtonOnHrSetsAndShowsTheHrBit()
+        {
+            var button = Place(new PLCButton { WType = PLC.Bit_Type.HR, RType = PLC.Bit_Type.HR, SetType = SetType.设为ON });
+            button.WAddr = button.RAddr = 3.04;
+            PLC.HR[3.04] = false;
+            Mouse(button, "OnMouseDown");
+            Mouse(button, "OnMouseUp");
+            Assert.True(PLC.HR[3.04]);
+            Shows(() => button.Checked);
         }
 
         [Fact]
@@ -277,7 +290,7 @@ namespace PLCEx.Tests
         [Fact]
         public void ProgressBarShowsTheRegisterAndAValueOutsideItsRangeRaisesTheError()
         {
-            // Its default type 数据存储器_4位 is one Base.DataAddrChecked does not list, so the address is 0.
+            // At its default type 数据存储器_4位 and address 0 it reads DT0.
             var bar = Place(new PLCProgressBar());
             PLC.DT[0].S = 42;
             Shows(() => bar.Value == 42);
@@ -304,6 +317,61 @@ namespace PLCEx.Tests
             PLC.DT[4240].U = 1234;
             PLC.DT[4241].S = -25;
             Shows(() => gauge.Value == 123.4 && stick.Value == -25);
+        }
+
+        [Fact]
+        public void EachValueControlReadsItsOwnCellUnderEveryTypeNameOfItsSwitch()
+        {
+            // Cell 9 of the word areas X..LW, the timer's SV, SV1 and EV, the counter's SV and EV and
+            // the DT limits, in the order of each control's names below; cell k holds k + 2.
+            var cells = new[] { PLC.WX, PLC.WY, PLC.WR, PLC.WHR, PLC.WS, PLC.WL, PLC.DT, PLC.LW }
+                .Select(w => (Set: (Action<ushort>)(v => w[9].U = v), Get: (Func<double>)(() => w[9].U))).Concat(new (Action<ushort> Set, Func<double> Get)[]
+                {
+                    (v => PLC.T[9].SV = v, () => PLC.T[9].SV), (v => PLC.T[9].SV1 = v, () => PLC.T[9].SV1), (v => PLC.T[9].EV = v, () => PLC.T[9].EV),
+                    (v => PLC.CT[9].SV = v, () => PLC.CT[9].SV), (v => PLC.CT[9].EV = v, () => PLC.CT[9].EV),
+                    (v => PLC.DTMax[9].DF = v, () => PLC.DTMax[9].DF), (v => PLC.DTMin[9].DF = v, () => PLC.DTMin[9].DF),
+                }).ToArray();
+            const string chinese = "X Y 内部继电器 特殊内部继电器 状态器 链接继电器 数据存储器_4位 链接寄存器 当前值 当前值_秒 设定值 当前值2 设定值2 设定不为0 设定为0";
+            var controls = new (string Names, Func<PLC.Data_Type, System.Windows.Forms.Control> Make, Func<System.Windows.Forms.Control, object> Read)[]
+            {
+                (chinese, t => new PLCProgressBar { Type = t, Addr = 9 }, c => ((PLCProgressBar)c).Value),
+                (chinese, t => new PLCNumShow { Type = t, Addr = 9 }, c => c.Text), // display mode and data type at their defaults
+                ("X Y R HR S L DT LW T SV1 EV CT CTA _Max _Min", t => new PLCNumInput { Type = t, Addr = 9 }, c => c.Text),
+                ("X Y R HR S L DT LW T_SV T_SV1 T_EV CT_SV CT_EV DT_MAX DT_MIN", t => new PLCCircularGauge { Type = t, Addr = 9 }, c => ((PLCCircularGauge)c).Value),
+                ("WX WY WR WHR WS WL DT LW TSV TSV1 TEV CSV CEV DTMax DTMin", t => new PLCStickControl { Type = t, Addr = 9 }, c => ((PLCStickControl)c).Value),
+                ("XW YW RW HRW SW LW DT FW TD TP ED CD DC DMax DMin", t =>
+                {
+                    var combo = new PLCComboBox { Type = t, Addr = 9, DTType = PLC.DT_Type.UInt16 };
+                    combo.Items.AddRange(Enumerable.Range(0, 20).Cast<object>().ToArray());
+                    return combo;
+                }, c => ((ComboBox)c).SelectedIndex),
+            };
+            try
+            {
+                foreach (var (names, make, read) in controls)
+                {
+                    var family = names.Split(' ').Select(n => Place(make((PLC.Data_Type)Enum.Parse(typeof(PLC.Data_Type), n)))).ToArray();
+                    for (int k = 0; k < cells.Length; k++)
+                        cells[k].Set((ushort)(k + 2));
+                    Assert.True(TestApp.Pump(2000, () => family.Select((c, k) => read(c).ToString() == (k + 2).ToString()).All(ok => ok)),
+                        names + ": " + string.Join(" ", family.Select(read)));
+                }
+                // The combo boxes write the pick into the same cells.
+                foreach (var (combo, k) in placed.OfType<PLCComboBox>().Select((c, k) => (c, k)))
+                {
+                    combo.SelectedIndex = 1;
+                    Assert.Equal(1, cells[k].Get());
+                }
+
+                var torque = Place(new PLCNumShow { Type = PLC.Data_Type.S_Torque, Addr = 3 });
+                YK_Controler.Card.Axis[3].Torque = 7;
+                Shows(() => torque.Text == "7");
+            }
+            finally
+            {
+                foreach (var cell in cells)
+                    cell.Set(0);
+            }
         }
 
         [Fact]

@@ -48,16 +48,24 @@ namespace PLCEx.Data
             X, Y, R, HR, S, L, DT, LW,
             WX, WY, WR, WHR, WS, WL,
             XW, YW, RW, HRW, SW, FW,
-            T, SV1, EV, CT, CTA,
-            T_SV, T_SV1, T_EV, CT_SV, CT_EV,
-            TD, TP, ED, CD, DC,
-            TSV, TSV1, TEV, CSV, CEV,
+            T, EV,
+            T_SV, T_EV,
+            TD, ED,
+            TSV, TEV,
             TS, TE, C, CE,
-            _Max, _Min, Max, Min, DT_MAX, DT_MIN, DTMax, DTMin, DMax, DMin,
+            Max, Min,
             S_Velocity, S_Torque, S_Pos, S_Encoder,
             内部继电器, 特殊内部继电器, 状态器, 链接继电器, 数据存储器_4位, 链接寄存器,
-            当前值, 当前值_秒, 设定值, 当前值2, 设定值2, 设定不为0, 设定为0,
-            A, AN, LT, LTN, WM, WG, WF, WB, SM, U, DTTCV, DTTSV, FTTCV, FTTSV
+            当前值, 设定值,
+            A, AN, LT, LTN, WM, WG, WF, WB, SM, U, DTTCV, DTTSV, FTTCV, FTTSV,
+            // The second timer value, the counter cells and the limits under the names of
+            // PLCNumInput, PLCCircularGauge, PLCStickControl, PLCComboBox and PLCProgressBar are
+            // the cells Base.DataAddrChecked and DataShowText know as TS, C, CE, Max and Min.
+            SV1 = TS, T_SV1 = TS, TSV1 = TS, TP = TS, 当前值_秒 = TS,
+            CT = C, CT_SV = C, CSV = C, CD = C, 当前值2 = C,
+            CTA = CE, CT_EV = CE, CEV = CE, DC = CE, 设定值2 = CE,
+            _Max = Max, DT_MAX = Max, DTMax = Max, DMax = Max, 设定不为0 = Max,
+            _Min = Min, DT_MIN = Min, DTMin = Min, DMin = Min, 设定为0 = Min
         }
 
         /// <summary>Type of the value a word cell is read as (see PlcWord for the width of each).</summary>
@@ -75,11 +83,11 @@ namespace PLCEx.Data
         public enum ShowModeEnum
         {
             Bit, Float, Dec, Str, Segm,
-            Text, DataRemark, Remark, 二进制, 十六进制, 二进制补码, 有符号16位整数,
-            // The modes Base.DataShowText draws, under the names IOForm, IOControl and PLCNumInput
-            // set: the monitors' second radio (the one that keeps decimal places) and PLCNumInput's
-            // default are the fixed-point display.
-            Bin = Bit, Hex = Float, Dex = Dec, Char = Str, ASCII = Str, Data = Float
+            Text, DataRemark, Remark, 二进制, 十六进制, 二进制补码,
+            // The modes Base.DataShowText draws, under the names IOForm, IOControl, PLCNumInput and
+            // PLCNumShow set: the monitors' second radio (the one that keeps decimal places) and
+            // PLCNumInput's and PLCNumShow's defaults are the fixed-point display.
+            Bin = Bit, Hex = Float, Dex = Dec, Char = Str, ASCII = Str, Data = Float, 有符号16位整数 = Float
         }
 
         /// <summary>

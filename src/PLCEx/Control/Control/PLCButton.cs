@@ -201,6 +201,7 @@ namespace PLCEx.Control.Control
 				case PLCEx.Data.PLC.Bit_Type.R:
 					return PLCEx.Data.PLC.R[RAddr] ^ Reverse;
 				case PLCEx.Data.PLC.Bit_Type.Hr:
+				case PLCEx.Data.PLC.Bit_Type.HR:
 					return PLCEx.Data.PLC.HR[RAddr] ^ Reverse;
 				case PLCEx.Data.PLC.Bit_Type.S:
 					return PLCEx.Data.PLC.S[RAddr] ^ Reverse;
@@ -270,6 +271,7 @@ namespace PLCEx.Control.Control
 				case PLCEx.Data.PLC.Bit_Type.R:
 					return PLCEx.Data.PLC.R[WAddr];
 				case PLCEx.Data.PLC.Bit_Type.Hr:
+				case PLCEx.Data.PLC.Bit_Type.HR:
 					return PLCEx.Data.PLC.HR[WAddr];
 				case PLCEx.Data.PLC.Bit_Type.S:
 					return PLCEx.Data.PLC.S[WAddr];
@@ -343,6 +345,7 @@ namespace PLCEx.Control.Control
 							PLCEx.Data.PLC.R[WAddr] = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.Hr:
+						case PLCEx.Data.PLC.Bit_Type.HR:
 							PLCEx.Data.PLC.HR[WAddr] = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.S:

@@ -460,7 +460,7 @@ bitRemarkLabels[num2].Text = PLCEx.Control.Main.Base.IO_db.Remarks(bitLamps[num2
 continue;
 case 6:
 bitRangeLabel.Text = "T" + num;
-bitLamps[num2].Type = PLC.Bit_Type.T;
+bitLamps[num2].Type = PLC.Bit_Type.DT;
 bitLamps[num2].Addr = ((double)num + (double)num2 / 100.0);
 bitLamps[num2].OffShowText = "T" + num.ToString("X3") + "." + num2.ToString("X1");
 bitLamps[num2].OnShowText = "T" + num.ToString("X3") + "." + num2.ToString("X1");
@@ -624,14 +624,14 @@ break;
 case 1:
 for (int i = 0; i < 16; i++)
 {
-tcLamps[i].Type = PLC.Bit_Type.TS;
+tcLamps[i].Type = PLC.Bit_Type.TC;
 tcLamps[i].OffShowText = "TS" + (num + i).ToString("X4");
 tcLamps[i].OnShowText = "TS" + (num + i).ToString("X4");
 tcLamps[i].Addr = num + i;
 tcDtInputs[i].Addr = num + i;
-tcDtInputs[i].Type = PLC.Data_Type.DTTSV;
+tcDtInputs[i].Type = PLC.Data_Type.SV1;
 tcFtInputs[i].Addr = num + i;
-tcFtInputs[i].Type = PLC.Data_Type.FTTSV;
+tcFtInputs[i].Type = PLC.Data_Type.EV;
 tcRemarkLabels[i].Text = PLCEx.Control.Main.Base.IO_db.Remarks(tcDtInputs[i].Type, tcDtInputs[i].Addr);
 }
 break;

@@ -495,27 +495,35 @@ namespace PLCEx.Control.Forms
                     switch (DtType)
                     {
                         case PLC.DT_Type.Int16:
+                        case PLC.DT_Type.有符号整数:
                             NumPadMaxMin.MIN = -32768.0 / Math.Pow(10.0, NumPadMaxMin.Float_Num);
                             break;
                         case PLC.DT_Type.UInt16:
+                        case PLC.DT_Type.无符号整数:
                             NumPadMaxMin.MIN = 0.0 / Math.Pow(10.0, NumPadMaxMin.Float_Num);
                             break;
                         case PLC.DT_Type.Int32:
+                        case PLC.DT_Type.有符号长整数:
                             NumPadMaxMin.MIN = -2147483648.0 / Math.Pow(10.0, NumPadMaxMin.Float_Num);
                             break;
                         case PLC.DT_Type.UInt32:
+                        case PLC.DT_Type.无符号长整数:
                             NumPadMaxMin.MIN = 0.0 / Math.Pow(10.0, NumPadMaxMin.Float_Num);
                             break;
                         case PLC.DT_Type.Float:
+                        case PLC.DT_Type.单精度浮点:
                             NumPadMaxMin.MIN = -3.4028234663852886E+38;
                             break;
                         case PLC.DT_Type.Int64:
+                        case PLC.DT_Type.有符号长长整数:
                             NumPadMaxMin.MIN = -9.2233720368547758E+18 / Math.Pow(10.0, NumPadMaxMin.Float_Num);
                             break;
                         case PLC.DT_Type.UInt64:
+                        case PLC.DT_Type.无符号长长整数:
                             NumPadMaxMin.MIN = 0.0 / Math.Pow(10.0, NumPadMaxMin.Float_Num);
                             break;
                         case PLC.DT_Type.Double:
+                        case PLC.DT_Type.双精度浮点:
                             NumPadMaxMin.MIN = double.MinValue;
                             break;
                     }
@@ -555,27 +563,35 @@ namespace PLCEx.Control.Forms
                     switch (DtType)
                     {
                         case PLC.DT_Type.Int16:
+                        case PLC.DT_Type.有符号整数:
                             NumPadMaxMin.MAX = 32767.0 / Math.Pow(10.0, NumPadMaxMin.Float_Num);
                             break;
                         case PLC.DT_Type.UInt16:
+                        case PLC.DT_Type.无符号整数:
                             NumPadMaxMin.MAX = 65535.0 / Math.Pow(10.0, NumPadMaxMin.Float_Num);
                             break;
                         case PLC.DT_Type.Int32:
+                        case PLC.DT_Type.有符号长整数:
                             NumPadMaxMin.MAX = 2147483647.0 / Math.Pow(10.0, NumPadMaxMin.Float_Num);
                             break;
                         case PLC.DT_Type.UInt32:
+                        case PLC.DT_Type.无符号长整数:
                             NumPadMaxMin.MAX = 4294967295.0 / Math.Pow(10.0, NumPadMaxMin.Float_Num);
                             break;
                         case PLC.DT_Type.Float:
+                        case PLC.DT_Type.单精度浮点:
                             NumPadMaxMin.MAX = 3.4028234663852886E+38;
                             break;
                         case PLC.DT_Type.Int64:
+                        case PLC.DT_Type.有符号长长整数:
                             NumPadMaxMin.MAX = 9.2233720368547758E+18 / Math.Pow(10.0, NumPadMaxMin.Float_Num);
                             break;
                         case PLC.DT_Type.UInt64:
+                        case PLC.DT_Type.无符号长长整数:
                             NumPadMaxMin.MAX = 1.8446744073709552E+19 / Math.Pow(10.0, NumPadMaxMin.Float_Num);
                             break;
                         case PLC.DT_Type.Double:
+                        case PLC.DT_Type.双精度浮点:
                             NumPadMaxMin.MAX = double.MaxValue;
                             break;
                     }

@@ -536,6 +536,28 @@ namespace PLCEx.Control.Main
 			// If a type, mode or DtType is not handled below, the result is an empty string.
 			string b = "";
 			PLCEx.Data.Main.BaseStructure.Bit32_Base bit32_Base = default(PLCEx.Data.Main.BaseStructure.Bit32_Base);
+			// The Bit, Dec and Str modes below pick the width by the BYTE, WORD and LONGWORD
+			// names; the type names IOForm and PLCNumInput set are 16, 32 and 64 bits wide.
+			if (ShowMode != ShowModeEnum.Float)
+			{
+				switch (DtType)
+				{
+				case DT_Type.有符号整数:
+				case DT_Type.无符号整数:
+					DtType = DT_Type.BYTE;
+					break;
+				case DT_Type.有符号长整数:
+				case DT_Type.无符号长整数:
+				case DT_Type.单精度浮点:
+					DtType = DT_Type.WORD;
+					break;
+				case DT_Type.有符号长长整数:
+				case DT_Type.无符号长长整数:
+				case DT_Type.双精度浮点:
+					DtType = DT_Type.LONGWORD;
+					break;
+				}
+			}
 			switch (Type)
 			{
 			case Data_Type.X:
@@ -674,6 +696,7 @@ namespace PLCEx.Control.Main
 				break;
 			case Data_Type.R:
 			case Data_Type.WR:
+			case Data_Type.内部继电器:
 				switch (ShowMode)
 				{
 				case ShowModeEnum.Bit:
@@ -740,6 +763,7 @@ namespace PLCEx.Control.Main
 				break;
 			case Data_Type.HR:
 			case Data_Type.WHR:
+			case Data_Type.特殊内部继电器:
 				switch (ShowMode)
 				{
 				case ShowModeEnum.Bit:
@@ -806,6 +830,7 @@ namespace PLCEx.Control.Main
 				break;
 			case Data_Type.S:
 			case Data_Type.WS:
+			case Data_Type.状态器:
 				switch (ShowMode)
 				{
 				case ShowModeEnum.Bit:
@@ -872,6 +897,7 @@ namespace PLCEx.Control.Main
 				break;
 			case Data_Type.L:
 			case Data_Type.WL:
+			case Data_Type.链接继电器:
 				switch (ShowMode)
 				{
 				case ShowModeEnum.Bit:
@@ -937,6 +963,7 @@ namespace PLCEx.Control.Main
 				}
 				break;
 			case Data_Type.DT:
+			case Data_Type.数据存储器_4位:
 				switch (ShowMode)
 				{
 				case ShowModeEnum.Bit:
@@ -1002,6 +1029,7 @@ namespace PLCEx.Control.Main
 				}
 				break;
 			case Data_Type.LW:
+			case Data_Type.链接寄存器:
 				switch (ShowMode)
 				{
 				case ShowModeEnum.Bit:
@@ -1067,6 +1095,7 @@ namespace PLCEx.Control.Main
 				}
 				break;
 			case Data_Type.T:
+			case Data_Type.当前值:
 				// The set value is copied into the 32-bit union so that Bit and Str modes can read
 				// its raw bytes.
 				bit32_Base.D[0] = PLCEx.Data.PLC.T[Addr].SV;
@@ -1106,6 +1135,7 @@ namespace PLCEx.Control.Main
 				break;
 			case Data_Type.EV:
 			case Data_Type.TE:
+			case Data_Type.设定值:
 				bit32_Base.D[0] = PLCEx.Data.PLC.T[Addr].EV;
 				switch (ShowMode)
 				{
@@ -1265,13 +1295,14 @@ namespace PLCEx.Control.Main
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int DataAddrChecked(int value, Data_Type Type)
 		{
-			// Types not listed below, including S_Torque, return 0. If the matching array is
-			// empty, the clamp produces -1.
+			// Types not listed below return 0. If the matching array is empty, the clamp
+			// produces -1.
 			int num = 0;
 			switch (Type)
 			{
 			case Data_Type.X:
 			case Data_Type.WX:
+			case Data_Type.XW:
 				if (value > PLCEx.Data.PLC.WX.Length - 1)
 				{
 					num = PLCEx.Data.PLC.WX.Length - 1;
@@ -1287,6 +1318,7 @@ namespace PLCEx.Control.Main
 				break;
 			case Data_Type.Y:
 			case Data_Type.WY:
+			case Data_Type.YW:
 				if (value > PLCEx.Data.PLC.WY.Length - 1)
 				{
 					num = PLCEx.Data.PLC.WY.Length - 1;
@@ -1302,6 +1334,8 @@ namespace PLCEx.Control.Main
 				break;
 			case Data_Type.R:
 			case Data_Type.WR:
+			case Data_Type.RW:
+			case Data_Type.内部继电器:
 				if (value > PLCEx.Data.PLC.WR.Length - 1)
 				{
 					num = PLCEx.Data.PLC.WR.Length - 1;
@@ -1317,6 +1351,8 @@ namespace PLCEx.Control.Main
 				break;
 			case Data_Type.HR:
 			case Data_Type.WHR:
+			case Data_Type.HRW:
+			case Data_Type.特殊内部继电器:
 				if (value > PLCEx.Data.PLC.WHR.Length - 1)
 				{
 					num = PLCEx.Data.PLC.WHR.Length - 1;
@@ -1332,6 +1368,8 @@ namespace PLCEx.Control.Main
 				break;
 			case Data_Type.S:
 			case Data_Type.WS:
+			case Data_Type.SW:
+			case Data_Type.状态器:
 				if (value > PLCEx.Data.PLC.WS.Length - 1)
 				{
 					num = PLCEx.Data.PLC.WS.Length - 1;
@@ -1347,6 +1385,7 @@ namespace PLCEx.Control.Main
 				break;
 			case Data_Type.L:
 			case Data_Type.WL:
+			case Data_Type.链接继电器:
 				if (value > PLCEx.Data.PLC.WL.Length - 1)
 				{
 					num = PLCEx.Data.PLC.WL.Length - 1;
@@ -1361,6 +1400,7 @@ namespace PLCEx.Control.Main
 				}
 				break;
 			case Data_Type.DT:
+			case Data_Type.数据存储器_4位:
 				if (value > PLCEx.Data.PLC.DT.Length - 1)
 				{
 					num = PLCEx.Data.PLC.DT.Length - 1;
@@ -1375,6 +1415,8 @@ namespace PLCEx.Control.Main
 				}
 				break;
 			case Data_Type.LW:
+			case Data_Type.FW:
+			case Data_Type.链接寄存器:
 				if (value > PLCEx.Data.PLC.LW.Length - 1)
 				{
 					num = PLCEx.Data.PLC.LW.Length - 1;
@@ -1389,8 +1431,16 @@ namespace PLCEx.Control.Main
 				}
 				break;
 			case Data_Type.T:
+			case Data_Type.T_SV:
+			case Data_Type.TSV:
+			case Data_Type.TD:
+			case Data_Type.当前值:
 			case Data_Type.TS:
 			case Data_Type.EV:
+			case Data_Type.T_EV:
+			case Data_Type.TEV:
+			case Data_Type.ED:
+			case Data_Type.设定值:
 			case Data_Type.TE:
 				if (value > PLCEx.Data.PLC.T.Length - 1)
 				{
@@ -1423,6 +1473,7 @@ namespace PLCEx.Control.Main
 			case Data_Type.S_Pos:
 			case Data_Type.S_Encoder:
 			case Data_Type.S_Velocity:
+			case Data_Type.S_Torque:
 				// Once a card is loaded, an axis index outside Axis throws ArgumentException.
 				// Before that, it is only limited to 0..127.
 				if (YK_Controler.Card != null)
