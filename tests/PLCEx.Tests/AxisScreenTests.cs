@@ -53,6 +53,23 @@ namespace PLCEx.Tests
         }
 
         [Fact]
+        public void JogButtonsDriveTheSelectedAxisJogFlags()
+        {
+            var control = Show(Base.SYTARIXForm).sytarixControl1;
+            Field<ComboBox>(control, "axisComboBox").SelectedIndex = 2;
+            YK_Axis axis = YK_Controler.Card.Axis[2];
+            YK_Axis.JOG_Fast_Flag = false;
+            string[] buttons = { "jogPositiveButton", "jogNegativeButton", "jogFastButton" };
+            void Press(string e) => Array.ForEach(buttons, b => TestApp.Raise(Field<Control>(control, b), e, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0)));
+
+            Press("OnMouseDown");
+            Assert.Equal((true, true, true), (axis.Jog_P, axis.Jog_N, YK_Axis.JOG_Fast_Flag));
+            Press("OnMouseUp");
+            Assert.Equal((false, false, true), (axis.Jog_P, axis.Jog_N, YK_Axis.JOG_Fast_Flag));
+            YK_Axis.JOG_Fast_Flag = false;
+        }
+
+        [Fact]
         public void EasySytarixDoubleClickTogglesPowerAndClearsAlarmInManualMode()
         {
             PLC.User = User.技术员;

@@ -1668,7 +1668,7 @@ public class SYTARIXControl : UserControlBase
         jogPositiveButton.ProgramNum = 0;
         jogPositiveButton.RAddr = 0.0;
         jogPositiveButton.Reverse = false;
-        jogPositiveButton.RType = PLC.Bit_Type.X;
+        jogPositiveButton.RType = PLC.Bit_Type.MC;
         jogPositiveButton.SetType = Main.Base.SetType.复归型;
         jogPositiveButton.StickAlign = ContentAlignment.BottomCenter;
         jogPositiveButton.StickDistance = 1;
@@ -1679,7 +1679,7 @@ public class SYTARIXControl : UserControlBase
         jogPositiveButton.UseVisualStyleBackColor = false;
         jogPositiveButton.WAddr = 0.0;
         jogPositiveButton.WriteEnabled = true;
-        jogPositiveButton.WType = PLC.Bit_Type.X;
+        jogPositiveButton.WType = PLC.Bit_Type.MC;
 
         jogNegativeButton.Affirm = false;
         componentResourceManager.ApplyResources(jogNegativeButton, StringTable.CryptoHelper.DecryptString(18336));
@@ -1707,7 +1707,7 @@ public class SYTARIXControl : UserControlBase
         jogNegativeButton.ProgramNum = 0;
         jogNegativeButton.RAddr = 0.0;
         jogNegativeButton.Reverse = false;
-        jogNegativeButton.RType = PLC.Bit_Type.Y;
+        jogNegativeButton.RType = PLC.Bit_Type.MCA;
         jogNegativeButton.SetType = Main.Base.SetType.复归型;
         jogNegativeButton.StickAlign = ContentAlignment.BottomCenter;
         jogNegativeButton.StickDistance = 1;
@@ -1718,7 +1718,7 @@ public class SYTARIXControl : UserControlBase
         jogNegativeButton.UseVisualStyleBackColor = false;
         jogNegativeButton.WAddr = 0.0;
         jogNegativeButton.WriteEnabled = true;
-        jogNegativeButton.WType = PLC.Bit_Type.Y;
+        jogNegativeButton.WType = PLC.Bit_Type.MCA;
 
         componentResourceManager.ApplyResources(jogSlowBox, StringTable.CryptoHelper.DecryptString(18392));
         jogSlowBox.BackColor = Color.DodgerBlue;
@@ -1803,7 +1803,7 @@ public class SYTARIXControl : UserControlBase
         jogFastButton.ProgramNum = 0;
         jogFastButton.RAddr = 0.0;
         jogFastButton.Reverse = false;
-        jogFastButton.RType = PLC.Bit_Type.Z;
+        jogFastButton.RType = PLC.Bit_Type.MCBit;
         jogFastButton.SetType = Main.Base.SetType.切换开关;
         jogFastButton.StickAlign = ContentAlignment.MiddleCenter;
         jogFastButton.StickDistance = 1;
@@ -1814,7 +1814,7 @@ public class SYTARIXControl : UserControlBase
         jogFastButton.UseVisualStyleBackColor = false;
         jogFastButton.WAddr = 0.0;
         jogFastButton.WriteEnabled = true;
-        jogFastButton.WType = PLC.Bit_Type.Z;
+        jogFastButton.WType = PLC.Bit_Type.MCBit;
 
         componentResourceManager.ApplyResources(headerLayout, StringTable.CryptoHelper.DecryptString(4956));
         mainLayout.SetColumnSpan(headerLayout, 3);
