@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Kintai.App;
 using Kintai.DataBuses;
+using PLCEx.Control.Control;
 using PLCEx.Control.Forms;
 using PLCEx.Control.Main;
 using Xunit;
@@ -42,6 +43,48 @@ namespace PLCEx.Tests
             }
             Assert.Equal("ja-JP", Language.CultureLanguage);
             Assert.Equal("CN", message.String);
+        }
+
+        // A form whose texts stand in tests/PLCEx.Tests/LanguageForm.resx (neutral) and LanguageForm.en.resx.
+        private class LanguageForm : Form
+        {
+        }
+
+        // Switches to en-US while the form shows; it is hidden again before the switch back.
+        private static void InEnglish(LanguageForm form)
+        {
+            TestApp.Start();
+            CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+            form.Show();
+            try
+            {
+                Language.CultureLanguage = "en-US";
+            }
+            finally
+            {
+                form.Hide();
+                Language.CultureLanguage = null;
+                Thread.CurrentThread.CurrentUICulture = culture;
+            }
+        }
+
+        [Fact]
+        public void LanguageSwitchShowsTheFormsTranslatedTitle()
+        {
+            using var form = new LanguageForm { Text = "阀门" };
+            InEnglish(form);
+            Assert.Equal("Valves", form.Text);
+        }
+
+        [Fact]
+        public void LanguageSwitchShowsTheTranslatedOnAndOffTextsOfButtonsAndLamps()
+        {
+            using var form = new LanguageForm();
+            var button = new MyButton { Name = "runButton", CheckedTextDifferent = true, OnShowText = "运行中", OffShowText = "已停止" };
+            var lamp = new PLCLamp { Name = "vacuumLamp", OnShowText = "真空开", OffShowText = "真空关" };
+            form.Controls.AddRange(new System.Windows.Forms.Control[] { button, lamp });
+            InEnglish(form);
+            Assert.Equal(("Running", "Stopped", "Vacuum on", "Vacuum off"), (button.OnShowText, button.Text, lamp.OnShowText, lamp.Text));
         }
 
         private static string Label(DataBusForm form, string name)

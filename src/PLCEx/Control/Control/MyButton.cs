@@ -914,7 +914,7 @@ public class MyButton : Button, Base.IMyControl, ILanguage, BaseTheme.ITheme
     }
 
     /// <summary>
-    /// Resource keys are Name + "OnShowText" and Name + "OffShowText" (no dot) when the texts
+    /// Resource keys are Name + ".OnShowText" and Name + ".OffShowText" when the texts
     /// differ per state, otherwise Name + ".Text". A missing or empty entry keeps the current text.
     /// </summary>
     public virtual void LanguageEx(ResourceManager res)
@@ -922,13 +922,13 @@ public class MyButton : Button, Base.IMyControl, ILanguage, BaseTheme.ITheme
         string str;
         if (CheckedTextDifferent)
         {
-            str = res.GetString(Name + "OnShowText");
+            str = res.GetString(Name + ".OnShowText");
             if (str != null && str != "")
             {
                 OnShowText = str;
             }
 
-            str = res.GetString(Name + "OffShowText");
+            str = res.GetString(Name + ".OffShowText");
             if (str != null && str != "")
             {
                 OffShowText = str;

@@ -44,14 +44,14 @@ namespace PLCEx.Control.Control
         {
             {
                 // A missing or empty resource leaves the current text as it is.
-                string temp = res.GetString(this.Name + "_OnShowText");
+                string temp = res.GetString(this.Name + ".OnShowText");
                 if (temp != null && temp != "")
                 {
                     this.OnShowText = temp;
                 }
             }
             {
-                string temp = res.GetString(this.Name + "_OffShowText");
+                string temp = res.GetString(this.Name + ".OffShowText");
                 if (temp != null && temp != "")
                 {
                     this.OffShowText = temp;

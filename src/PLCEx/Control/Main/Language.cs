@@ -158,12 +158,12 @@ namespace PLCEx.Control.Main
         public static bool SetLanguage(Form frm)
         {
             // Resources are read for the form's own type in the current UI culture. A missing
-            // "Text" key leaves the title as it is. Any exception returns false instead of
+            // "$this.Text" key leaves the title as it is. Any exception returns false instead of
             // propagating.
             try
             {
                 ResourceManager res = new ResourceManager(frm.GetType());
-                string text = res.GetString("Text");
+                string text = res.GetString("$this.Text");
                 if (text != null)
                 {
                     frm.Text = text;
