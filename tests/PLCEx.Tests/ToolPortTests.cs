@@ -2,7 +2,9 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using PLCEx.Control.Main;
 using PLCEx.Data;
@@ -55,6 +57,40 @@ namespace PLCEx.Tests
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             return port;
+        }
+
+        private static object Private(string name) =>
+            typeof(ToolPort).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+        // The server has 20 client slots; a slot is held until its client has left and its handler
+        // has idled out (about 10 s), so the 21st connection is answered only once slot 0 is free.
+        [Fact]
+        public void ServerAnswersMoreShortConnectionsThanItHasSlotsAndStopsOnClose()
+        {
+            // Only an address the machine's name resolves to is served (see README).
+            IPAddress address = Dns.GetHostAddresses(Environment.MachineName)[0];
+            int port = FreePort();
+            Assert.True(ToolPort.Init(address.ToString(), port));
+            var thread = (Thread)Private("listenThread");
+            try
+            {
+                Assert.True(SpinWait.SpinUntil(() => ((TcpListener)Private("listener")).Server.IsBound, 5000));
+                for (int i = 0; i < 23; i++)
+                {
+                    using var client = new TcpClient();
+                    client.Connect(address, port);
+                    NetworkStream stream = client.GetStream();
+                    stream.ReadTimeout = 30000;
+                    stream.Write(Encoding.ASCII.GetBytes("?K"), 0, 2);
+                    byte[] reply = new byte[8];
+                    Assert.Equal("52\r\n", Encoding.ASCII.GetString(reply, 0, stream.Read(reply, 0, reply.Length)));
+                }
+            }
+            finally
+            {
+                ToolPort.CloseListen();
+            }
+            Assert.True(thread.Join(5000));
         }
 
         [Fact]

@@ -202,6 +202,7 @@ namespace PLCEx.Control.Main
             }
             clients[index]?.Close();
             clients[index]?.Dispose();
+            clients[index] = null;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
