@@ -123,16 +123,22 @@ namespace PLCEx.Tests
             Assert.Equal((false, true, DockStyle.Fill), (first.Visible, second.Visible, second.Dock));
         }
 
+        // A tree list on the main window whose NodeRemove events add the node's name to removed.
+        private static MyTreeListView Tree(List<string> removed)
+        {
+            var tree = new MyTreeListView { Size = new Size(400, 300) };
+            TestApp.Start().Controls.Add(tree);
+            tree.NodeRemove += (s, n) => removed.Add(n.Name);
+            return tree;
+        }
+
         [Fact]
         public void TreeListShowsParameterNodesAndExpandsFromTheHeader()
         {
-            var form = TestApp.Start();
-            var tree = new MyTreeListView { Size = new Size(400, 300) };
-            form.Controls.Add(tree);
             var added = new List<string>();
             var removed = new List<string>();
+            var tree = Tree(removed);
             tree.NodeAdd += (s, n) => added.Add(n.Name);
-            tree.NodeRemove += (s, n) => removed.Add(n.Name);
             var axis = new Node("axis", "Axis");
             var group = new Node("group", "Group");
             group.Nodes.Add(new Node("count", "Count", 1234, 2, "pcs"));
@@ -151,10 +157,25 @@ namespace PLCEx.Tests
             Assert.Single(tree.Items);
 
             tree.Nodes[0].Nodes.Remove(tree.Nodes[0].Nodes[0]);
-            form.Controls.Remove(tree);
+            tree.Parent.Controls.Remove(tree);
             Assert.Equal("axis", Assert.Single(added));
             Assert.Equal("speed", Assert.Single(removed));
             Assert.Equal("0", tree.Nodes[0].Nodes[0].No);
+        }
+
+        [Fact]
+        public void TreeListRemoveAtTakesTheRowOffAndRenumbersAtOnce()
+        {
+            var removed = new List<string>();
+            var tree = Tree(removed);
+            var axis = new Node("axis", "Axis");
+            axis.Nodes.AddRange(new[] { new Node("a", "A"), new Node("b", "B") });
+            tree.Nodes.Add(axis);
+            tree.Nodes[0].Expand();
+
+            tree.Nodes[0].Nodes.RemoveAt(0);
+            tree.Parent.Controls.Remove(tree);
+            Assert.Equal((2, "0", "a"), (tree.Items.Count, tree.Nodes[0].Nodes[0].No, Assert.Single(removed)));
         }
 
         [Fact]

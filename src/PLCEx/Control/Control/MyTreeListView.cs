@@ -1643,13 +1643,14 @@ namespace PLCEx.Control.Control
             /// <param name="index"></param>
             public new void RemoveAt(int index)
             {
+                TreeListNode node = this[index];
+                base.RemoveAt(index);
                 if (owner != null && owner.OwnerView != null)
                 {
                     owner.OwnerView.RebuildTree();
                     owner.OwnerView.RefreshObject(owner);
-                    owner.OwnerView.OnNodeRemove(this[index]);
+                    owner.OwnerView.OnNodeRemove(node);
                 }
-                base.RemoveAt(index);
             }
             /// <summary>
             /// 移除指定范围的对象
