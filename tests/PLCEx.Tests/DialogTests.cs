@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using App.Localization;
+using PLCEx.Control.Control;
 using PLCEx.Control.Db;
 using PLCEx.Control.Forms;
 using PLCEx.Control.Main;
@@ -20,7 +21,6 @@ namespace PLCEx.Tests
         public void Dispose()
         {
             Base.NumPad.CauseEN = Base.NumPad.Password = false;
-            Base.NumPad.CauseString = "";
         }
 
         [Fact]
@@ -138,6 +138,28 @@ namespace PLCEx.Tests
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(8, pad.NumOutput);
             Assert.Equal("valve check", pad.CauseString);
+        }
+
+        [Fact]
+        public void AReasonIsLoggedWithItsOwnEntryOnly()
+        {
+            NumKeyPad pad = Pad();
+            Form main = TestApp.Start();
+            var box = new IndexTextBox { Name = "txtFlow", UserClass = PLC.UserClass.All, MaxNum = 100 };
+            main.Controls.Add(box);
+            CauseForm cause = Base.CauseForm;
+            void Press(bool causeEN)
+            {
+                Base.CauseEN = causeEN;
+                TestApp.Raise(box, "OnMouseDown", Ui.Mouse(MouseButtons.Left));
+            }
+            List<string> logs = Ui.Logs(() => Driving(() => { Press(true); Press(false); },
+                (pad, () => TestApp.EnterOnNumPad("4")),
+                (cause, () => { cause.ValueTextBox.Text = "valve check"; cause.OkButton.PerformClick(); }),
+                (pad, () => TestApp.EnterOnNumPad("5"))));
+            main.Controls.Remove(box);
+
+            Assert.Equal(new[] { "原参数值:valve check", "原参数值:" }, logs.Select(l => l.Split('|')[3]));
         }
 
         [Fact]

@@ -386,6 +386,7 @@ namespace PLCEx.Control.Forms
             NumberDisplay.Focus();
             NumberDisplay.SelectAll();
             replaceOnNextInput = true;
+            CauseString = null;
             ConfirmKey.PressDownTime = PressDownTime;
             ConfirmKey.Password = Password;
             ConfirmKey.Confirm += ConfirmKey_Confirm;
