@@ -1,5 +1,5 @@
 // Stand-in for the SuperDog licence dongle API (Dog, DogFeature, DogFile, DogStatus) as
-// src/PLC/Control/Dog/DogCheck.cs calls it: a dongle that is not plugged in. Login and every other
+// src/PLCEx/Control/Dog/DogCheck.cs calls it: a dongle that is not plugged in. Login and every other
 // call answer a failed status; nothing is ever granted, read or written.
 using System;
 
