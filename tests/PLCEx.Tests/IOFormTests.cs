@@ -112,12 +112,14 @@ namespace PLCEx.Tests
             form.regTypeCombo.SelectedIndex = 2;
             form.regAddressInput.Value = 0x30;
             form.dataTypeUInt16Radio.Checked = true;
-            PLC.WR[0x31].U = 'A' | 'B' << 8;
+            PLC.WR[0x30].U = PLC.WR[0x31].U = 'A' | 'B' << 8;
             PLCNumInput row = Cell<PLCNumInput>(form.regTable, 1, 2);
+            // The value preview beside the rows shows the first row's word.
+            var preview = (PLCNumShow)typeof(IOForm).GetField("previewShow", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
             foreach (var (radio, text) in new[] { (form.showModeRadio0, "100001001000001"), (form.showModeRadio2, "D16961"), (form.showModeRadio3, "AB") })
             {
                 radio.Checked = true;
-                Assert.True(TestApp.Pump(1000, () => row.Text == text), row.Text);
+                Assert.True(TestApp.Pump(1000, () => row.Text == text && preview.Text == text), row.Text + "|" + preview.Text);
             }
         }
 

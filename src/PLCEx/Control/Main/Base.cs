@@ -542,23 +542,32 @@ namespace PLCEx.Control.Main
 			string b = "";
 			PLCEx.Data.Main.BaseStructure.Bit32_Base bit32_Base = default(PLCEx.Data.Main.BaseStructure.Bit32_Base);
 			// The Bit, Dec and Str modes below pick the width by the BYTE, WORD and LONGWORD
-			// names; the type names IOForm and PLCNumInput set are 16, 32 and 64 bits wide.
+			// names; the type names IOForm, PLCNumInput and PLCNumShow set are 16, 32 and 64 bits wide.
 			if (ShowMode != ShowModeEnum.Float)
 			{
 				switch (DtType)
 				{
 				case DT_Type.有符号整数:
 				case DT_Type.无符号整数:
+				case DT_Type.Int16:
+				case DT_Type.UInt16:
+				case DT_Type.数据:
 					DtType = DT_Type.BYTE;
 					break;
 				case DT_Type.有符号长整数:
 				case DT_Type.无符号长整数:
 				case DT_Type.单精度浮点:
+				case DT_Type.Int32:
+				case DT_Type.UInt32:
+				case DT_Type.Float:
 					DtType = DT_Type.WORD;
 					break;
 				case DT_Type.有符号长长整数:
 				case DT_Type.无符号长长整数:
 				case DT_Type.双精度浮点:
+				case DT_Type.Int64:
+				case DT_Type.UInt64:
+				case DT_Type.Double:
 					DtType = DT_Type.LONGWORD;
 					break;
 				}
