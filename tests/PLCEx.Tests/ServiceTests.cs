@@ -82,9 +82,17 @@ namespace PLCEx.Tests
             using var form = new LanguageForm();
             var button = new MyButton { Name = "runButton", CheckedTextDifferent = true, OnShowText = "运行中", OffShowText = "已停止" };
             var lamp = new PLCLamp { Name = "vacuumLamp", OnShowText = "真空开", OffShowText = "真空关" };
-            form.Controls.AddRange(new System.Windows.Forms.Control[] { button, lamp });
+            // Lamps that are lit when the language changes show the translated on text.
+            var litLamp = new PLCLamp { Name = "vacuumLamp", Type = PLCEx.Data.PLC.Bit_Type.R, Addr = 10.06, OnShowText = "真空开", OffShowText = "真空关" };
+            var litLamp1 = new PLCLamp1 { Name = "vacuumLamp", Type = PLCEx.Data.PLC.Bit_Type.R, Addr = 10.06, OnShowText = "真空开", OffShowText = "真空关" };
+            form.Controls.AddRange(new System.Windows.Forms.Control[] { button, lamp, litLamp, litLamp1 });
+            PLCEx.Data.PLC.R[10.06] = true;
+            litLamp.Check();
+            litLamp1.Check();
             InEnglish(form);
+            PLCEx.Data.PLC.R[10.06] = false;
             Assert.Equal(("Running", "Stopped", "Vacuum on", "Vacuum off"), (button.OnShowText, button.Text, lamp.OnShowText, lamp.Text));
+            Assert.Equal(("Vacuum on", "Vacuum on"), (litLamp.Text, litLamp1.Text));
         }
 
         private static string Label(DataBusForm form, string name)

@@ -57,6 +57,11 @@ namespace PLCEx.Control.Control
                     this.OffShowText = temp;
                 }
             }
+            // The off text's setter writes Text whatever the state, so a lit lamp takes its on text again.
+            if (Checked)
+            {
+                this.Text = OnShowText;
+            }
         }
 
         [Category("PLC")]

@@ -97,6 +97,11 @@ namespace PLCEx.Control.Control
             {
                 OffShowText = strTemp;
             }
+            // The off text's setter writes Text whatever the state, so a lit lamp takes its on text again.
+            if (Checked)
+            {
+                Text = OnShowText;
+            }
         }
 
         [Category("外观"), Description("自定义前景颜色"), Browsable(true)]
