@@ -267,6 +267,15 @@ namespace PLCEx.Tests
             show.ShowMode = PLC.ShowModeEnum.Str;
             PLC.DT[4230].U = 'A' | 0x16 << 8;
             Shows(() => show.Text == "A$");
+            // Left at its DT type, the binary and two's-complement modes print the word's 16 bits.
+            var word = Place(new PLCNumShow { Type = PLC.Data_Type.DT });
+            word.Addr = 4231;
+            PLC.DT[4231].S = -2;
+            foreach (var mode in new[] { PLC.ShowModeEnum.二进制, PLC.ShowModeEnum.二进制补码 })
+            {
+                word.ShowMode = mode;
+                Shows(() => word.Text == "1111111111111110");
+            }
         }
 
         [Fact]

@@ -83,11 +83,13 @@ namespace PLCEx.Data
         public enum ShowModeEnum
         {
             Bit, Float, Dec, Str, Segm,
-            Text, DataRemark, Remark, 二进制, 十六进制, 二进制补码,
+            Text, DataRemark, Remark, 十六进制,
             // The modes Base.DataShowText draws, under the names IOForm, IOControl, PLCNumInput and
             // PLCNumShow set: the monitors' second radio (the one that keeps decimal places) and
-            // PLCNumInput's and PLCNumShow's defaults are the fixed-point display.
-            Bin = Bit, Hex = Float, Dex = Dec, Char = Str, ASCII = Str, Data = Float, 有符号16位整数 = Float
+            // PLCNumInput's and PLCNumShow's defaults are the fixed-point display; PLCNumShow's binary
+            // and two's-complement modes are the binary display, which prints signed widths in two's complement.
+            Bin = Bit, Hex = Float, Dex = Dec, Char = Str, ASCII = Str, Data = Float, 有符号16位整数 = Float,
+            二进制 = Bit, 二进制补码 = Bit
         }
 
         /// <summary>
