@@ -176,6 +176,7 @@ namespace PLC.Control.Control
                     this._MaxValue = value;
                     // Re-runs ValueEx so the pointer copy and both band limits are clamped to the
                     // new limits.
+                    _Value1 = _Value;
                     ValueEx();
                     Invalidate();
                 }
@@ -198,6 +199,7 @@ namespace PLC.Control.Control
                 if (this._MinValue != value)
                 {
                     this._MinValue = value;
+                    _Value1 = _Value;
                     ValueEx();
                     Invalidate();
                 }
@@ -659,8 +661,8 @@ namespace PLC.Control.Control
             float ValueRange = (float)(MaxValue - MinValue);
             // Band sweeps in degrees of the 270° scale. With MinValue 0 and MaxValue 1, RangeMin
             // 0.4 and RangeMax 0.8 give 108° and 216°.
-            float rangeMin = (float)(RangeMin / ValueRange) * 270;
-            float rangeMax = (float)(RangeMax / ValueRange) * 270;
+            float rangeMin = (float)((RangeMin - MinValue) / ValueRange) * 270;
+            float rangeMax = (float)((RangeMax - MinValue) / ValueRange) * 270;
 
             // GDI+ measures angles clockwise from +X, so 135° is the bottom-left scale start.
             // Yellow runs up to RangeMin, green runs between the limits, and red runs from
@@ -740,11 +742,14 @@ namespace PLC.Control.Control
                         {
                             double tickValue = Math.Round(i * per_value + MinValue, TickDecimalPlaces);
                             String text = tickValue.ToString("F" + TickDecimalPlaces.ToString());
-                            SizeF textSize = graphics.MeasureString(text, new Font("Arial", 9.0f * Factor, FontStyle.Bold));
-                            float sx = (float)(((Radius - TickWidth) * System.Math.Cos(angle)) - (textSize.Width / 2.0f));
-                            float sy = (float)((Radius - TickWidth) * System.Math.Sin(angle) + 2.0f);
+                            using (Font labelFont = new Font("Arial", 9.0f * Factor, FontStyle.Bold))
+                            {
+                                SizeF textSize = graphics.MeasureString(text, labelFont);
+                                float sx = (float)(((Radius - TickWidth) * System.Math.Cos(angle)) - (textSize.Width / 2.0f));
+                                float sy = (float)((Radius - TickWidth) * System.Math.Sin(angle) + 2.0f);
 
-                            graphics.DrawString(text, new Font("Arial", 9.0f * Factor, FontStyle.Bold), brush, sx, sy);
+                                graphics.DrawString(text, labelFont, brush, sx, sy);
+                            }
                         }
 
                         // Undoes the rotation before the translation, the reverse of how they were
@@ -784,13 +789,16 @@ namespace PLC.Control.Control
         {
             float cy = this.Height / 2.0f;
 
-            SizeF textSize = graphics.MeasureString(Unit, new Font("Arial", 9.0f * Factor, FontStyle.Bold));
-            float textX = (Width - textSize.Width) / 2;
-            float textY = cy + Radius * 0.4f - textSize.Height / 2;
-
-            using (SolidBrush brush = new SolidBrush(ForeColor))
+            using (Font unitFont = new Font("Arial", 9.0f * Factor, FontStyle.Bold))
             {
-                graphics.DrawString(Unit, new Font("Arial", 9.0f * Factor, FontStyle.Bold), Brushes.Black, textX, textY);
+                SizeF textSize = graphics.MeasureString(Unit, unitFont);
+                float textX = (Width - textSize.Width) / 2;
+                float textY = cy + Radius * 0.4f - textSize.Height / 2;
+
+                using (SolidBrush brush = new SolidBrush(ForeColor))
+                {
+                    graphics.DrawString(Unit, unitFont, Brushes.Black, textX, textY);
+                }
             }
         }
 
@@ -806,13 +814,16 @@ namespace PLC.Control.Control
             // the same number of decimals.
             double lowValue = System.Math.Round(this.Value, DecimalPlaces);
             String text = lowValue.ToString("F" + DecimalPlaces.ToString());
-            SizeF textSize = graphics.MeasureString(text, new Font("Arial", 10.0f * Factor));
-            float textX = (Width - textSize.Width) / 2;
-            float textY = cy + Radius * 0.7f - textSize.Height / 2;
-
-            using (SolidBrush brush = new SolidBrush(ForeColor))
+            using (Font valueFont = new Font("Arial", 10.0f * Factor))
             {
-                graphics.DrawString(text, new Font("Arial", 10.0f * Factor), Brushes.Black, textX, textY);
+                SizeF textSize = graphics.MeasureString(text, valueFont);
+                float textX = (Width - textSize.Width) / 2;
+                float textY = cy + Radius * 0.7f - textSize.Height / 2;
+
+                using (SolidBrush brush = new SolidBrush(ForeColor))
+                {
+                    graphics.DrawString(text, valueFont, Brushes.Black, textX, textY);
+                }
             }
         }
 
@@ -827,7 +838,7 @@ namespace PLC.Control.Control
             float ValueRange = (float)(MaxValue - MinValue);
             // Angle measured from straight up. On a 0..1 scale, 0.5 gives 0° (up) and 1 gives
             // +135° (bottom right).
-            float angle = -135.0f + (float)(((_Value1) / ValueRange) * 270.0f);
+            float angle = -135.0f + (float)(((_Value1 - MinValue) / ValueRange) * 270.0f);
             PointF startPoint = new PointF();
             PointF endPoint = new PointF();
             float cx = this.Width / 2.0f;
