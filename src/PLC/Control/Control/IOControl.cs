@@ -873,6 +873,7 @@ namespace PLC.Control.Control
             {
                 DT_Lamp[i].DecimalPlaces = (ushort)NumericUpDown4.Value;
             }
+            RadioButton1_CheckedChanged(sender, e);
         }
         /// <summary>
         /// Raised by any row control when a remark changes. Only the tab now showing is refreshed,
