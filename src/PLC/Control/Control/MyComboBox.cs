@@ -194,10 +194,10 @@ namespace PLC.Control.Control
             // Each of Home, Man and Door is ignored while off. While on, its state at the slot
             // must be true. EEnabled and a user level of at least UserClass are always required,
             // and ManualNum must be a valid index into the state arrays. DoorNum of 10 or more
-            // reads the door state from slot 0 instead of slot ManualNum.
+            // reads the door state from slot 0 instead of slot DoorNum.
             if (DoorNum < 10)
             {
-                Enabled = (回零完成[ManualNum] || !Home) && (Manual[ManualNum] || !Man) && (DoorClose[ManualNum] || !Door) && EEnabled && User >= UserClass;
+                Enabled = (回零完成[ManualNum] || !Home) && (Manual[ManualNum] || !Man) && (DoorClose[DoorNum] || !Door) && EEnabled && User >= UserClass;
             }
             else
             {
