@@ -23,6 +23,7 @@ namespace PLC.Control.Control
                     behSvc.Adorners.Remove(myAdorner);
                 }
             }
+            base.Dispose(disposing);
         }
         public override void Initialize(System.ComponentModel.IComponent component)
         {
