@@ -251,7 +251,7 @@ namespace PLC.Control.Control
             }
             else
             {
-                if (Math.Abs(MyValue - Value) <= (decimal)Math.Abs(MaxDifferent))
+                if (MyValue == new decimal(-1, -1, -1, true, 0) || Math.Abs(MyValue - Value) <= (decimal)Math.Abs(MaxDifferent))
                 {
                     MyValue = Value;
                 }
