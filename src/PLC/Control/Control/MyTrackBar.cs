@@ -41,7 +41,7 @@ namespace PLC.Control.Control
         public int DoorNum { get; set; }
         /// <summary>
         /// Virtual so a derived slider can add conditions. A DoorNum of 10 or more reads door state
-        /// 0 instead of the one at ManualNum.
+        /// 0 instead of the one at DoorNum.
         /// </summary>
         public virtual void Check()
         {
@@ -49,7 +49,7 @@ namespace PLC.Control.Control
             {
                 Enabled = (PLC.Data.PLC.回零完成[ManualNum] || !Home) &&
                       (PLC.Data.PLC.Manual[ManualNum] || !Man) &&
-                      (PLC.Data.PLC.DoorClose[ManualNum] || !Door) &&
+                      (PLC.Data.PLC.DoorClose[DoorNum] || !Door) &&
                       EEnabled && (int)PLC.Data.PLC.User >= (int)UserClass;
             }
             else
