@@ -236,7 +236,7 @@ namespace PLC.Control.Control
             // The guard matters: assigning SelectedIndex raises SelectedIndexChanged, which runs
             // the Value setter; because the indexes are already equal there, that handler writes
             // nothing back.
-            if (SelectedIndex != Valu)
+            if (SelectedIndex != Valu && Valu >= -1 && Valu < Items.Count)
                 SelectedIndex = Valu;
         }
     }
