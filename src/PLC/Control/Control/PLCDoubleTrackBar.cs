@@ -333,24 +333,22 @@ namespace PLC.Control.Control
             switch (Type)
             {
                 case Data.PLC.Data_Type.WX:
-                    // The left register is clamped to Minimum and to the control's current
-                    // ValueRight, not to the right register read below. A clamped value is written
-                    // back to the register before the control changes. Example: with Minimum 0 and
-                    // ValueRight 80, a register value of -5 becomes 0 and 95 becomes 80.
+                    // The left register is clamped to Minimum and Maximum. A clamped value is
+                    // written back to the register before the control changes. Example: with
+                    // Minimum 0 and Maximum 100, a register value of -5 becomes 0 and 105 becomes 100.
                     left = (int)PLC.Data.PLC.WX[Addr][DTType];
                     if (left < Minimum)
                     { left = Minimum; PLC.Data.PLC.WX[Addr][DTType] = left; }
-                    else if (left > ValueRight)
-                    { left = ValueRight; PLC.Data.PLC.WX[Addr][DTType] = left; }
+                    else if (left > Maximum)
+                    { left = Maximum; PLC.Data.PLC.WX[Addr][DTType] = left; }
 
                     // The right value lives Offset registers after Addr. It is clamped against the
-                    // control's ValueLeft as it was before this read, because ValueLeft is only
-                    // updated at the end of the method. Example: with ValueLeft 20 and Maximum
+                    // left value just read and against Maximum. Example: with left 20 and Maximum
                     // 100, a register value of 150 becomes 100 and 10 becomes 20. Either clamped
                     // value is written back to the register.
                     right = (int)PLC.Data.PLC.WX[Addr + Offset][DTType];
-                    if (right < ValueLeft)
-                    { right = ValueLeft; PLC.Data.PLC.WX[Addr + Offset][DTType] = right; }
+                    if (right < left)
+                    { right = left; PLC.Data.PLC.WX[Addr + Offset][DTType] = right; }
                     else if (right > Maximum)
                     { right = Maximum; PLC.Data.PLC.WX[Addr + Offset][DTType] = right; }
                     break;
@@ -358,12 +356,12 @@ namespace PLC.Control.Control
                     left = (int)PLC.Data.PLC.WY[Addr][DTType];
                     if (left < Minimum)
                     { left = Minimum; PLC.Data.PLC.WY[Addr][DTType] = left; }
-                    else if (left > ValueRight)
-                    { left = ValueRight; PLC.Data.PLC.WY[Addr][DTType] = left; }
+                    else if (left > Maximum)
+                    { left = Maximum; PLC.Data.PLC.WY[Addr][DTType] = left; }
 
                     right = (int)PLC.Data.PLC.WY[Addr + Offset][DTType];
-                    if (right < ValueLeft)
-                    { right = ValueLeft; PLC.Data.PLC.WY[Addr + Offset][DTType] = right; }
+                    if (right < left)
+                    { right = left; PLC.Data.PLC.WY[Addr + Offset][DTType] = right; }
                     else if (right > Maximum)
                     { right = Maximum; PLC.Data.PLC.WY[Addr + Offset][DTType] = right; }
                     break;
@@ -371,12 +369,12 @@ namespace PLC.Control.Control
                     left = (int)PLC.Data.PLC.WR[Addr][DTType];
                     if (left < Minimum)
                     { left = Minimum; PLC.Data.PLC.WR[Addr][DTType] = left; }
-                    else if (left > ValueRight)
-                    { left = ValueRight; PLC.Data.PLC.WR[Addr][DTType] = left; }
+                    else if (left > Maximum)
+                    { left = Maximum; PLC.Data.PLC.WR[Addr][DTType] = left; }
 
                     right = (int)PLC.Data.PLC.WR[Addr + Offset][DTType];
-                    if (right < ValueLeft)
-                    { right = ValueLeft; PLC.Data.PLC.WR[Addr + Offset][DTType] = right; }
+                    if (right < left)
+                    { right = left; PLC.Data.PLC.WR[Addr + Offset][DTType] = right; }
                     else if (right > Maximum)
                     { right = Maximum; PLC.Data.PLC.WR[Addr + Offset][DTType] = right; }
                     break;
@@ -384,12 +382,12 @@ namespace PLC.Control.Control
                     left = (int)PLC.Data.PLC.WHR[Addr][DTType];
                     if (left < Minimum)
                     { left = Minimum; PLC.Data.PLC.WHR[Addr][DTType] = left; }
-                    else if (left > ValueRight)
-                    { left = ValueRight; PLC.Data.PLC.WHR[Addr][DTType] = left; }
+                    else if (left > Maximum)
+                    { left = Maximum; PLC.Data.PLC.WHR[Addr][DTType] = left; }
 
                     right = (int)PLC.Data.PLC.WHR[Addr + Offset][DTType];
-                    if (right < ValueLeft)
-                    { right = ValueLeft; PLC.Data.PLC.WHR[Addr + Offset][DTType] = right; }
+                    if (right < left)
+                    { right = left; PLC.Data.PLC.WHR[Addr + Offset][DTType] = right; }
                     else if (right > Maximum)
                     { right = Maximum; PLC.Data.PLC.WHR[Addr + Offset][DTType] = right; }
                     break;
@@ -397,12 +395,12 @@ namespace PLC.Control.Control
                     left = (int)PLC.Data.PLC.WS[Addr][DTType];
                     if (left < Minimum)
                     { left = Minimum; PLC.Data.PLC.WS[Addr][DTType] = left; }
-                    else if (left > ValueRight)
-                    { left = ValueRight; PLC.Data.PLC.WS[Addr][DTType] = left; }
+                    else if (left > Maximum)
+                    { left = Maximum; PLC.Data.PLC.WS[Addr][DTType] = left; }
 
                     right = (int)PLC.Data.PLC.WS[Addr + Offset][DTType];
-                    if (right < ValueLeft)
-                    { right = ValueLeft; PLC.Data.PLC.WS[Addr + Offset][DTType] = right; }
+                    if (right < left)
+                    { right = left; PLC.Data.PLC.WS[Addr + Offset][DTType] = right; }
                     else if (right > Maximum)
                     { right = Maximum; PLC.Data.PLC.WS[Addr + Offset][DTType] = right; }
                     break;
@@ -410,12 +408,12 @@ namespace PLC.Control.Control
                     left = (int)PLC.Data.PLC.WL[Addr][DTType];
                     if (left < Minimum)
                     { left = Minimum; PLC.Data.PLC.WL[Addr][DTType] = left; }
-                    else if (left > ValueRight)
-                    { left = ValueRight; PLC.Data.PLC.WL[Addr][DTType] = left; }
+                    else if (left > Maximum)
+                    { left = Maximum; PLC.Data.PLC.WL[Addr][DTType] = left; }
 
                     right = (int)PLC.Data.PLC.WL[Addr + Offset][DTType];
-                    if (right < ValueLeft)
-                    { right = ValueLeft; PLC.Data.PLC.WL[Addr + Offset][DTType] = right; }
+                    if (right < left)
+                    { right = left; PLC.Data.PLC.WL[Addr + Offset][DTType] = right; }
                     else if (right > Maximum)
                     { right = Maximum; PLC.Data.PLC.WL[Addr + Offset][DTType] = right; }
                     break;
@@ -423,12 +421,12 @@ namespace PLC.Control.Control
                     left = (int)PLC.Data.PLC.DT[Addr][DTType];
                     if (left < Minimum)
                     { left = Minimum; PLC.Data.PLC.DT[Addr][DTType] = left; }
-                    else if (left > ValueRight)
-                    { left = ValueRight; PLC.Data.PLC.DT[Addr][DTType] = left; }
+                    else if (left > Maximum)
+                    { left = Maximum; PLC.Data.PLC.DT[Addr][DTType] = left; }
 
                     right = (int)PLC.Data.PLC.DT[Addr + Offset][DTType];
-                    if (right < ValueLeft)
-                    { right = ValueLeft; PLC.Data.PLC.DT[Addr + Offset][DTType] = right; }
+                    if (right < left)
+                    { right = left; PLC.Data.PLC.DT[Addr + Offset][DTType] = right; }
                     else if (right > Maximum)
                     { right = Maximum; PLC.Data.PLC.DT[Addr + Offset][DTType] = right; }
                     break;
@@ -436,12 +434,12 @@ namespace PLC.Control.Control
                     left = (int)PLC.Data.PLC.LW[Addr][DTType];
                     if (left < Minimum)
                     { left = Minimum; PLC.Data.PLC.LW[Addr][DTType] = left; }
-                    else if (left > ValueRight)
-                    { left = ValueRight; PLC.Data.PLC.LW[Addr][DTType] = left; }
+                    else if (left > Maximum)
+                    { left = Maximum; PLC.Data.PLC.LW[Addr][DTType] = left; }
 
                     right = (int)PLC.Data.PLC.LW[Addr + Offset][DTType];
-                    if (right < ValueLeft)
-                    { right = ValueLeft; PLC.Data.PLC.LW[Addr + Offset][DTType] = right; }
+                    if (right < left)
+                    { right = left; PLC.Data.PLC.LW[Addr + Offset][DTType] = right; }
                     else if (right > Maximum)
                     { right = Maximum; PLC.Data.PLC.LW[Addr + Offset][DTType] = right; }
                     break;
@@ -452,6 +450,8 @@ namespace PLC.Control.Control
             }
             // The control values change, and update events are raised, only when the clamped
             // register value differs. A Check with unchanged registers therefore raises no events.
+            if (left > ValueRight)
+            { ValueRight = right; OnValueRightUpdate(ValueRight); }
             if (ValueLeft != left)
             { ValueLeft = left; OnValueLeftUpdate(ValueLeft); }
             if (ValueRight != right)
