@@ -134,15 +134,15 @@ namespace PLC.Control.Control
         /// </summary>
         public void Check()
         {
-            // The index is ManualNum. When DoorNum is 10 or more, the door state comes from entry
-            // 0 instead of the ManualNum entry.
+            // The index is ManualNum, and DoorNum for the door state. When DoorNum is 10 or more,
+            // the door state comes from entry 0 instead of the DoorNum entry.
             if(DoorNum < 10)
             {
                 // The user term passes when the logged-in level is at least UserClass, so equal
                 // levels are allowed.
                 Enabled = ((Data.PLC.回零完成[ManualNum]) || (!Home))
                     && ((Data.PLC.Manual[ManualNum]) || (!Man))
-                    && ((Data.PLC.DoorClose[ManualNum]) || (!Door))
+                    && ((Data.PLC.DoorClose[DoorNum]) || (!Door))
                     && (EEnabled)
                     && (!(Data.PLC.User < UserClass));
             }
