@@ -612,6 +612,7 @@ namespace PLC.Control.Control
                         }
                         break;
                     case Data_Type.T:
+                    case Data_Type.T1:
                     case Data_Type.ET:
                     case Data_Type.C:
                     case Data_Type.EC:
