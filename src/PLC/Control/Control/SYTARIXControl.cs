@@ -423,6 +423,7 @@ namespace PLC.Control.Control
         if ((double) YK_Controler.Card.Axis[this.Z].Jog_Fast > (double) this.JOG_Fast.MaxNum)
           YK_Controler.Card.Axis[this.Z].Jog_Fast = 20.0;
         this.JOG_Fast.Value = (double) YK_Controler.Card.Axis[this.Z].Jog_Fast;
+        this.JOG_Slow.MaxNum = (double) YK_Controler.Card.Axis[this.Z].Jog_Fast;
       }
       catch (Exception ex)
       {
@@ -435,6 +436,7 @@ namespace PLC.Control.Control
         if ((double) YK_Controler.Card.Axis[this.Z].Jog_Slow > (double) this.JOG_Slow.MaxNum)
           YK_Controler.Card.Axis[this.Z].Jog_Slow = 1.0;
         this.JOG_Slow.Value = (double) YK_Controler.Card.Axis[this.Z].Jog_Slow;
+        this.JOG_Fast.MinNum = (double) YK_Controler.Card.Axis[this.Z].Jog_Slow;
       }
       catch (Exception ex)
       {
