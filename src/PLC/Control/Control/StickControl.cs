@@ -512,6 +512,7 @@ namespace PLC.Control.Control {
                 // Without ticks, only the left margin, the bar and the tick gap remain.
                 x = StickWidth + TickWidth * 2;
             }
+            g.Dispose();
             if (TextSize.Width > x) {
                 return (int)TextSize.Width;
             }
