@@ -32,7 +32,7 @@ namespace PLC.Control.Db
                 E_EN = E_EN,
             };
 
-            _repository.InsertAsync(Row);
+            _repository.InsertAsync(Row).GetAwaiter().GetResult();
         }
 
         public void Update(PLC.Data.PLC.Bit_Type Type,double Addr, string Remarks, string Explain)
@@ -51,9 +51,8 @@ namespace PLC.Control.Db
                 {
                     Temp[0].R_CN = Remarks;
                     Temp[0].E_CN = Explain;
-                    // The update is started but not awaited, so a failure here is not seen by the
-                    // caller.
-                    _repository.UpdateAsync(Temp[0]);
+                    // The update is waited on, so a failure here is thrown to the caller.
+                    _repository.UpdateAsync(Temp[0]).GetAwaiter().GetResult();
                 }
                 else
                 {
@@ -68,7 +67,7 @@ namespace PLC.Control.Db
                 {
                     Temp[0].R_EN = Remarks;
                     Temp[0].E_EN = Explain;
-                    _repository.UpdateAsync(Temp[0]);
+                    _repository.UpdateAsync(Temp[0]).GetAwaiter().GetResult();
                 }
                 else
                 {
