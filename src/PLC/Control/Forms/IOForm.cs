@@ -883,6 +883,15 @@ public class IOForm : PLCForm
         PlcNumShow1.DecimalPlaces = (ushort)NumericUpDown4.Value;
         for (int i = 0; i < 16; i++)
         {
+            // Integer limits are the raw range divided by 10 to the power of the decimal places,
+            // so they are brought back to the raw range and divided again by the new count.
+            if (!DT_F.Checked && !DT_DF.Checked)
+            {
+                double oldScale = Math.Pow(10.0, DT_Lamp[i].DecimalPlaces);
+                double newScale = Math.Pow(10.0, (double)NumericUpDown4.Value);
+                DT_Lamp[i].Maximum = Math.Round(DT_Lamp[i].Maximum * oldScale) / newScale;
+                DT_Lamp[i].Minimum = Math.Round(DT_Lamp[i].Minimum * oldScale) / newScale;
+            }
             DT_Lamp[i].DecimalPlaces = (ushort)NumericUpDown4.Value;
         }
     }
