@@ -1569,7 +1569,7 @@ namespace PLC.Control.Main
                 case Bit_Type.DT:
                     if (AddrCheck(value) <= PLC.Data.PLC.DT.Length + 0.15)
                     {
-                        Addr = value;
+                        Addr = AddrCheck(value);
                     }
                     else
                     {
