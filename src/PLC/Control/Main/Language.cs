@@ -196,7 +196,7 @@ namespace PLC.Control.Main
         /// </summary>
         /// <param name="control">要应用资源的控件</param>
         /// <param name="res">资源管理器，用于获取资源字符串</param>
-        public static void ApplyResouce(Control control, ResourceManager res)
+        public static void ApplyResouce(System.Windows.Forms.Control control, ResourceManager res)
         {
             string str = "";
             // The control's own LanguageEx hook runs before its children are visited.
@@ -204,7 +204,7 @@ namespace PLC.Control.Main
             {
                 il.LanguageEx(res);
             }
-            foreach (Control c in control.Controls)
+            foreach (System.Windows.Forms.Control c in control.Controls)
             {
                 try
                 {
