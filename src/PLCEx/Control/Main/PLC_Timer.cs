@@ -128,6 +128,7 @@ namespace PLCEx.Control.Main
 				if (T != null)
 				{
 					// Tick still reports the requested interval.
+					bool wasEnabled = T.Enabled;
 					if (IntervalT < 16)
 					{
 						T.Interval = 1;
@@ -135,6 +136,10 @@ namespace PLCEx.Control.Main
 					else
 					{
 						T.Interval = IntervalT;
+					}
+					if (!wasEnabled)
+					{
+						T.Stop();
 					}
 				}
 			}
