@@ -64,6 +64,7 @@ namespace PLC.Control.Main
         private static List<MG_Type> MG_B;             //用來讀寫多個MR、LR、R
         private static List<MG_Type> MG_D;             //用來讀寫多個DT
         private static string[] TE;
+        private static readonly object ExecLock = new object();
         public static bool Init(string IP,int Port=8501)
         {
             UnitArray = new Socket[MaxUnitThread];
@@ -198,6 +199,8 @@ namespace PLC.Control.Main
                 {
                     if (UnitArray[UnitIndex].Available > 0)
                     {
+                        lock (ExecLock)
+                        {
                         try
                         {
                             ReadEmpty = 0;
@@ -218,6 +221,7 @@ namespace PLC.Control.Main
                             if (msg == "E0" || msg == "E1" || msg == "E2" || msg == "E4" || msg == "E5" || msg == "E6") Write_Data(ex.Message, UnitArray[UnitIndex]);
                             else AddMsg(ex.ToString());
                         }
+                        }
                     }
                     else
                     {
@@ -236,6 +240,7 @@ namespace PLC.Control.Main
 
             UnitArray[UnitIndex]?.Close();
             UnitArray[UnitIndex]?.Dispose();
+            UnitArray[UnitIndex] = null;
         }
 
         /// <summary>
@@ -338,7 +343,7 @@ namespace PLC.Control.Main
                                     ADDR.Addr = Convert.ToUInt32(TE[1].Substring(1, 4));
                                     if (ADDR.Addr >= PLC.Data.PLC.T.Length) throw new ArgumentException("E0");
                                     PLC.Data.PLC.T[(int)ADDR.Addr].Out = true;
-                                    Write_Data("OK\r\n", Socket);
+                                    Write_Data("OK", Socket);
                                 }
                                 else if (TE[1].StartsWith("C"))
                                 {
@@ -1261,7 +1266,7 @@ namespace PLC.Control.Main
                                             {
                                                 for (int RXi = 0; RXi < Count; RXi++)
                                                 {
-                                                    for (int Wordi = 0; Wordi <= 15; Wordi++)
+                                                    for (int Wordi = 0; Wordi <= 31; Wordi++)
                                                     {
                                                         Bit32[Wordi] = PLC.Data.PLC.X[ADDR.Addr + RXi + (Wordi / 100.0d)];
                                                     }
@@ -1370,7 +1375,7 @@ namespace PLC.Control.Main
                                             {
                                                 for (int RXi = 0; RXi < Count; RXi++)
                                                 {
-                                                    for (int Wordi = 0; Wordi <= 15; Wordi++)
+                                                    for (int Wordi = 0; Wordi <= 31; Wordi++)
                                                     {
                                                         Bit32[Wordi] = PLC.Data.PLC.X[ADDR.Addr + RXi + (Wordi / 100.0d)];
                                                     }
@@ -1669,9 +1674,9 @@ namespace PLC.Control.Main
                                 if (TE.Length != 3) throw new ArgumentException("E1");
                                 if (TE[1].Contains(".U"))
                                 {
-                                    if (TE[2].StartsWith("MR"))
+                                    if (TE[1].StartsWith("MR"))
                                     {
-                                        ADDR.Addr = Convert.ToInt32(TE[2].Substring(2, 3)) + (Convert.ToInt32(TE[2].Substring(5, 2)) / 100.0d);
+                                        ADDR.Addr = Convert.ToInt32(TE[1].Substring(2, 3)) + (Convert.ToInt32(TE[1].Substring(5, 2)) / 100.0d);
                                         if (ADDR.CH >= PLC.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         Bit16.U.FixedElementField = Convert.ToUInt16(TE[2]);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
@@ -1681,9 +1686,9 @@ namespace PLC.Control.Main
 
                                         Write_Data("OK", Socket);
                                     }
-                                    else if (TE[2].StartsWith("LR"))
+                                    else if (TE[1].StartsWith("LR"))
                                     {
-                                        ADDR.Addr = Convert.ToInt32(TE[2].Substring(2, 3)) + (Convert.ToInt32(TE[2].Substring(5, 2)) / 100.0d);
+                                        ADDR.Addr = Convert.ToInt32(TE[1].Substring(2, 3)) + (Convert.ToInt32(TE[1].Substring(5, 2)) / 100.0d);
                                         if (ADDR.CH >= PLC.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         Bit16.U.FixedElementField = Convert.ToUInt16(TE[2]);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
@@ -1693,15 +1698,15 @@ namespace PLC.Control.Main
 
                                         Write_Data("OK", Socket);
                                     }
-                                    else if (TE[2].StartsWith("R") && int.TryParse(TE[2].Substring(0, 1), out _))
+                                    else if (TE[1].StartsWith("R") || int.TryParse(TE[1].Substring(0, 1), out _))
                                     {
-                                        if (int.TryParse(TE[2].Substring(0, 1), out _))
+                                        if (int.TryParse(TE[1].Substring(0, 1), out _))
                                         {
-                                            ADDR.Addr = Convert.ToInt32(TE[2].Substring(0, 3)) + (Convert.ToInt32(TE[2].Substring(3, 2)) / 100.0d);
+                                            ADDR.Addr = Convert.ToInt32(TE[1].Substring(0, 3)) + (Convert.ToInt32(TE[1].Substring(3, 2)) / 100.0d);
                                         }
                                         else
                                         {
-                                            ADDR.Addr = Convert.ToInt32(TE[2].Substring(1, 3)) + (Convert.ToInt32(TE[2].Substring(4, 2)) / 100.0d);
+                                            ADDR.Addr = Convert.ToInt32(TE[1].Substring(1, 3)) + (Convert.ToInt32(TE[1].Substring(4, 2)) / 100.0d);
                                         }
 
                                         if (ADDR.CH < PLC.Data.PLC.WX.Length)
@@ -1726,9 +1731,9 @@ namespace PLC.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (TE[2].StartsWith("DM"))
+                                    else if (TE[1].StartsWith("DM"))
                                     {
-                                        ADDR.Addr = Convert.ToUInt32(TE[2].Substring(2, TE[2].Length - 4));
+                                        ADDR.Addr = Convert.ToUInt32(TE[1].Substring(2, TE[1].Length - 4));
                                         if (ADDR.Addr >= PLC.Data.PLC.DT.Length) throw new ArgumentException("E0");
                                         PLC.Data.PLC.DT[(int)ADDR.Addr].U = Convert.ToUInt16(TE[2]);
                                         Write_Data("OK", Socket);
@@ -1736,9 +1741,9 @@ namespace PLC.Control.Main
                                 }
                                 else if (TE[1].Contains(".S"))
                                 {
-                                    if (TE[2].StartsWith("MR"))
+                                    if (TE[1].StartsWith("MR"))
                                     {
-                                        ADDR.Addr = Convert.ToInt32(TE[2].Substring(2, 3)) + (Convert.ToInt32(TE[2].Substring(5, 2)) / 100.0d);
+                                        ADDR.Addr = Convert.ToInt32(TE[1].Substring(2, 3)) + (Convert.ToInt32(TE[1].Substring(5, 2)) / 100.0d);
                                         if (ADDR.CH >= PLC.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         Bit16.S.FixedElementField = Convert.ToInt16(TE[2]);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
@@ -1748,9 +1753,9 @@ namespace PLC.Control.Main
 
                                         Write_Data("OK", Socket);
                                     }
-                                    else if (TE[2].StartsWith("LR"))
+                                    else if (TE[1].StartsWith("LR"))
                                     {
-                                        ADDR.Addr = Convert.ToInt32(TE[2].Substring(2, 3)) + (Convert.ToInt32(TE[2].Substring(5, 2)) / 100.0d);
+                                        ADDR.Addr = Convert.ToInt32(TE[1].Substring(2, 3)) + (Convert.ToInt32(TE[1].Substring(5, 2)) / 100.0d);
                                         if (ADDR.CH >= PLC.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         Bit16.S.FixedElementField = Convert.ToInt16(TE[2]);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
@@ -1760,15 +1765,15 @@ namespace PLC.Control.Main
 
                                         Write_Data("OK", Socket);
                                     }
-                                    else if (TE[2].StartsWith("R") && int.TryParse(TE[2].Substring(0, 1), out _))
+                                    else if (TE[1].StartsWith("R") || int.TryParse(TE[1].Substring(0, 1), out _))
                                     {
-                                        if (int.TryParse(TE[2].Substring(0, 1), out _))
+                                        if (int.TryParse(TE[1].Substring(0, 1), out _))
                                         {
-                                            ADDR.Addr = Convert.ToInt32(TE[2].Substring(0, 3)) + (Convert.ToInt32(TE[2].Substring(3, 2)) / 100.0d);
+                                            ADDR.Addr = Convert.ToInt32(TE[1].Substring(0, 3)) + (Convert.ToInt32(TE[1].Substring(3, 2)) / 100.0d);
                                         }
                                         else
                                         {
-                                            ADDR.Addr = Convert.ToInt32(TE[2].Substring(1, 3)) + (Convert.ToInt32(TE[2].Substring(4, 2)) / 100.0d);
+                                            ADDR.Addr = Convert.ToInt32(TE[1].Substring(1, 3)) + (Convert.ToInt32(TE[1].Substring(4, 2)) / 100.0d);
                                         }
 
                                         if (ADDR.CH < PLC.Data.PLC.WX.Length)
@@ -1793,9 +1798,9 @@ namespace PLC.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (TE[2].StartsWith("DM"))
+                                    else if (TE[1].StartsWith("DM"))
                                     {
-                                        ADDR.Addr = Convert.ToUInt32(TE[2].Substring(2, TE[2].Length - 4));
+                                        ADDR.Addr = Convert.ToUInt32(TE[1].Substring(2, TE[1].Length - 4));
                                         if (ADDR.Addr >= PLC.Data.PLC.DT.Length) throw new ArgumentException("E0");
                                         PLC.Data.PLC.DT[(int)ADDR.Addr].S = Convert.ToInt16(TE[2]);
                                         Write_Data("OK", Socket);
@@ -1803,39 +1808,39 @@ namespace PLC.Control.Main
                                 }
                                 else if (TE[1].Contains(".D"))
                                 {
-                                    if (TE[2].StartsWith("MR"))
+                                    if (TE[1].StartsWith("MR"))
                                     {
-                                        ADDR.Addr = Convert.ToInt32(TE[2].Substring(2, 3)) + (Convert.ToInt32(TE[2].Substring(5, 2)) / 100.0d);
+                                        ADDR.Addr = Convert.ToInt32(TE[1].Substring(2, 3)) + (Convert.ToInt32(TE[1].Substring(5, 2)) / 100.0d);
                                         if (ADDR.CH >= PLC.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         Bit32.D.FixedElementField = Convert.ToUInt32(TE[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
                                         {
-                                            PLC.Data.PLC.R[ADDR.Addr + (Wordi / 100.0d)] = Bit16[Wordi];
+                                            PLC.Data.PLC.R[ADDR.Addr + (Wordi / 100.0d)] = Bit32[Wordi];
                                         }
 
                                         Write_Data("OK", Socket);
                                     }
-                                    else if (TE[2].StartsWith("LR"))
+                                    else if (TE[1].StartsWith("LR"))
                                     {
-                                        ADDR.Addr = Convert.ToInt32(TE[2].Substring(2, 3)) + (Convert.ToInt32(TE[2].Substring(5, 2)) / 100.0d);
+                                        ADDR.Addr = Convert.ToInt32(TE[1].Substring(2, 3)) + (Convert.ToInt32(TE[1].Substring(5, 2)) / 100.0d);
                                         if (ADDR.CH >= PLC.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         Bit32.D.FixedElementField = Convert.ToUInt32(TE[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
                                         {
-                                            PLC.Data.PLC.HR[ADDR.Addr + (Wordi / 100.0d)] = Bit16[Wordi];
+                                            PLC.Data.PLC.HR[ADDR.Addr + (Wordi / 100.0d)] = Bit32[Wordi];
                                         }
 
                                         Write_Data("OK", Socket);
                                     }
-                                    else if (TE[2].StartsWith("R") && int.TryParse(TE[2].Substring(0, 1), out _))
+                                    else if (TE[1].StartsWith("R") || int.TryParse(TE[1].Substring(0, 1), out _))
                                     {
-                                        if (int.TryParse(TE[2].Substring(0, 1), out _))
+                                        if (int.TryParse(TE[1].Substring(0, 1), out _))
                                         {
-                                            ADDR.Addr = Convert.ToInt32(TE[2].Substring(0, 3)) + (Convert.ToInt32(TE[2].Substring(3, 2)) / 100.0d);
+                                            ADDR.Addr = Convert.ToInt32(TE[1].Substring(0, 3)) + (Convert.ToInt32(TE[1].Substring(3, 2)) / 100.0d);
                                         }
                                         else
                                         {
-                                            ADDR.Addr = Convert.ToInt32(TE[2].Substring(1, 3)) + (Convert.ToInt32(TE[2].Substring(4, 2)) / 100.0d);
+                                            ADDR.Addr = Convert.ToInt32(TE[1].Substring(1, 3)) + (Convert.ToInt32(TE[1].Substring(4, 2)) / 100.0d);
                                         }
 
                                         if (ADDR.CH < PLC.Data.PLC.WX.Length)
@@ -1843,7 +1848,7 @@ namespace PLC.Control.Main
                                             Bit32.D.FixedElementField = Convert.ToUInt32(TE[2]);
                                             for (int Wordi = 0; Wordi <= 31; Wordi++)
                                             {
-                                                PLC.Data.PLC.X[ADDR.Addr + (Wordi / 100.0d)] = Bit16[Wordi];
+                                                PLC.Data.PLC.X[ADDR.Addr + (Wordi / 100.0d)] = Bit32[Wordi];
                                             }
 
                                             Write_Data("OK", Socket);
@@ -1853,16 +1858,16 @@ namespace PLC.Control.Main
                                             Bit32.D.FixedElementField = Convert.ToUInt32(TE[2]);
                                             for (int Wordi = 0; Wordi <= 31; Wordi++)
                                             {
-                                                PLC.Data.PLC.Y[ADDR.Addr - PLC.Data.PLC.WX.Length + (Wordi / 100.0d)] = Bit16[Wordi];
+                                                PLC.Data.PLC.Y[ADDR.Addr - PLC.Data.PLC.WX.Length + (Wordi / 100.0d)] = Bit32[Wordi];
                                             }
 
                                             Write_Data("OK", Socket);
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (TE[2].StartsWith("DM"))
+                                    else if (TE[1].StartsWith("DM"))
                                     {
-                                        ADDR.Addr = Convert.ToUInt32(TE[2].Substring(2, TE[2].Length - 4));
+                                        ADDR.Addr = Convert.ToUInt32(TE[1].Substring(2, TE[1].Length - 4));
                                         if (ADDR.Addr >= PLC.Data.PLC.DT.Length) throw new ArgumentException("E0");
                                         PLC.Data.PLC.DT[(int)ADDR.Addr].D = Convert.ToUInt32(TE[2]);
                                         Write_Data("OK", Socket);
@@ -1870,39 +1875,39 @@ namespace PLC.Control.Main
                                 }
                                 else if (TE[1].Contains(".L"))
                                 {
-                                    if (TE[2].StartsWith("MR"))
+                                    if (TE[1].StartsWith("MR"))
                                     {
-                                        ADDR.Addr = Convert.ToInt32(TE[2].Substring(2, 3)) + (Convert.ToInt32(TE[2].Substring(5, 2)) / 100.0d);
+                                        ADDR.Addr = Convert.ToInt32(TE[1].Substring(2, 3)) + (Convert.ToInt32(TE[1].Substring(5, 2)) / 100.0d);
                                         if (ADDR.CH >= PLC.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         Bit32.L.FixedElementField = Convert.ToInt32(TE[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
                                         {
-                                            PLC.Data.PLC.R[ADDR.Addr + (Wordi / 100.0d)] = Bit16[Wordi];
+                                            PLC.Data.PLC.R[ADDR.Addr + (Wordi / 100.0d)] = Bit32[Wordi];
                                         }
 
                                         Write_Data("OK", Socket);
                                     }
-                                    else if (TE[2].StartsWith("LR"))
+                                    else if (TE[1].StartsWith("LR"))
                                     {
-                                        ADDR.Addr = Convert.ToInt32(TE[2].Substring(2, 3)) + (Convert.ToInt32(TE[2].Substring(5, 2)) / 100.0d);
+                                        ADDR.Addr = Convert.ToInt32(TE[1].Substring(2, 3)) + (Convert.ToInt32(TE[1].Substring(5, 2)) / 100.0d);
                                         if (ADDR.CH >= PLC.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         Bit32.L.FixedElementField = Convert.ToInt32(TE[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
                                         {
-                                            PLC.Data.PLC.HR[ADDR.Addr + (Wordi / 100.0d)] = Bit16[Wordi];
+                                            PLC.Data.PLC.HR[ADDR.Addr + (Wordi / 100.0d)] = Bit32[Wordi];
                                         }
 
                                         Write_Data("OK", Socket);
                                     }
-                                    else if (TE[2].StartsWith("R") && int.TryParse(TE[2].Substring(0, 1), out _))
+                                    else if (TE[1].StartsWith("R") || int.TryParse(TE[1].Substring(0, 1), out _))
                                     {
-                                        if (int.TryParse(TE[2].Substring(0, 1), out _))
+                                        if (int.TryParse(TE[1].Substring(0, 1), out _))
                                         {
-                                            ADDR.Addr = Convert.ToInt32(TE[2].Substring(0, 3)) + (Convert.ToInt32(TE[2].Substring(3, 2)) / 100.0d);
+                                            ADDR.Addr = Convert.ToInt32(TE[1].Substring(0, 3)) + (Convert.ToInt32(TE[1].Substring(3, 2)) / 100.0d);
                                         }
                                         else
                                         {
-                                            ADDR.Addr = Convert.ToInt32(TE[2].Substring(1, 3)) + (Convert.ToInt32(TE[2].Substring(4, 2)) / 100.0d);
+                                            ADDR.Addr = Convert.ToInt32(TE[1].Substring(1, 3)) + (Convert.ToInt32(TE[1].Substring(4, 2)) / 100.0d);
                                         }
 
                                         if (ADDR.CH < PLC.Data.PLC.WX.Length)
@@ -1910,7 +1915,7 @@ namespace PLC.Control.Main
                                             Bit32.L.FixedElementField = Convert.ToInt32(TE[2]);
                                             for (int Wordi = 0; Wordi <= 31; Wordi++)
                                             {
-                                                PLC.Data.PLC.X[ADDR.Addr + (Wordi / 100.0d)] = Bit16[Wordi];
+                                                PLC.Data.PLC.X[ADDR.Addr + (Wordi / 100.0d)] = Bit32[Wordi];
                                             }
 
                                             Write_Data("OK", Socket);
@@ -1920,16 +1925,16 @@ namespace PLC.Control.Main
                                             Bit32.L.FixedElementField = Convert.ToInt32(TE[2]);
                                             for (int Wordi = 0; Wordi <= 31; Wordi++)
                                             {
-                                                PLC.Data.PLC.Y[ADDR.Addr - PLC.Data.PLC.WX.Length + (Wordi / 100.0d)] = Bit16[Wordi];
+                                                PLC.Data.PLC.Y[ADDR.Addr - PLC.Data.PLC.WX.Length + (Wordi / 100.0d)] = Bit32[Wordi];
                                             }
 
                                             Write_Data("OK", Socket);
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (TE[2].StartsWith("DM"))
+                                    else if (TE[1].StartsWith("DM"))
                                     {
-                                        ADDR.Addr = Convert.ToUInt32(TE[2].Substring(2, TE[2].Length - 4));
+                                        ADDR.Addr = Convert.ToUInt32(TE[1].Substring(2, TE[1].Length - 4));
                                         if (ADDR.Addr >= PLC.Data.PLC.DT.Length) throw new ArgumentException("E0");
                                         PLC.Data.PLC.DT[(int)ADDR.Addr].L = Convert.ToInt32(TE[2]);
                                         Write_Data("OK", Socket);
@@ -1937,9 +1942,9 @@ namespace PLC.Control.Main
                                 }
                                 else if (TE[1].Contains(".H"))
                                 {
-                                    if (TE[2].StartsWith("MR"))
+                                    if (TE[1].StartsWith("MR"))
                                     {
-                                        ADDR.Addr = Convert.ToInt32(TE[2].Substring(2, 3)) + (Convert.ToInt32(TE[2].Substring(5, 2)) / 100.0d);
+                                        ADDR.Addr = Convert.ToInt32(TE[1].Substring(2, 3)) + (Convert.ToInt32(TE[1].Substring(5, 2)) / 100.0d);
                                         if (ADDR.CH >= PLC.Data.PLC.WR.Length) throw new ArgumentException("E0");
                                         Bit16.U.FixedElementField = Convert.ToUInt16(TE[2], 16);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
@@ -1949,9 +1954,9 @@ namespace PLC.Control.Main
 
                                         Write_Data("OK", Socket);
                                     }
-                                    else if (TE[2].StartsWith("LR"))
+                                    else if (TE[1].StartsWith("LR"))
                                     {
-                                        ADDR.Addr = Convert.ToInt32(TE[2].Substring(2, 3)) + (Convert.ToInt32(TE[2].Substring(5, 2)) / 100.0d);
+                                        ADDR.Addr = Convert.ToInt32(TE[1].Substring(2, 3)) + (Convert.ToInt32(TE[1].Substring(5, 2)) / 100.0d);
                                         if (ADDR.CH >= PLC.Data.PLC.WHR.Length) throw new ArgumentException("E0");
                                         Bit16.U.FixedElementField = Convert.ToUInt16(TE[2], 16);
                                         for (int Wordi = 0; Wordi <= 15; Wordi++)
@@ -1961,15 +1966,15 @@ namespace PLC.Control.Main
 
                                         Write_Data("OK", Socket);
                                     }
-                                    else if (TE[2].StartsWith("R") && int.TryParse(TE[2].Substring(0, 1), out _))
+                                    else if (TE[1].StartsWith("R") || int.TryParse(TE[1].Substring(0, 1), out _))
                                     {
-                                        if (int.TryParse(TE[2].Substring(0, 1), out _))
+                                        if (int.TryParse(TE[1].Substring(0, 1), out _))
                                         {
-                                            ADDR.Addr = Convert.ToInt32(TE[2].Substring(0, 3)) + (Convert.ToInt32(TE[2].Substring(3, 2)) / 100.0d);
+                                            ADDR.Addr = Convert.ToInt32(TE[1].Substring(0, 3)) + (Convert.ToInt32(TE[1].Substring(3, 2)) / 100.0d);
                                         }
                                         else
                                         {
-                                            ADDR.Addr = Convert.ToInt32(TE[2].Substring(1, 3)) + (Convert.ToInt32(TE[2].Substring(4, 2)) / 100.0d);
+                                            ADDR.Addr = Convert.ToInt32(TE[1].Substring(1, 3)) + (Convert.ToInt32(TE[1].Substring(4, 2)) / 100.0d);
                                         }
 
                                         if (ADDR.CH < PLC.Data.PLC.WX.Length)
@@ -1994,24 +1999,24 @@ namespace PLC.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (TE[2].StartsWith("DM"))
+                                    else if (TE[1].StartsWith("DM"))
                                     {
-                                        ADDR.Addr = Convert.ToUInt32(TE[2].Substring(2, TE[2].Length - 4));
+                                        ADDR.Addr = Convert.ToUInt32(TE[1].Substring(2, TE[1].Length - 4));
                                         if (ADDR.Addr >= PLC.Data.PLC.DT.Length) throw new ArgumentException("E0");
                                         PLC.Data.PLC.DT[(int)ADDR.Addr].U = Convert.ToUInt16(TE[2], 16);
                                         Write_Data("OK", Socket);
                                     }
                                 }
-                                else if (TE[2].StartsWith("T"))
+                                else if (TE[1].StartsWith("T"))
                                 {
-                                    ADDR.Addr = Convert.ToUInt32(TE[2].Substring(1, 4));
+                                    ADDR.Addr = Convert.ToUInt32(TE[1].Substring(1, 4));
                                     if (ADDR.Addr >= PLC.Data.PLC.T.Length) throw new ArgumentException("E0");
                                     PLC.Data.PLC.T[(int)ADDR.Addr].EV = Convert.ToUInt32(TE[2]);
                                     Write_Data("OK", Socket);
                                 }
-                                else if (TE[2].StartsWith("C"))
+                                else if (TE[1].StartsWith("C"))
                                 {
-                                    ADDR.Addr = Convert.ToUInt32(TE[2].Substring(1, 4));
+                                    ADDR.Addr = Convert.ToUInt32(TE[1].Substring(1, 4));
                                     if (ADDR.Addr >= PLC.Data.PLC.CT.Length) throw new ArgumentException("E0");
                                     PLC.Data.PLC.CT[(int)ADDR.Addr].EV = Convert.ToUInt32(TE[2]);
                                     Write_Data("OK", Socket);
@@ -2539,9 +2544,9 @@ namespace PLC.Control.Main
                             case "MBS":
                                 if (TE.Length < 2) throw new ArgumentException("E1");
                                 MG_B.Clear();
-                                for (int Counti = 1; Counti <= (TE.Length - 2); Counti++)     //有幾個字元串
+                                for (int Counti = 1; Counti <= (TE.Length - 1); Counti++)     //有幾個字元串
                                 {
-                                    if (TE[1].StartsWith("MR"))   //有MR
+                                    if (TE[Counti].StartsWith("MR"))   //有MR
                                     {
                                         Temp.Type = TE[Counti].Substring(0, 2);
                                         Temp.Addr = Convert.ToUInt32(TE[Counti].Substring(2, TE[Counti].Length - 2));
@@ -2552,7 +2557,7 @@ namespace PLC.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (TE[1].StartsWith("LR")) //有LR
+                                    else if (TE[Counti].StartsWith("LR")) //有LR
                                     {
                                         Temp.Type = TE[Counti].Substring(0, 2);
                                         Temp.Addr = Convert.ToUInt32(TE[Counti].Substring(2, TE[Counti].Length - 2));
@@ -2574,7 +2579,7 @@ namespace PLC.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (TE[1].StartsWith("R")) //有R
+                                    else if (TE[Counti].StartsWith("R")) //有R
                                     {
                                         Temp.Type = TE[Counti].Substring(0, 1);
                                         Temp.Addr = Convert.ToUInt32(TE[Counti].Substring(1, TE[Counti].Length - 1));
@@ -2585,7 +2590,7 @@ namespace PLC.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (TE[1].StartsWith("T")) //有T
+                                    else if (TE[Counti].StartsWith("T")) //有T
                                     {
                                         Temp.Type = TE[Counti].Substring(0, 1);
                                         Temp.Addr = Convert.ToUInt32(TE[Counti].Substring(1, TE[Counti].Length - 1));
@@ -2596,7 +2601,7 @@ namespace PLC.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (TE[1].StartsWith("C")) //有C
+                                    else if (TE[Counti].StartsWith("C")) //有C
                                     {
                                         Temp.Type = TE[Counti].Substring(0, 1);
                                         Temp.Addr = Convert.ToUInt32(TE[Counti].Substring(1, TE[Counti].Length - 1));
@@ -2978,7 +2983,7 @@ namespace PLC.Control.Main
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
         /// <summary>
