@@ -350,6 +350,9 @@ namespace PLCEx.Tests
             PLC.DT[4240].U = 1234;
             PLC.DT[4241].S = -25;
             Shows(() => gauge.Value == 123.4 && stick.Value == -25);
+            // A scale below zero, its maximum set first: the band limits settle on it.
+            var below = Place(new PLCCircularGauge { MaxValue = -5, MinValue = -10 });
+            Assert.Equal(-5, below.RangeMax);
         }
 
         [Fact]

@@ -437,7 +437,7 @@ namespace PLCEx.Control.Control
             return Math.Min(this.Width, this.Height) / 2f - 2 * this.TransparentRate();
         }
         /// <summary>
-        /// Clamps the needle value and both band limits into MinValue..MaxValue, then pulls
+        /// Takes the needle from Value and clamps it and both band limits into MinValue..MaxValue, then pulls
         /// RangeMin down to RangeMax when the limits cross. The limits are assigned through their
         /// properties, so this method re-enters. Each re-entry ends because the clamped value no
         /// longer differs.
@@ -445,18 +445,22 @@ namespace PLCEx.Control.Control
         private void ResettingTheMinimumMaximumAndRange()
         {
             #region 确保范围为【min-max】
+            this._currentValue = this._value;
             if (this._currentValue < this.MinValue) 
                 this._currentValue = this.MinValue; 
             else if (this._currentValue > this.MaxValue) 
                 this._currentValue = this.MaxValue; 
-            if (this.RangeMax < this.MinValue)
-                this.RangeMax = this.MinValue;
-            else if (this.RangeMax > this.MaxValue) 
-                this.RangeMax = this.MaxValue;
-            if (this.RangeMin < this.MinValue)
-                this.RangeMin = this.MinValue;
-            else if (this.RangeMin > this.MaxValue) 
-                this.RangeMin = this.MaxValue;
+            if (this.MinValue <= this.MaxValue)
+            {
+                if (this.RangeMax < this.MinValue)
+                    this.RangeMax = this.MinValue;
+                else if (this.RangeMax > this.MaxValue) 
+                    this.RangeMax = this.MaxValue;
+                if (this.RangeMin < this.MinValue)
+                    this.RangeMin = this.MinValue;
+                else if (this.RangeMin > this.MaxValue) 
+                    this.RangeMin = this.MaxValue;
+            }
             #endregion
             if (this.RangeMax < this.RangeMin)//上限必须>=下限
             {
@@ -530,8 +534,8 @@ namespace PLCEx.Control.Control
             // Sweep angles start at 135 degrees, the lower-left, and run clockwise over 270
             // degrees in the order yellow, green, red. With MinValue 0, MaxValue 1, RangeMin 0.2
             // and RangeMax 0.8, yellow sweeps 54 degrees, green 162 from 189, and red 54 from 351.
-            float startX = (float)(this.RangeMin / val) * 270F;
-            float endX = (float)(this.RangeMax / val) * 270F;
+            float startX = (float)((this.RangeMin - this.MinValue) / val) * 270F;
+            float endX = (float)((this.RangeMax - this.MinValue) / val) * 270F;
 
             using (Pen p = new Pen(Color.Yellow, __lineWith() / 2))
             {
@@ -700,7 +704,7 @@ namespace PLCEx.Control.Control
             // Zero rotation leaves the needle pointing straight up, so -135 points to the
             // lower-left start of the scale and the sweep runs 270 degrees clockwise. With
             // MinValue 0 and MaxValue 1, a value of 0.5 gives 0 degrees, straight up.
-            float angle = -135f + (float)((this._currentValue / range) * 270f);//当前值对应的刻度
+            float angle = -135f + (float)(((this._currentValue - this.MinValue) / range) * 270f);//当前值对应的刻度
             PointF ptEnd = new PointF();
             PointF ptStart = new PointF();
             g.TranslateTransform(centerX, centerY);
