@@ -94,6 +94,10 @@ namespace PLCEx.Tests
         {
             var control = Field<P04AControl>(Show(Base.P04AForm), "myP04AControl");
             P04A_Axis axis = P04A.Axis[0];
+            (P04A.Axis[1].Jog_Fast, P04A.Axis[1].Jog_Slow) = (0.5, 0.2);
+            Field<ComboBox>(control, "axisCombo").SelectedIndex = 1;
+            Assert.Equal(0.5, P04A.Axis[1].Jog_Fast);
+            Field<ComboBox>(control, "axisCombo").SelectedIndex = 0;
 
             Key(Field<IndexTextBox>(control, "accelerationBox"), "321");
             Assert.Equal((ushort)321, axis.Acc);

@@ -265,10 +265,11 @@ namespace PLCEx.Control.Control
             // any try block.
             try
             {
-                // The fast and slow jog bounds depend on each other. At this point the bounds in
-                // effect are the ones left by the previously shown axis, or set in
-                // PopulateAxisChoices. Fast is checked first, then becomes the slow box's maximum.
+                // The fast and slow jog bounds depend on each other. The fast box's minimum is
+                // first lowered to the slow box's minimum, so the previous axis's slow value does
+                // not apply. Fast is checked first, then becomes the slow box's maximum.
                 // Slow is checked against that and then becomes the fast box's minimum.
+                jogFastBox.MinNum = jogSlowBox.MinNum;
                 if (Axis[axisIndex].Jog_Fast < jogFastBox.MinNum)
                 {
                     // An out-of-range value is replaced by a fixed default. The default is written
