@@ -90,6 +90,17 @@ namespace PLCEx.Tests
         }
 
         [Fact]
+        public void ButtonOnAJogBitTogglesTheBitAtItsWriteAddress()
+        {
+            var button = Place(new PLCButton { WType = PLC.Bit_Type.MCY_N, RType = PLC.Bit_Type.R, SetType = SetType.切换开关 });
+            button.WAddr = 1;
+            Mouse(button, "OnMouseDown");
+            Mouse(button, "OnMouseUp");
+            Assert.Equal((false, true), (YK_Controler.DisBase.Bit_Base[0].JogY_N, YK_Controler.DisBase.Bit_Base[1].JogY_N));
+            YK_Controler.DisBase.Bit_Base[1].JogY_N = false;
+        }
+
+        [Fact]
         public void ButtonAffirmCancelWritesNothingAndPressDownTimeNeedsALongPress()
         {
             var button = Place(new PLCButton { WType = PLC.Bit_Type.R, SetType = SetType.切换开关, Affirm = true });

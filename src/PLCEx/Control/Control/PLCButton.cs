@@ -292,29 +292,29 @@ namespace PLCEx.Control.Control
 				case PLCEx.Data.PLC.Bit_Type.MCBit:
 					return PLCEx.SYTARIX.YK_Axis.JOG_Fast_Flag;
 				case PLCEx.Data.PLC.Bit_Type.MCX_P:
-					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogX_P ^ Reverse;
+					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogX_P;
 				case PLCEx.Data.PLC.Bit_Type.MCX_N:
-					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogX_N ^ Reverse;
+					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogX_N;
 				case PLCEx.Data.PLC.Bit_Type.MCY_P:
-					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogY_P ^ Reverse;
+					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogY_P;
 				case PLCEx.Data.PLC.Bit_Type.MCY_N:
-					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogY_N ^ Reverse;
+					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogY_N;
 				case PLCEx.Data.PLC.Bit_Type.MCZ_P:
-					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogZ_P ^ Reverse;
+					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogZ_P;
 				case PLCEx.Data.PLC.Bit_Type.MCZ_N:
-					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogZ_N ^ Reverse;
+					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogZ_N;
 				case PLCEx.Data.PLC.Bit_Type.MCA_P:
-					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogA_P ^ Reverse;
+					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogA_P;
 				case PLCEx.Data.PLC.Bit_Type.MCA_N:
-					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogA_N ^ Reverse;
+					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogA_N;
 				case PLCEx.Data.PLC.Bit_Type.MCB_P:
-					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogB_P ^ Reverse;
+					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogB_P;
 				case PLCEx.Data.PLC.Bit_Type.MCB_N:
-					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogB_N ^ Reverse;
+					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogB_N;
 				case PLCEx.Data.PLC.Bit_Type.MCC_P:
-					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogC_P ^ Reverse;
+					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogC_P;
 				case PLCEx.Data.PLC.Bit_Type.MCC_N:
-					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogC_N ^ Reverse;
+					return PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogC_N;
 				default:
 					return false;
 				}
@@ -376,40 +376,40 @@ namespace PLCEx.Control.Control
 							PLCEx.SYTARIX.YK_Axis.JOG_Fast_Flag = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.MCX_P:
-							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogX_P = value;
+							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogX_P = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.MCX_N:
-							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogX_N = value;
+							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogX_N = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.MCY_P:
-							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogY_P = value;
+							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogY_P = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.MCY_N:
-							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogY_N = value;
+							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogY_N = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.MCZ_P:
-							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogZ_P = value;
+							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogZ_P = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.MCZ_N:
-							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogZ_N = value;
+							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogZ_N = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.MCA_P:
-							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogA_P = value;
+							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogA_P = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.MCA_N:
-							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogA_N = value;
+							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogA_N = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.MCB_P:
-							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogB_P = value;
+							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogB_P = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.MCB_N:
-							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogB_N = value;
+							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogB_N = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.MCC_P:
-							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogC_P = value;
+							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogC_P = value;
 							break;
 						case PLCEx.Data.PLC.Bit_Type.MCC_N:
-							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)RAddr].JogC_N = value;
+							PLCEx.SYTARIX.YK_Controler.DisBase.Bit_Base[(int)WAddr].JogC_N = value;
 							break;
 						}
 						// With writing enabled, the handler's return value is ignored because the
