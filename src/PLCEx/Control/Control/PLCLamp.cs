@@ -57,7 +57,7 @@ namespace PLCEx.Control.Control
                     this.OffShowText = temp;
                 }
             }
-            // The off text's setter writes Text whatever the state, so a lit lamp takes its on text again.
+            // A new on text alone does not write Text, so a lit lamp takes its on text here.
             if (Checked)
             {
                 this.Text = OnShowText;
@@ -119,9 +119,9 @@ namespace PLCEx.Control.Control
             set 
             { 
                 offShowText = value;
-                // Setting the off text replaces Text at once, whatever the lamp state. OnShowText
-                // has no such effect and shows only when the state next turns on.
-                this.Text = offShowText;
+                // Setting the off text refreshes Text at once to the text for the current lamp state.
+                // Setting OnShowText alone has no such effect.
+                this.Text = Checked ? OnShowText : offShowText;
             }
         }
 
