@@ -332,7 +332,7 @@ namespace PLCEx.Tests
         }
 
         [Fact]
-        public void ProgressBarShowsTheRegisterAndAValueOutsideItsRangeRaisesTheError()
+        public void ProgressBarShowsTheRegisterAndAValueOutsideItsRangeAtTheNearEnd()
         {
             // At its default type 数据存储器_4位 and address 0 it reads DT0.
             var bar = Place(new PLCProgressBar());
@@ -343,12 +343,11 @@ namespace PLCEx.Tests
             {
                 PLC.DT[0].S = 150;
                 TestApp.Pump(500);
-                PLC.DT[0].S = 0;
-                TestApp.Pump(300);
             });
-            Assert.NotEmpty(boxes);
-            Assert.Contains("ArgumentOutOfRangeException", boxes[0]);
-            Assert.Equal(0, bar.Value);
+            Assert.Empty(boxes);
+            Assert.Equal(100, bar.Value);
+            PLC.DT[0].S = 0;
+            Shows(() => bar.Value == 0);
         }
 
         [Fact]

@@ -341,9 +341,9 @@ namespace PLCEx.Control.Control
 				// Any Type not listed above is rejected with ArgumentException.
 				throw new ArgumentException(StringTable.CryptoHelper.DecryptString(23060));
 			}
-			// Value must lie within Minimum..Maximum (0..100 unless changed), or WinForms throws
-			// ArgumentOutOfRangeException, so set the range to cover the source. Writing only on
-			// change avoids a repaint on every Check.
+			// Value is kept within Minimum..Maximum (0..100 unless changed), so set the range to
+			// cover the source. Writing only on change avoids a repaint on every Check.
+			num = Math.Max(Minimum, Math.Min(Maximum, num));
 			if (Value != num)
 			{
 				Value = num;
