@@ -1215,6 +1215,7 @@ namespace PLCEx.Control.Control
             {
                 components.Dispose();
             }
+            if (disposing) BaseTheme.ThemeChage -= BaseTheme_ThemeChage;
             base.Dispose(disposing);
         }
         /// <summary>
