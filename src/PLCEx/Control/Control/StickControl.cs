@@ -255,8 +255,7 @@ namespace PLCEx.Control.Control
                 if (value >= 0)
                 {
                     _decimalPlaces = value;
-                    // The decimal places change how wide the min/max labels measure, so the width
-                    // is recomputed.
+                    // The width is recomputed after the change.
                     Width = this._GetWidth();
                     this.Invalidate();
                 }
@@ -282,6 +281,7 @@ namespace PLCEx.Control.Control
                 if (value >= 0)
                 {
                     _tickDecimalPlaces = value;
+                    Width = this._GetWidth();
                     this.Invalidate();
                 }
             }
@@ -692,7 +692,7 @@ namespace PLCEx.Control.Control
         /// </returns>
         private int _GetWidth()
         {
-            // Width is the bar, plus the wider of the min/max labels (Font, DecimalPlaces), plus
+            // Width is the bar, plus the wider of the min/max labels (TickFont, TickDecimalPlaces), plus
             // two tick widths. It grows to the caption width if that is wider. For example, 30 + 8
             // + 2 × 10 gives 58.
             Graphics g = this.CreateGraphics();
@@ -700,8 +700,8 @@ namespace PLCEx.Control.Control
             float width;
             if (ShowTick)
             {
-                SizeF topSize = g.MeasureString(MaxValue.ToString("F" + DecimalPlaces.ToString()), Font);
-                SizeF bottomSize = g.MeasureString(MinValue.ToString("F" + DecimalPlaces.ToString()), Font);
+                SizeF topSize = g.MeasureString(MaxValue.ToString("F" + TickDecimalPlaces.ToString()), TickFont);
+                SizeF bottomSize = g.MeasureString(MinValue.ToString("F" + TickDecimalPlaces.ToString()), TickFont);
                 if (topSize.Width > bottomSize.Width)
                 {
                     width = StickWidth + topSize.Width + TickWidth * 2;
@@ -715,6 +715,7 @@ namespace PLCEx.Control.Control
             {
                 width = StickWidth + TickWidth * 2;
             }
+            g.Dispose();
             if (headSize.Width > width)
             {
                 // Truncated to int, so a fractional caption width loses up to one pixel.
