@@ -171,6 +171,7 @@ namespace PLCEx.Control.ControlGroup
             label.Margin = new Padding(1);
             label.Size = new Size(28, 21);
             label.TabIndex = tabIndex;
+            label.Text = row.ToString();
             label.TextAlign = ContentAlignment.MiddleRight;
             TableBody.Controls.Add(label, 0, row);
         }
