@@ -38,11 +38,14 @@ namespace PLCEx.Tests
         {
             PLC.User = PLC.UserClass.程序员;
             YK_Controler.Card.Axis[1].MaxVelocity = 9000.0;
+            // Jog speeds below the first axis's slow speed and the fourth unit stay as stored.
+            (YK_Controler.Card.Axis[1].Jog_Fast, YK_Controler.Card.Axis[1].Jog_Slow, YK_Controler.Card.Axis[1].Unit) = (0.5, 0.2, 3uL);
             var control = Show(Base.SYTARIXForm).sytarixControl1;
             Field<ComboBox>(control, "axisComboBox").SelectedIndex = 1;
             YK_Axis axis = YK_Controler.Card.Axis[1];
             // A stored value outside the box range is reset to the default the code names.
             Assert.Equal(3000.0, axis.MaxVelocity);
+            Assert.Equal((0.5, 0.2, 3uL), (axis.Jog_Fast, axis.Jog_Slow, axis.Unit));
 
             Key(Field<IndexTextBox>(control, "accBox"), "1234");
             Assert.Equal(1234.0, axis.Acc);

@@ -239,9 +239,9 @@ public class SYTARIXControl : UserControlBase
         }
         try
         {
-            // Only units 0 to 2 are kept; anything larger is reset to 0 before it becomes a combo
+            // Only units 0 to 3 are kept; anything larger is reset to 0 before it becomes a combo
             // index. The selection change refreshes every unit label.
-            if (axis.Unit > 2)
+            if (axis.Unit > 3)
             {
                 axis.Unit = 0uL;
             }
@@ -359,6 +359,8 @@ public class SYTARIXControl : UserControlBase
         }
         try
         {
+            jogFastBox.MinNum = jogSlowBox.MinNum;
+            jogSlowBox.MaxNum = jogFastBox.MaxNum;
             if (axis.Jog_Fast < (double)jogFastBox.MinNum)
             {
                 axis.Jog_Fast = 20.0;
@@ -384,6 +386,8 @@ public class SYTARIXControl : UserControlBase
                 axis.Jog_Slow = 1.0;
             }
             jogSlowBox.Value = (double)axis.Jog_Slow;
+            jogSlowBox.MaxNum = axis.Jog_Fast;
+            jogFastBox.MinNum = axis.Jog_Slow;
         }
         catch (Exception ex)
         {
