@@ -140,6 +140,8 @@ namespace PLCEx.Tests
             Assert.Equal(0, PLC.WX[1].U);
             Assert.Empty(Keypad("-32768", row));
             Assert.Equal(-32768, PLC.WX[1].S);
+            form.decimalPlacesInput.Value = 2; // 327.67 is now the largest entry
+            Assert.Single(Keypad("400", row));
         }
 
         [Theory]

@@ -840,13 +840,14 @@ TC_Updata();
 [MethodImpl(MethodImplOptions.NoInlining)]
 private void DecimalPlacesInput_ValueChanged(object c, EventArgs e)
 {
-// Only DecimalPlaces is pushed here. Maximum and Minimum are rescaled only when a data type radio
-// changes.
+// DecimalPlaces is pushed here, and Maximum and Minimum are then rescaled for the selected data
+// type.
 previewShow.DecimalPlaces = (ushort)decimalPlacesInput.Value;
 for (int num = 0; num < 16; num++)
 {
 regInputs[num].DecimalPlaces = (ushort)decimalPlacesInput.Value;
 }
+DataType_CheckedChanged(c, e);
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
