@@ -129,8 +129,11 @@ namespace PLCEx.Control.Forms
                             break;
                         case FormStartPosition.CenterParent:
                             // Centres on the MDI parent's outer bounds.
-                            Left = MdiParent.Left + MdiParent.Width / 2 - Width / 2;
-                            Top = MdiParent.Top + MdiParent.Height / 2 - Height / 2;
+                            if (MdiParent != null)
+                            {
+                                Left = MdiParent.Left + MdiParent.Width / 2 - Width / 2;
+                                Top = MdiParent.Top + MdiParent.Height / 2 - Height / 2;
+                            }
                             break;
                     }
                 }
@@ -211,6 +214,11 @@ namespace PLCEx.Control.Forms
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                BaseTheme.ThemeChage -= new BaseTheme.ThemeChageEventHandler(ThemeChage);
+                Language.FormLanguageChange -= new Language.FormLanguageChangeEventHandler(FormLanguageChange);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
