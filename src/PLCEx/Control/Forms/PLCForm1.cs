@@ -134,6 +134,16 @@ namespace PLCEx.Control.Forms
             timer.Stop();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                BaseTheme.ThemeChage -= new BaseTheme.ThemeChageEventHandler(BaseTheme_ThemeChage);
+                Language.FormLanguageChange -= new Language.FormLanguageChangeEventHandler(Language_FormLanguageChange);
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// 定时处理
         /// </summary>
