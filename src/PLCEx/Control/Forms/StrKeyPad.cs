@@ -648,8 +648,8 @@ public class StrKeyPad : PLCForm
         CharKey11.TabStop = false;
         CharKey11.UseVisualStyleBackColor = true;
         CharKey11.Click += CharKey_Click;
-        componentResourceManager.ApplyResources(CharKey12, "Button12");
-        CharKey12.Name = "Button12";
+        componentResourceManager.ApplyResources(CharKey12, "Button2");
+        CharKey12.Name = "Button2";
         CharKey12.TabStop = false;
         CharKey12.UseVisualStyleBackColor = true;
         CharKey12.Click += CharKey_Click;
