@@ -21,10 +21,7 @@ namespace PLCEx.Tests
             return Encoding.ASCII.GetString(reply, 0, client.Read(reply, 0, reply.Length));
         }
 
-        // The listener's loopback check stands behind a hidden string (see README), so the
-        // commands are handed to ProcessMessage over a loopback connection of the test's own.
-        [Fact]
-        public void CommandsWriteReadAndSetPlcMemory()
+        private static void WithClient(Action<Socket, NetworkStream> body)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -35,13 +32,7 @@ namespace PLCEx.Tests
                 {
                     NetworkStream stream = client.GetStream();
                     stream.ReadTimeout = 5000;
-                    Assert.Equal("OK\r\n", Ask(server, stream, "WR DM500.U 1234"));
-                    Assert.Equal(1234, PLC.DT[500].U);
-                    Assert.Equal("01234\r\n", Ask(server, stream, "RD DM500.U"));
-                    Assert.Equal("OK\r\n", Ask(server, stream, "ST MR02005"));
-                    Assert.True(PLC.R[20.05]);
-                    Assert.Equal("OK\r\n", Ask(server, stream, "WRS DM600.U 2 11 22"));
-                    Assert.Equal("00011 00022\r\n", Ask(server, stream, "RDS DM600.U 2"));
+                    body(server, stream);
                 }
             }
             finally
@@ -49,6 +40,48 @@ namespace PLCEx.Tests
                 listener.Stop();
             }
         }
+
+        // The listener's loopback check stands behind a hidden string (see README), so the
+        // commands are handed to ProcessMessage over a loopback connection of the test's own.
+        [Fact]
+        public void CommandsWriteReadAndSetPlcMemory() => WithClient((server, stream) =>
+        {
+            Assert.Equal("OK\r\n", Ask(server, stream, "WR DM500.U 1234"));
+            Assert.Equal(1234, PLC.DT[500].U);
+            Assert.Equal("01234\r\n", Ask(server, stream, "RD DM500.U"));
+            Assert.Equal("OK\r\n", Ask(server, stream, "ST MR02005"));
+            Assert.True(PLC.R[20.05]);
+            Assert.Equal("OK\r\n", Ask(server, stream, "WRS DM600.U 2 11 22"));
+            Assert.Equal("00011 00022\r\n", Ask(server, stream, "RDS DM600.U 2"));
+        });
+
+        // Each client is served on a thread of its own; one client's reply never carries the
+        // other's command.
+        [Fact]
+        public void TwoClientsAtOnceEachGetTheirOwnReply() => WithClient((server1, stream1) => WithClient((server2, stream2) =>
+        {
+            (PLC.DT[510].U, PLC.DT[511].U) = (1111, 2222);
+            string wrong = null;
+            void Read(Socket server, NetworkStream stream, string command, string reply)
+            {
+                try
+                {
+                    for (int i = 0; i < 2000 && wrong == null; i++)
+                    {
+                        if (Ask(server, stream, command) != reply) wrong = command;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    wrong = ex.Message;
+                }
+            }
+            var other = new Thread(() => Read(server2, stream2, "RD DM511.U", "02222\r\n"));
+            other.Start();
+            Read(server1, stream1, "RD DM510.U", "01111\r\n");
+            other.Join();
+            Assert.Null(wrong);
+        }));
 
         private static int FreePort()
         {

@@ -12,6 +12,7 @@ namespace PLCEx.Control.Main
         /// <param name="Socket"></param>
         internal static unsafe void ProcessMessage(string Ack_Str, Socket Socket)
         {
+            lock (processLock)
             try
             {
                 commandText = Ack_Str;

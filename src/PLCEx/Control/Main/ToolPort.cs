@@ -33,6 +33,7 @@ namespace PLCEx.Control.Main
         private static string replyText;
         private static string deviceName;
         private static string valueText;
+        private static readonly object processLock = new object();
 
         public static IPAddress IPAdd
         {
@@ -165,9 +166,9 @@ namespace PLCEx.Control.Main
                         try
                         {
                             idleCount = 0;
-                            receiveBuffer = new byte[clients[index].Available];
+                            byte[] receiveBuffer = new byte[clients[index].Available];
                             clients[index].Receive(receiveBuffer);
-                            receivedText = Encoding.ASCII.GetString(receiveBuffer);
+                            string receivedText = Encoding.ASCII.GetString(receiveBuffer);
                             if (receivedText.Length > 1)
                             {
                                 receivedText = receivedText.Replace(CryptoHelper.DecryptString(1732), "");
