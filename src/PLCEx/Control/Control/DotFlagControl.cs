@@ -194,6 +194,7 @@ namespace PLCEx.Control.Control
             {
                 components.Dispose();
             }
+            if (disposing) BaseTheme.ThemeChage -= new BaseTheme.ThemeChageEventHandler(ThemeChage);
             base.Dispose(disposing);
         }
 

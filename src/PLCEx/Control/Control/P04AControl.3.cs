@@ -87,6 +87,7 @@ namespace PLCEx.Control.Control
 			{
 				components.Dispose();
 			}
+			if (disposing) BaseTheme.ThemeChage -= OnThemeChanged;
 			base.Dispose(disposing);
 		}
 	}

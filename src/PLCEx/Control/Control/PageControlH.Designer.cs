@@ -17,6 +17,7 @@ namespace PLCEx.Control.Control
             {
                 components.Dispose();
             }
+            if (disposing) Main.BaseTheme.ThemeChage -= BaseTheme_ThemeChage;
             base.Dispose(disposing);
         }
 

@@ -21,6 +21,7 @@ namespace PLCEx.Control.Control
             {
                 components.Dispose();
             }
+            if (disposing) Main.BaseTheme.ThemeChage -= PageControlVM_ThemeChageEvent;
             base.Dispose(disposing);
         }
 

@@ -85,6 +85,7 @@ namespace PLCEx.Control.ControlGroup
             {
                 components.Dispose();
             }
+            if (disposing) PLCEx.Control.Main.Language.FormLanguageChange -= Language_FormLanguageChange;
             base.Dispose(disposing);
         }
 
