@@ -35,6 +35,7 @@ namespace PLCEx.Tests
 
         [Theory]
         [InlineData(10.17, Bit_Type.WR, 11.01)]    // word area: normalised
+        [InlineData(10.17, Bit_Type.DT, 11.01)]    // the data area too
         [InlineData(256.16, Bit_Type.WX, 0.0)]     // past the area: 0, not clamped
         [InlineData(256, Bit_Type.T, 0.0)]        // timer number not below the count: 0
         [InlineData(5000.17, Bit_Type.R, 5001.01)] // other bit types: normalised, no bound

@@ -1555,7 +1555,7 @@ namespace PLCEx.Control.Main
 				result = ((!(AddrCheck(value) <= (double)PLCEx.Data.PLC.WL.Length + 0.15)) ? 0.0 : AddrCheck(value));
 				break;
 			case Bit_Type.DT:
-				result = ((!(AddrCheck(value) <= (double)PLCEx.Data.PLC.DT.Length + 0.15)) ? 0.0 : value);
+				result = ((!(AddrCheck(value) <= (double)PLCEx.Data.PLC.DT.Length + 0.15)) ? 0.0 : AddrCheck(value));
 				break;
 			case Bit_Type.LW:
 				result = ((!(AddrCheck(value) <= (double)PLCEx.Data.PLC.LW.Length + 0.15)) ? 0.0 : AddrCheck(value));
