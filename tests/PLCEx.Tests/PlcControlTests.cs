@@ -315,6 +315,13 @@ namespace PLCEx.Tests
             track.Value = 30;
             TestApp.Raise(track, "OnScroll", EventArgs.Empty);
             Assert.Equal(30, PLC.DT[4210].S);
+            List<string> boxes = TestApp.Answering(DialogResult.OK, () =>
+            {
+                PLC.DT[4210].S = 150;
+                TestApp.Pump(500);
+            });
+            Assert.Empty(boxes);
+            Assert.Equal(100, track.Value);
 
             // Track 200 px wide with thumbs 10 px: position x shows value x - 5 on 0..190.
             var range = Place(new PLCDoubleTrackBar { DTType = PLC.DT_Type.DINT, Size = new Size(200, 30), Maximum = 190 });

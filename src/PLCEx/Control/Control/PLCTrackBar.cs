@@ -182,6 +182,8 @@ namespace PLCEx.Control.Control
                     // supported here and make Check throw.
                     throw new ArgumentException("软元件错误！");                    
             }
+            // The reading is kept within Minimum..Maximum, as TrackBar throws outside it.
+            PLCValue = Math.Max(Minimum, Math.Min(Maximum, PLCValue));
             // Assigning only on change avoids running the Value setter for an unchanged reading.
             if (Value != PLCValue)
             {
