@@ -53,6 +53,17 @@ namespace PLCEx.Tests
             Assert.True(PLC.R[20.05]);
             Assert.Equal("OK\r\n", Ask(server, stream, "WRS DM600.U 2 11 22"));
             Assert.Equal("00011 00022\r\n", Ask(server, stream, "RDS DM600.U 2"));
+            Assert.Equal("OK\r\n", Ask(server, stream, "ST T0001"));
+            Assert.True(PLC.T[1].Out);
+            // 32 bits reach both words: 65537 sets bit 0 of R30 and of R31.
+            Assert.Equal("OK\r\n", Ask(server, stream, "WR MR03000.D 65537"));
+            Assert.True(PLC.R[30.00] && PLC.R[31.00]);
+            (PLC.WX[5].U, PLC.WX[6].U) = (0, 2);
+            Assert.Equal("0000131072\r\n", Ask(server, stream, "RDS R00500.D 1"));
+            PLC.R[40.01] = true;
+            Assert.Equal("OK\r\n", Ask(server, stream, "MBS MR04001 MR04002"));
+            Assert.Equal("1 0\r\n", Ask(server, stream, "MBR"));
+            Assert.Equal("E1", Assert.Throws<ArgumentException>(() => ToolPort.ProcessMessage("WR DM500.U", server)).Message);
         });
 
         // Each client is served on a thread of its own; one client's reply never carries the

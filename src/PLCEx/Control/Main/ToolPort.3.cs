@@ -76,7 +76,7 @@ namespace PLCEx.Control.Main
                                     bit16Ch.Addr = Convert.ToUInt32(commandParts[1].Substring(1, 4));
                                     if (bit16Ch.Addr >= PLCEx.Data.PLC.T.Length) throw new ArgumentException("E0");
                                     PLCEx.Data.PLC.T[(int)bit16Ch.Addr].Out = true;
-                                    SendLine("OK\r\n", Socket);
+                                    SendLine("OK", Socket);
                                 }
                                 else if (commandParts[1].StartsWith("C"))
                                 {
@@ -999,7 +999,7 @@ namespace PLCEx.Control.Main
                                             {
                                                 for (int RXi = 0; RXi < deviceNumber; RXi++)
                                                 {
-                                                    for (int Wordi = 0; Wordi <= 15; Wordi++)
+                                                    for (int Wordi = 0; Wordi <= 31; Wordi++)
                                                     {
                                                         bit32Value[Wordi] = PLCEx.Data.PLC.X[bit16Ch.Addr + RXi + (Wordi / 100.0d)];
                                                     }
@@ -1108,7 +1108,7 @@ namespace PLCEx.Control.Main
                                             {
                                                 for (int RXi = 0; RXi < deviceNumber; RXi++)
                                                 {
-                                                    for (int Wordi = 0; Wordi <= 15; Wordi++)
+                                                    for (int Wordi = 0; Wordi <= 31; Wordi++)
                                                     {
                                                         bit32Value[Wordi] = PLCEx.Data.PLC.X[bit16Ch.Addr + RXi + (Wordi / 100.0d)];
                                                     }
@@ -1548,7 +1548,7 @@ namespace PLCEx.Control.Main
                                         bit32Value.D[0] = Convert.ToUInt32(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
                                         {
-                                            PLCEx.Data.PLC.R[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
+                                            PLCEx.Data.PLC.R[bit16Ch.Addr + (Wordi / 100.0d)] = bit32Value[Wordi];
                                         }
 
                                         SendLine("OK", Socket);
@@ -1560,7 +1560,7 @@ namespace PLCEx.Control.Main
                                         bit32Value.D[0] = Convert.ToUInt32(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
                                         {
-                                            PLCEx.Data.PLC.HR[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
+                                            PLCEx.Data.PLC.HR[bit16Ch.Addr + (Wordi / 100.0d)] = bit32Value[Wordi];
                                         }
 
                                         SendLine("OK", Socket);
@@ -1581,7 +1581,7 @@ namespace PLCEx.Control.Main
                                             bit32Value.D[0] = Convert.ToUInt32(commandParts[2]);
                                             for (int Wordi = 0; Wordi <= 31; Wordi++)
                                             {
-                                                PLCEx.Data.PLC.X[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
+                                                PLCEx.Data.PLC.X[bit16Ch.Addr + (Wordi / 100.0d)] = bit32Value[Wordi];
                                             }
 
                                             SendLine("OK", Socket);
@@ -1591,7 +1591,7 @@ namespace PLCEx.Control.Main
                                             bit32Value.D[0] = Convert.ToUInt32(commandParts[2]);
                                             for (int Wordi = 0; Wordi <= 31; Wordi++)
                                             {
-                                                PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (Wordi / 100.0d)] = bit16Value[Wordi];
+                                                PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (Wordi / 100.0d)] = bit32Value[Wordi];
                                             }
 
                                             SendLine("OK", Socket);
@@ -1615,7 +1615,7 @@ namespace PLCEx.Control.Main
                                         bit32Value.L[0] = Convert.ToInt32(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
                                         {
-                                            PLCEx.Data.PLC.R[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
+                                            PLCEx.Data.PLC.R[bit16Ch.Addr + (Wordi / 100.0d)] = bit32Value[Wordi];
                                         }
 
                                         SendLine("OK", Socket);
@@ -1627,7 +1627,7 @@ namespace PLCEx.Control.Main
                                         bit32Value.L[0] = Convert.ToInt32(commandParts[2]);
                                         for (int Wordi = 0; Wordi <= 31; Wordi++)
                                         {
-                                            PLCEx.Data.PLC.HR[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
+                                            PLCEx.Data.PLC.HR[bit16Ch.Addr + (Wordi / 100.0d)] = bit32Value[Wordi];
                                         }
 
                                         SendLine("OK", Socket);
@@ -1648,7 +1648,7 @@ namespace PLCEx.Control.Main
                                             bit32Value.L[0] = Convert.ToInt32(commandParts[2]);
                                             for (int Wordi = 0; Wordi <= 31; Wordi++)
                                             {
-                                                PLCEx.Data.PLC.X[bit16Ch.Addr + (Wordi / 100.0d)] = bit16Value[Wordi];
+                                                PLCEx.Data.PLC.X[bit16Ch.Addr + (Wordi / 100.0d)] = bit32Value[Wordi];
                                             }
 
                                             SendLine("OK", Socket);
@@ -1658,7 +1658,7 @@ namespace PLCEx.Control.Main
                                             bit32Value.L[0] = Convert.ToInt32(commandParts[2]);
                                             for (int Wordi = 0; Wordi <= 31; Wordi++)
                                             {
-                                                PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (Wordi / 100.0d)] = bit16Value[Wordi];
+                                                PLCEx.Data.PLC.Y[bit16Ch.Addr - PLCEx.Data.PLC.WX.Length + (Wordi / 100.0d)] = bit32Value[Wordi];
                                             }
 
                                             SendLine("OK", Socket);
@@ -2277,9 +2277,9 @@ namespace PLCEx.Control.Main
                             case "MBS":
                                 if (commandParts.Length < 2) throw new ArgumentException("E1");
                                 portStateList.Clear();
-                                for (int Counti = 1; Counti <= (commandParts.Length - 2); Counti++)     //有幾個字元串
+                                for (int Counti = 1; Counti <= (commandParts.Length - 1); Counti++)     //有幾個字元串
                                 {
-                                    if (commandParts[1].StartsWith("MR"))   //有MR
+                                    if (commandParts[Counti].StartsWith("MR"))   //有MR
                                     {
                                         currentState.Label = commandParts[Counti].Substring(0, 2);
                                         currentState.Sequence = Convert.ToUInt32(commandParts[Counti].Substring(2, commandParts[Counti].Length - 2));
@@ -2290,7 +2290,7 @@ namespace PLCEx.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (commandParts[1].StartsWith("LR")) //有LR
+                                    else if (commandParts[Counti].StartsWith("LR")) //有LR
                                     {
                                         currentState.Label = commandParts[Counti].Substring(0, 2);
                                         currentState.Sequence = Convert.ToUInt32(commandParts[Counti].Substring(2, commandParts[Counti].Length - 2));
@@ -2312,7 +2312,7 @@ namespace PLCEx.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (commandParts[1].StartsWith("R")) //有R
+                                    else if (commandParts[Counti].StartsWith("R")) //有R
                                     {
                                         currentState.Label = commandParts[Counti].Substring(0, 1);
                                         currentState.Sequence = Convert.ToUInt32(commandParts[Counti].Substring(1, commandParts[Counti].Length - 1));
@@ -2323,7 +2323,7 @@ namespace PLCEx.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (commandParts[1].StartsWith("T")) //有T
+                                    else if (commandParts[Counti].StartsWith("T")) //有T
                                     {
                                         currentState.Label = commandParts[Counti].Substring(0, 1);
                                         currentState.Sequence = Convert.ToUInt32(commandParts[Counti].Substring(1, commandParts[Counti].Length - 1));
@@ -2334,7 +2334,7 @@ namespace PLCEx.Control.Main
                                         }
                                         else throw new ArgumentException("E0");
                                     }
-                                    else if (commandParts[1].StartsWith("C")) //有C
+                                    else if (commandParts[Counti].StartsWith("C")) //有C
                                     {
                                         currentState.Label = commandParts[Counti].Substring(0, 1);
                                         currentState.Sequence = Convert.ToUInt32(commandParts[Counti].Substring(1, commandParts[Counti].Length - 1));
@@ -2716,7 +2716,7 @@ namespace PLCEx.Control.Main
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
     }
