@@ -20,6 +20,7 @@ namespace PLCEx.Control.Control
 			{
 				BehaviorService?.Adorners.Remove(adorner);
 			}
+			base.Dispose(disposing);
 		}
 
 		public override void Initialize(IComponent component)
