@@ -681,6 +681,7 @@ namespace PLCEx.Control.Control
                         break;
 
                     case Data_Type.T:
+                    case Data_Type.SV1:
                     case Data_Type.EV:
                     case Data_Type.CT:
                     case Data_Type.CTA:
@@ -688,10 +689,6 @@ namespace PLCEx.Control.Control
                         else Maximum_E = value;
                         if (value > ushort.MaxValue) Maximum_E = ushort.MaxValue;
                         else Maximum_E = value;
-                        break;
-
-                    // For SV1 the stored maximum is never changed by this setter.
-                    case Data_Type.SV1:
                         break;
 
                     case Data_Type._Max:
