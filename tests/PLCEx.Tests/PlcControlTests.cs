@@ -303,6 +303,14 @@ namespace PLCEx.Tests
             Assert.Equal(" 修改  DT4220_UInt16 1->2", Assert.Single(logs));
             combo.SelectedIndex = 2;
             Assert.Single(logs);
+            // A register past the items keeps the pick.
+            List<string> boxes = TestApp.Answering(DialogResult.OK, () =>
+            {
+                PLC.DT[4220].U = 5;
+                TestApp.Pump(500);
+            });
+            Assert.Empty(boxes);
+            Assert.Equal((2, 5), (combo.SelectedIndex, PLC.DT[4220].U));
         }
 
         [Fact]

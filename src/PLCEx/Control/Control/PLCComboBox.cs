@@ -343,11 +343,11 @@ namespace PLCEx.Control.Control
             if (Focused)
                 return;
             int value = Value;
-            if (SelectedIndex != value)
+            if (SelectedIndex != value && value >= -1 && value < Items.Count)
             {
                 // Setting SelectedIndex raises SelectedIndexChanged, but the handler then sees
                 // equal values and writes nothing, so refreshing never writes back. A stored value
-                // outside the item range makes this setter throw.
+                // outside the item range leaves the selection as it is.
                 SelectedIndex = value;
             }
         }
