@@ -344,6 +344,14 @@ namespace PLCEx.Tests
             Assert.Equal(60, PLC.DT[4200].L);
             Assert.Equal(170, PLC.DT[4202].L);
             Assert.Equal(3, logs.Count);
+            // A valid range moved wholly above, then below, the thumbs: they follow and the
+            // registers stay as they are.
+            foreach (var (left, right) in new[] { (175, 185), (10, 30) })
+            {
+                (PLC.DT[4200].L, PLC.DT[4202].L) = (left, right);
+                Shows(() => range.ValueLeft == left && range.ValueRight == right);
+                Assert.Equal((left, right), (PLC.DT[4200].L, PLC.DT[4202].L));
+            }
         }
 
         [Fact]

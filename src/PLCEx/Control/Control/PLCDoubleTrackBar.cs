@@ -403,10 +403,9 @@ public class PLCDoubleTrackBar : MyDoubleTrackBar
     /// <summary>
     /// Brings both stored register values back inside the slider's range. Any out-of-range value is
     /// written back to the controller before the thumbs are moved. The left register is held to
-    /// [Minimum, ValueRight] and the right register to [ValueLeft, Maximum]. Both limits use the
-    /// thumb positions as they were on entry, not the value just clamped for the other side. For
-    /// example, with Minimum 0, Maximum 100, left register -5 and right register 120, the registers
-    /// become 0 and 100 and both thumbs then move.
+    /// [Minimum, Maximum] and the right register to [left, Maximum], the left being the value just
+    /// read. For example, with Minimum 0, Maximum 100, left register -5 and right register 120, the
+    /// registers become 0 and 100 and both thumbs then move.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void CheckAll()
@@ -425,17 +424,17 @@ public class PLCDoubleTrackBar : MyDoubleTrackBar
                     num = Minimum;
                     PLC.WX[Addr][DTType] = num;
                 }
-                else if (num > ValueRight)
+                else if (num > Maximum)
                 {
-                    num = ValueRight;
+                    num = Maximum;
                     PLC.WX[Addr][DTType] = num;
                 }
                 // The right value lives Addr + _bPct slots after the left one, so a wider DTType
                 // moves it further away.
                 num2 = (int)PLC.WX[Addr + _bPct][DTType];
-                if (num2 < ValueLeft)
+                if (num2 < num)
                 {
-                    num2 = ValueLeft;
+                    num2 = num;
                     PLC.WX[Addr + _bPct][DTType] = num2;
                 }
                 else if (num2 > Maximum)
@@ -453,15 +452,15 @@ public class PLCDoubleTrackBar : MyDoubleTrackBar
                     num = Minimum;
                     PLC.WY[Addr][DTType] = num;
                 }
-                else if (num > ValueRight)
+                else if (num > Maximum)
                 {
-                    num = ValueRight;
+                    num = Maximum;
                     PLC.WY[Addr][DTType] = num;
                 }
                 num2 = (int)PLC.WY[Addr + _bPct][DTType];
-                if (num2 < ValueLeft)
+                if (num2 < num)
                 {
-                    num2 = ValueLeft;
+                    num2 = num;
                     PLC.WY[Addr + _bPct][DTType] = num2;
                 }
                 else if (num2 > Maximum)
@@ -479,15 +478,15 @@ public class PLCDoubleTrackBar : MyDoubleTrackBar
                     num = Minimum;
                     PLC.WR[Addr][DTType] = num;
                 }
-                else if (num > ValueRight)
+                else if (num > Maximum)
                 {
-                    num = ValueRight;
+                    num = Maximum;
                     PLC.WR[Addr][DTType] = num;
                 }
                 num2 = (int)PLC.WR[Addr + _bPct][DTType];
-                if (num2 < ValueLeft)
+                if (num2 < num)
                 {
-                    num2 = ValueLeft;
+                    num2 = num;
                     PLC.WR[Addr + _bPct][DTType] = num2;
                 }
                 else if (num2 > Maximum)
@@ -505,15 +504,15 @@ public class PLCDoubleTrackBar : MyDoubleTrackBar
                     num = Minimum;
                     PLC.WHR[Addr][DTType] = num;
                 }
-                else if (num > ValueRight)
+                else if (num > Maximum)
                 {
-                    num = ValueRight;
+                    num = Maximum;
                     PLC.WHR[Addr][DTType] = num;
                 }
                 num2 = (int)PLC.WHR[Addr + _bPct][DTType];
-                if (num2 < ValueLeft)
+                if (num2 < num)
                 {
-                    num2 = ValueLeft;
+                    num2 = num;
                     PLC.WHR[Addr + _bPct][DTType] = num2;
                 }
                 else if (num2 > Maximum)
@@ -531,15 +530,15 @@ public class PLCDoubleTrackBar : MyDoubleTrackBar
                     num = Minimum;
                     PLC.WS[Addr][DTType] = num;
                 }
-                else if (num > ValueRight)
+                else if (num > Maximum)
                 {
-                    num = ValueRight;
+                    num = Maximum;
                     PLC.WS[Addr][DTType] = num;
                 }
                 num2 = (int)PLC.WS[Addr + _bPct][DTType];
-                if (num2 < ValueLeft)
+                if (num2 < num)
                 {
-                    num2 = ValueLeft;
+                    num2 = num;
                     PLC.WS[Addr + _bPct][DTType] = num2;
                 }
                 else if (num2 > Maximum)
@@ -557,15 +556,15 @@ public class PLCDoubleTrackBar : MyDoubleTrackBar
                     num = Minimum;
                     PLC.WL[Addr][DTType] = num;
                 }
-                else if (num > ValueRight)
+                else if (num > Maximum)
                 {
-                    num = ValueRight;
+                    num = Maximum;
                     PLC.WL[Addr][DTType] = num;
                 }
                 num2 = (int)PLC.WL[Addr + _bPct][DTType];
-                if (num2 < ValueLeft)
+                if (num2 < num)
                 {
-                    num2 = ValueLeft;
+                    num2 = num;
                     PLC.WL[Addr + _bPct][DTType] = num2;
                 }
                 else if (num2 > Maximum)
@@ -583,15 +582,15 @@ public class PLCDoubleTrackBar : MyDoubleTrackBar
                     num = Minimum;
                     PLC.DT[Addr][DTType] = num;
                 }
-                else if (num > ValueRight)
+                else if (num > Maximum)
                 {
-                    num = ValueRight;
+                    num = Maximum;
                     PLC.DT[Addr][DTType] = num;
                 }
                 num2 = (int)PLC.DT[Addr + _bPct][DTType];
-                if (num2 < ValueLeft)
+                if (num2 < num)
                 {
-                    num2 = ValueLeft;
+                    num2 = num;
                     PLC.DT[Addr + _bPct][DTType] = num2;
                 }
                 else if (num2 > Maximum)
@@ -609,15 +608,15 @@ public class PLCDoubleTrackBar : MyDoubleTrackBar
                     num = Minimum;
                     PLC.LW[Addr][DTType] = num;
                 }
-                else if (num > ValueRight)
+                else if (num > Maximum)
                 {
-                    num = ValueRight;
+                    num = Maximum;
                     PLC.LW[Addr][DTType] = num;
                 }
                 num2 = (int)PLC.LW[Addr + _bPct][DTType];
-                if (num2 < ValueLeft)
+                if (num2 < num)
                 {
-                    num2 = ValueLeft;
+                    num2 = num;
                     PLC.LW[Addr + _bPct][DTType] = num2;
                 }
                 else if (num2 > Maximum)
@@ -633,7 +632,13 @@ public class PLCDoubleTrackBar : MyDoubleTrackBar
                 throw new ArgumentException(DT_Type.REAL + "的存储DType必须是D或R存储器");
         }
         // Thumbs are updated only after both registers are settled. The left event is raised
-        // before the right one, and each is raised only if its thumb actually moved.
+        // before the right one, and each is raised only if its thumb actually moved. A range
+        // moved past the right thumb moves that thumb first, as the left thumb stops at it.
+        if (num > ValueRight)
+        {
+            ValueRight = num2;
+            OnValueRightUpdate(ValueRight);
+        }
         if (ValueLeft != num)
         {
             ValueLeft = num;
