@@ -208,6 +208,8 @@ namespace PLCEx.Tests
 
                 Assert.Empty(Keypad("-1000", row));
                 Assert.Equal(-1000, PLC.WY[41].S);
+                io.decimalPlacesUpDown.Value = 2; // 327.67 is now the largest entry
+                Assert.Single(Keypad("400", row));
                 host.Close();
             }
         }

@@ -620,14 +620,15 @@ namespace PLCEx.Control.ControlGroup
         /// </summary>
         private void plcNumInput2_ValueChanged(object sender, EventArgs e)
         {
-            // Only DecimalPlaces changes here. The input limits are recomputed only in
-            // radioButton7_CheckedChanged.
+            // DecimalPlaces is pushed here, and radioButton7_CheckedChanged then rescales the
+            // input limits to it.
             valueShow.DecimalPlaces = (ushort)decimalPlacesUpDown.Value;
 
             for (int i = 0; i < 16; i++)
             {
                 numericUpDowns_1[i].DecimalPlaces = (ushort)decimalPlacesUpDown.Value;
             }         
+            radioButton7_CheckedChanged(sender, e);
         }
 
         /// <summary>
