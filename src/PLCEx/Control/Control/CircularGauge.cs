@@ -52,7 +52,6 @@ namespace PLCEx.Control.Control
                 if (this._value != value)
                 {
                     this._value = value;
-                    this._currentValue = value;
                     // Only the needle position _currentValue is clamped into MinValue..MaxValue.
                     // Value itself keeps what was assigned, so the numeric readout can show a
                     // number beyond the scale while the needle stops at an end.
