@@ -140,7 +140,7 @@ namespace PLC.Control.Control
 
         public virtual void Check()
         {
-            // Door numbers below 10 read the door state at ManualNum; from 10 upward every control
+            // Door numbers below 10 read the door state at DoorNum; from 10 upward every control
             // shares door state 0.
             if (DoorNum < 10)
             {
@@ -149,7 +149,7 @@ namespace PLC.Control.Control
                 this.Enabled = (
                                  (回零完成[ManualNum] || !Home) &&
                                  (Manual[ManualNum] || !Man) &&
-                                 (DoorClose[ManualNum] || !Door) && EEnabled &&
+                                 (DoorClose[DoorNum] || !Door) && EEnabled &&
                                  !(User < UserClass)
                                  );
             }

@@ -88,15 +88,15 @@ namespace PLC.Control.Control
         #endregion 门
         /// <summary>
         /// Same rule as the other PLC inputs. Home, Man and Door are each ignored while off, and
-        /// while on need a true state at slot ManualNum. EEnabled and a user level of at least
-        /// UserClass are always required. DoorNum of 10 or more reads the door state from slot 0,
-        /// and ManualNum must be a valid index into the state arrays.
+        /// while on need a true state at slot ManualNum (Door at slot DoorNum). EEnabled and a user
+        /// level of at least UserClass are always required. DoorNum of 10 or more reads the door
+        /// state from slot 0, and ManualNum must be a valid index into the state arrays.
         /// </summary>
         public virtual void Check()
         {
             if (DoorNum < 10)
             {
-                this.Enabled = (回零完成[ManualNum] || !Home) && (Manual[ManualNum] || !Man) && (DoorClose[ManualNum] || !Door) && EEnabled && User >= UserClass;
+                this.Enabled = (回零完成[ManualNum] || !Home) && (Manual[ManualNum] || !Man) && (DoorClose[DoorNum] || !Door) && EEnabled && User >= UserClass;
             }
             else
             {

@@ -138,7 +138,7 @@ namespace PLC.Control.Control
         {
             if (DoorNum < 10)
             {
-                Enabled = (回零完成[ManualNum] || !Home) && (Manual[ManualNum] || !Man) && (DoorClose[ManualNum] || !Door) && EEnabled && User >= UserClass;
+                Enabled = (回零完成[ManualNum] || !Home) && (Manual[ManualNum] || !Man) && (DoorClose[DoorNum] || !Door) && EEnabled && User >= UserClass;
             }
             else
             {

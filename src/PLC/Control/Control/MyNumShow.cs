@@ -126,7 +126,7 @@ namespace PLC.Control.Control
             {
                 this.Enabled = (PLC.Data.PLC.回零完成[this.ManualNum] || !this.Home)
                     && (PLC.Data.PLC.Manual[this.ManualNum] || !this.Man)
-                    && (PLC.Data.PLC.DoorClose[this.ManualNum] || !this.Door)
+                    && (PLC.Data.PLC.DoorClose[this.DoorNum] || !this.Door)
                     && this.EEnabled && PLC.Data.PLC.User >= this.UserClass;
                 return;
             }

@@ -128,7 +128,7 @@ namespace PLC.Control.Control
         /// <summary>
         /// Every condition is ANDed, and a false Home, Man or Door flag drops its condition. The
         /// user level must be at least UserClass by enum value. A DoorNum of 10 or more reads door
-        /// state 0 instead of the one at ManualNum.
+        /// state 0 instead of the one at DoorNum.
         /// </summary>
         public void Check()
         {
@@ -136,7 +136,7 @@ namespace PLC.Control.Control
             {
                 Enabled = (PLC.Data.PLC.回零完成[ManualNum] || !Home) &&
                       (PLC.Data.PLC.Manual[ManualNum] || !Man) &&
-                      (PLC.Data.PLC.DoorClose[ManualNum] || !Door) &&
+                      (PLC.Data.PLC.DoorClose[DoorNum] || !Door) &&
                       EEnabled && (int)PLC.Data.PLC.User >= (int)UserClass;
             }
             else
@@ -329,7 +329,7 @@ namespace PLC.Control.Control
             {
                 Enabled = (PLC.Data.PLC.回零完成[ManualNum] || !Home) &&
                       (PLC.Data.PLC.Manual[ManualNum] || !Man) &&
-                      (PLC.Data.PLC.DoorClose[ManualNum] || !Door) &&
+                      (PLC.Data.PLC.DoorClose[DoorNum] || !Door) &&
                       EEnabled && (int)PLC.Data.PLC.User >= (int)UserClass;
             }
             else

@@ -234,20 +234,19 @@ namespace PLC.Control.Control
         {
             if (DoorNum < 10)
             {
-                // The single | evaluates both sides, so 回零完成, Manual and DoorClose are indexed by
-                // ManualNum even when Home, Man or Door is false. ManualNum must therefore always
-                // be a valid index. Each condition passes when its flag is off; the access check
-                // relies on UserClass being ordered from lowest to highest rank.
+                // The single | evaluates both sides, so 回零完成 and Manual are indexed by ManualNum,
+                // and DoorClose by DoorNum, even when Home, Man or Door is false. ManualNum must
+                // therefore always be a valid index. Each condition passes when its flag is off;
+                // the access check relies on UserClass being ordered from lowest to highest rank.
                 Enabled = (回零完成[ManualNum] | !Home)
                 && (Manual[ManualNum] | !Man)
-                && (DoorClose[ManualNum] | !Door)
+                && (DoorClose[DoorNum] | !Door)
                 && (EEnabled
                     && (User >= UserClass));
             }
             else
             {
-                // A DoorNum of 10 or more makes the door condition use door 0 instead of the door
-                // at ManualNum.
+                // A DoorNum of 10 or more makes the door condition use door 0.
                 Enabled = (回零完成[ManualNum] | !Home)
                 && (Manual[ManualNum] | !Man)
                 && (DoorClose[0] | !Door)

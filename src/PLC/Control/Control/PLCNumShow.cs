@@ -96,11 +96,10 @@ namespace PLC.Control.Control
         /// </summary>
         public void Check()
         {
-            // DoorNum only chooses which door flag is read: below 10 uses index ManualNum,
-            // otherwise index 0. Its own value is never an index, so DoorNum 12 reads
-            // DoorClose[0].
+            // DoorNum chooses which door flag is read: below 10 it is the index itself,
+            // otherwise index 0, so DoorNum 12 reads DoorClose[0].
             if (DoorNum < 10)
-                Enabled = (PLC.Data.PLC.回零完成[ManualNum] || (!Home)) && (PLC.Data.PLC.Manual[ManualNum] || (!Man)) && (PLC.Data.PLC.DoorClose[ManualNum] || (!Door)) && EEnabled && (!(PLC.Data.PLC.User < UserClass));
+                Enabled = (PLC.Data.PLC.回零完成[ManualNum] || (!Home)) && (PLC.Data.PLC.Manual[ManualNum] || (!Man)) && (PLC.Data.PLC.DoorClose[DoorNum] || (!Door)) && EEnabled && (!(PLC.Data.PLC.User < UserClass));
             else
                 Enabled = (PLC.Data.PLC.回零完成[ManualNum] || (!Home)) && (PLC.Data.PLC.Manual[ManualNum] || (!Man)) && (PLC.Data.PLC.DoorClose[0] || (!Door)) && EEnabled && (!(PLC.Data.PLC.User < UserClass));
             // Runs after Enabled is set, so the text keeps updating while the control is disabled.

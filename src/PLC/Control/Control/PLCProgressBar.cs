@@ -52,10 +52,10 @@ namespace PLC.Control.Control
         public int DoorNum { get; set; } = 0;
         public void Check()
         {
-            // Same enable rule as PLCNumShow.Check. DoorNum below 10 reads DoorClose[ManualNum];
+            // Same enable rule as PLCNumShow.Check. DoorNum below 10 reads DoorClose[DoorNum];
             // any other DoorNum reads DoorClose[0].
             if (DoorNum < 10)
-                Enabled = (PLC.Data.PLC.回零完成[ManualNum] || (!Home)) && (PLC.Data.PLC.Manual[ManualNum] || (!Man)) && (PLC.Data.PLC.DoorClose[ManualNum] || (!Door)) && EEnabled && (!(PLC.Data.PLC.User < UserClass));
+                Enabled = (PLC.Data.PLC.回零完成[ManualNum] || (!Home)) && (PLC.Data.PLC.Manual[ManualNum] || (!Man)) && (PLC.Data.PLC.DoorClose[DoorNum] || (!Door)) && EEnabled && (!(PLC.Data.PLC.User < UserClass));
             else
                 Enabled = (PLC.Data.PLC.回零完成[ManualNum] || (!Home)) && (PLC.Data.PLC.Manual[ManualNum] || (!Man)) && (PLC.Data.PLC.DoorClose[0] || (!Door)) && EEnabled && (!(PLC.Data.PLC.User < UserClass));
             Raed();
