@@ -1,7 +1,7 @@
 using System.ComponentModel;
 
-using PLC.Control.Main.Base;
-using PLC.Control.Main.BaseTheme;
+using static PLC.Control.Main.Base;
+using static PLC.Control.Main.BaseTheme;
 using PLC.Data;
 
 using static PLC.Data.PLC;
