@@ -177,6 +177,16 @@ namespace PLCEx.Tests
             Assert.False(PLC.Y[4.01]);
             Assert.Equal("  Y004:True -> False", Assert.Single(logs));
             Shows(() => lamp.BackColor == Color.DarkGreen && lamp.Text == "off");
+
+            // A negative-direction jog lamp toggles the axis's negative jog flag, a positive one the positive.
+            lamp.Type = PLC.Bit_Type.JZJ_N;
+            lamp.Addr = 1;
+            TestApp.Raise(lamp, "OnClick", EventArgs.Empty);
+            Assert.Equal((false, true), (YK_Controler.Card.Axis[1].Jog_P, YK_Controler.Card.Axis[1].Jog_N));
+            lamp.Type = PLC.Bit_Type.JZJ_P;
+            TestApp.Raise(lamp, "OnClick", EventArgs.Empty);
+            Assert.Equal((true, true), (YK_Controler.Card.Axis[1].Jog_P, YK_Controler.Card.Axis[1].Jog_N));
+            YK_Controler.Card.Axis[1].Jog_P = YK_Controler.Card.Axis[1].Jog_N = false;
         }
 
         [Fact]

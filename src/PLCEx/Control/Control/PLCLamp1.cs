@@ -469,11 +469,11 @@ namespace PLCEx.Control.Control
                     // The jog types write flags on the motion card axis at the truncated address.
                     // RefreshState has no case for them, so the lamp colour does not follow these
                     // flags.
-                    case PLC.Bit_Type.JZJ_N:
+                    case PLC.Bit_Type.JZJ_P:
                         PLCEx.Control.Main.Base.AddLog(PLCEx.Control.Main.Base.LoginName + " " + LogName + " 轴" + ((int)Addr).ToString() + ":" + PLCEx.SYTARIX.YK_Controler.Card.Axis[(int)Addr].Jog_P + " -> " + !PLCEx.SYTARIX.YK_Controler.Card.Axis[(int)Addr].Jog_P);
                         PLCEx.SYTARIX.YK_Controler.Card.Axis[(int)Addr].Jog_P = !PLCEx.SYTARIX.YK_Controler.Card.Axis[(int)Addr].Jog_P;
                         break;
-                    case PLC.Bit_Type.JZJ_P:
+                    case PLC.Bit_Type.JZJ_N:
                         PLCEx.Control.Main.Base.AddLog(PLCEx.Control.Main.Base.LoginName + " " + LogName + " 轴" + ((int)Addr).ToString() + ":" + PLCEx.SYTARIX.YK_Controler.Card.Axis[(int)Addr].Jog_N + " -> " + !PLCEx.SYTARIX.YK_Controler.Card.Axis[(int)Addr].Jog_N);
                         PLCEx.SYTARIX.YK_Controler.Card.Axis[(int)Addr].Jog_N = !PLCEx.SYTARIX.YK_Controler.Card.Axis[(int)Addr].Jog_N;
                         break;
