@@ -179,6 +179,25 @@ namespace PLCEx.Tests
         }
 
         [Fact]
+        public void TreeListNodesKnowTheirPlaceBeforeAttachingAndDeselect()
+        {
+            var axis = new Node("axis", "Axis");
+            axis.Nodes.AddRange(new[] { new Node("a", "A"), new Node("b", "B") });
+            Assert.Equal((1, 1), (axis.Nodes[1].Level, axis.Nodes[1].Index));
+
+            var tree = Tree(new List<string>());
+            tree.Nodes.Add(axis);
+            tree.Nodes.Add(new Node("unit", "Unit"));
+            Assert.Null(tree.Nodes[0].NextNode);
+            tree.Nodes[0].IsSelected = true;
+            Assert.True(tree.Nodes[0].IsSelected);
+            tree.Nodes[0].IsSelected = false;
+            bool selected = tree.Nodes[0].IsSelected;
+            tree.Parent.Controls.Remove(tree);
+            Assert.False(selected);
+        }
+
+        [Fact]
         public void PictureBoxZoomsAtTheCursorPansAndResets()
         {
             var form = TestApp.Start();

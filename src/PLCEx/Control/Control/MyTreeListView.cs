@@ -682,9 +682,9 @@ namespace PLCEx.Control.Control
             internal MyTreeListView FindOwnerView()
             {
                 TreeListNode node = this;
-                while (node.Parent != null)
+                while (node.ParentNode != null)
                 {
-                    node = node.Parent;
+                    node = node.ParentNode;
                 }
                 return node.OwnerView;
             }
@@ -733,7 +733,8 @@ namespace PLCEx.Control.Control
             {
                 get
                 {
-                    if (Index + 1 < Parent.Nodes.Count)
+                    // Like PrevNode, a top-level item (null Parent) has no next node.
+                    if (Parent != null && Index + 1 < Parent.Nodes.Count)
                     {
                         return Parent.Nodes[Index + 1];
                     }
@@ -933,7 +934,7 @@ namespace PLCEx.Control.Control
                     {
                         if (TreeView.SelectedObjects.Contains(this))
                         {
-                            TreeView.SelectObject(this, false);
+                            TreeView.ModelToItem(this).Selected = false;
                         }
                     }
                 }
