@@ -1,7 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PLCEx.Control.Control;
+using PLCEx.Control.ControlGroup;
 using PLCEx.Control.Forms;
 using PLCEx.Control.Main;
 using Xunit;
@@ -41,6 +45,35 @@ namespace PLCEx.Tests
                 BaseTheme.ThemeChage -= handler;
             }
         }
+
+        [Fact]
+        public void CauseFormComboKeepsItsThemeBackColourAndFollowsTheForeColour()
+        {
+            using var form = new CauseForm();
+            try
+            {
+                Assert.Equal((Color.DimGray, BaseTheme.FormForeColor), (form.OptionComboBox.BackColor, form.OptionComboBox.ForeColor));
+                BaseTheme.CurrTheme = BaseTheme.ThemeType.Light;
+                Assert.Equal((Color.LightGray, BaseTheme.FormForeColor), (form.OptionComboBox.BackColor, form.OptionComboBox.ForeColor));
+            }
+            finally
+            {
+                BaseTheme.CurrTheme = BaseTheme.ThemeType.Dark;
+            }
+        }
+
+        [Fact]
+        public void ADisposedPanelLeavesTheThemeAndLanguageEvents()
+        {
+            TestApp.Start();
+            var panel = new LifeControl();
+            panel.Dispose();
+            Assert.DoesNotContain(panel, Targets(typeof(BaseTheme), "ThemeChage"));
+            Assert.DoesNotContain(panel, Targets(typeof(Language), "FormLanguageChange"));
+        }
+
+        private static IEnumerable<object> Targets(Type type, string name) =>
+            ((Delegate)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))?.GetInvocationList().Select(d => d.Target) ?? Enumerable.Empty<object>();
 
         [Fact]
         public void SwitchingThemeInvertsTheToolStripIcons()

@@ -22,14 +22,15 @@ namespace PLCEx.Control.ControlGroup
             // Applies the current colour scheme when the panel is built.
             ThemeChage();
             PLCEx.Control.Main.Language.FormLanguageChange += Language_FormLanguageChange;
-            BaseTheme.ThemeChage += (c) => 
+            BaseTheme.ThemeChage += BaseTheme_ThemeChage;
+        }
+        private void BaseTheme_ThemeChage(BaseTheme.ThemeType c)
+        {
+            // Existing panels are restyled only in the designer.
+            if (Base.IsDesignMode)
             {
-                // Existing panels are restyled only in the designer.
-                if (Base.IsDesignMode)
-                {
-                    PLCEx.Control.Main.BaseTheme.IterateThroughControls(this);
-                }
-            };
+                PLCEx.Control.Main.BaseTheme.IterateThroughControls(this);
+            }
         }
         private void Language_FormLanguageChange(string c, string e)
         {
@@ -86,6 +87,7 @@ namespace PLCEx.Control.ControlGroup
                 components.Dispose();
             }
             if (disposing) PLCEx.Control.Main.Language.FormLanguageChange -= Language_FormLanguageChange;
+            if (disposing) BaseTheme.ThemeChage -= BaseTheme_ThemeChage;
             base.Dispose(disposing);
         }
 

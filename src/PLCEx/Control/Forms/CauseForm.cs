@@ -37,14 +37,14 @@ public class CauseForm : PLCForm
 			break;
 		}
 		ValueTextBox.ForeColor = global::PLCEx.Control.Main.BaseTheme.FormForeColor;
-		OptionComboBox.BackColor = global::PLCEx.Control.Main.BaseTheme.FormForeColor;
+		OptionComboBox.ForeColor = global::PLCEx.Control.Main.BaseTheme.FormForeColor;
 		BaseTheme.ThemeChage += theme_ThemeChage;
 	}
 
 	private void theme_ThemeChage(PLCEx.Control.Main.BaseTheme.ThemeType c)
 	{
 		ValueTextBox.ForeColor = global::PLCEx.Control.Main.BaseTheme.FormForeColor;
-		OptionComboBox.BackColor = global::PLCEx.Control.Main.BaseTheme.FormForeColor;
+		OptionComboBox.ForeColor = global::PLCEx.Control.Main.BaseTheme.FormForeColor;
 		switch (BaseTheme.CurrTheme)
 		{
 		case BaseTheme.ThemeType.Dark:
