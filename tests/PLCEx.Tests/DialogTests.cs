@@ -289,6 +289,18 @@ namespace PLCEx.Tests
         }
 
         [Fact]
+        public void IoDatabaseListsTheNewestRowsFirst()
+        {
+            TestApp.Start();
+            var db = new Io_db("newest-" + Guid.NewGuid().ToString("N"), 1);
+            for (int i = 0; i <= 50; i++)
+                db.Add(i, "X");
+            List<Io_row> newest = db.Find_ID_OrderByDescending();
+            Assert.Equal((50, 50.0), (newest.Count, newest[0].Addr));
+            Assert.Contains(db.Find_Time_OrderByDescending(), row => row.Addr == 50);
+        }
+
+        [Fact]
         public void RemarksKeepCnColumnsUnderTheDefaultCultureAndEnOtherwise()
         {
             TestApp.Start();

@@ -92,7 +92,7 @@ namespace PLC.Control.Db
         /// <returns></returns>
         public List<T> Find_ID_OrderByDescending()
         {
-            return _repository.GetListAsync<T>(s => true, default, 50, false).Result.Item1.OrderByDescending(s => s.Id).ToList();
+            return _repository.GetListAsync<T>(s => true, default, int.MaxValue, false).Result.Item1.OrderByDescending(s => s.Id).Take(50).ToList();
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace PLC.Control.Db
         /// <returns></returns>
         public List<T> Find_Time_OrderByDescending()
         {
-            return _repository.GetListAsync<T>(s => true, default, 50, false).Result.Item1.OrderByDescending(s => s.CreationTime).ToList();
+            return _repository.GetListAsync<T>(s => true, default, int.MaxValue, false).Result.Item1.OrderByDescending(s => s.CreationTime).Take(50).ToList();
         }
 
         /// <summary>

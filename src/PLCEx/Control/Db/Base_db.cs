@@ -104,8 +104,8 @@ namespace PLCEx.Control.Db {
             return _repository.GetListAsync(Expression.Lambda<System.Func<T, bool>>(
                 Expression.Constant(true, typeof(bool)), new ParameterExpression[]
                 {
-                    parameter}),0,50,false).Result.Item1
-                .OrderByDescending(x => x.Id).ToList();
+                    parameter}),0,int.MaxValue,false).Result.Item1
+                .OrderByDescending(x => x.Id).Take(50).ToList();
         }
 
         /// <summary>
@@ -130,8 +130,8 @@ namespace PLCEx.Control.Db {
             return _repository.GetListAsync(Expression.Lambda<System.Func<T, bool>>(
                 Expression.Constant(true, typeof(bool)), new ParameterExpression[]
                 {
-                parameter}),0,50,false).Result.Item1
-                .OrderByDescending(x => x.CreationTime).ToList();
+                parameter}),0,int.MaxValue,false).Result.Item1
+                .OrderByDescending(x => x.CreationTime).Take(50).ToList();
         }
 
         public void Del(T Row) {
